@@ -1,0 +1,28 @@
+using dss_api;
+using fenbedex.API;
+using fenbedex.Utils;
+
+namespace dss_api.API
+{
+    public class EnvelopEncryptData : DssBaseApi
+    {
+        internal EnvelopEncryptData(ISsApiSdkConfig config, EnvelopEncryptDataReq certSignReq) : base(config, certSignReq)
+        {
+        }
+
+        protected override string GetPath()
+        {
+            return "api/envelopEncrypt"; 
+        }
+
+        /// <summary>
+        /// Returns EnvelopEncryptDataResp so the cast in SOF_EncryptEnvelope yields an object
+        /// exposing EnvelopedData.
+        /// </summary>
+        public override  SsApiResp GetApiResp()
+        {
+            return new EnvelopEncryptDataResp(GetStrResp());
+        }
+
+    }
+}

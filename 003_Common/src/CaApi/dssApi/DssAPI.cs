@@ -1,0 +1,5 @@
+using Common;
+namespace Common.CaApi.dssApi
+{
+    using Telvolor.Util.Json;
+}

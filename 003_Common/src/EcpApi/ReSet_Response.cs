@@ -1,0 +1,18 @@
+using System.Web;
+using System.Security.Cryptography;
+
+namespace Common.EcpApi
+{
+    /// <summary>
+    /// The reset outcome flag is text, not a bool.
+    /// </summary>
+    public class ReSet_Response
+    {
+        private string _success;
+        public string success
+        {
+            get { return _success; }
+            set { _success = value; }
+        }
+    }
+}

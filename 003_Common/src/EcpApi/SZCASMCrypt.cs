@@ -1,0 +1,7 @@
+using Common;
+using Common.EcpApi.SZCASMCrypt;
+namespace Common.EcpApi
+{
+    using Common.EcpApi.SZCASMCrypt;
+    using Telvolor.Util.Json;
+}

@@ -1,0 +1,19 @@
+using Newtonsoft.Json.Linq;
+
+namespace fenbedex.Utils
+{
+    public class JsonUtils
+    {
+        /// <summary>
+        /// Returns the property converted to T, or null when the property is absent.
+        /// </summary>
+        public static object GetValueOrSetNull<T>(JObject jo, string propertyName)
+        {
+            if (jo.TryGetValue(propertyName, out var jt))
+            {
+                return jt.ToObject<T>();
+            }
+            return null;
+        }
+    }
+}
