@@ -13,7 +13,7 @@ namespace dss_api.API
             CertSubject = GetValueOrSetNull<string>(Jo,"certSubject");
             CertSn =  GetValueOrSetNull<string>(Jo,"certSN");
             SignedData = GetValueOrSetNull<string>(Jo,"signedData");
-            CertData = GetValueOrSetNull<string>(Jo,"certdata");
+            CertData = GetValueOrSetNull<string>(Jo,"certData");
             CertIssuer = GetValueOrSetNull<string>(Jo,"certIssuer");
         }
         /// <summary>

@@ -5,15 +5,15 @@ namespace fenbedex.Utils
     public class JsonUtils
     {
         /// <summary>
-        /// Returns the property converted to T, or null when the property is absent.
+        /// Returns the property converted to T, or default(T) when the property is absent.
         /// </summary>
-        public static object GetValueOrSetNull<T>(JObject jo, string propertyName)
+        public static T GetValueOrSetNull<T>(JObject jo, string propertyName)
         {
             if (jo.TryGetValue(propertyName, out var jt))
             {
                 return jt.ToObject<T>();
             }
-            return null;
+            return default(T);
         }
     }
 }
