@@ -31,9 +31,9 @@ namespace tenderApp
     public partial class Login
     {
         
-        private szca_crypto_comLib.UKeyEngines keyEng = (UKeyEngines)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("4CC8ACDC-1DCF-4156-AF3C-8DACF95E8EC9")));
+        private szca_crypto_comLib.UKeyEngines keyEng = new UKeyEngines();
         private szca_crypto_comLib.KeyObject selKeyObj = null;
-        private szca_crypto_comLib.X509Reader x509Obj = (X509Reader)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("B9E0A72C-E96A-476C-B8B5-F3FC9F6AD7FA")));
+        private szca_crypto_comLib.X509Reader x509Obj = new X509Reader();
 
         ArrayList keyList = new ArrayList();
         Task KeyTask = null;
