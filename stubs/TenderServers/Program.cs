@@ -3,7 +3,9 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Web;
 
 namespace TenderServers
 {
@@ -13,8 +15,23 @@ namespace TenderServers
 
         private static string InBase(string path) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
 
+        /// <summary>
+        /// Under Mono, System.Web's first use (HttpUtility, as fenbedex and ecpApi call it) swaps
+        /// the configuration system for its web one, which hides the program's own .config (its
+        /// appSettings and system.serviceModel). This takes that first use here and puts the
+        /// program's configuration system back; on .NET Framework nothing changes.
+        /// </summary>
+        public static void KeepAppConfig()
+        {
+            var field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            var own = ConfigurationManager.AppSettings != null ? field?.GetValue(null) : null;
+            HttpUtility.ParseQueryString("a=b");
+            if (own != null) field.SetValue(null, own);
+        }
+
         public static void Main()
         {
+            KeepAppConfig();
             new SignServer(int.Parse(Setting("sign.port")), Setting("sign.context"), InBase(Setting("sign.certs"))).Start();
             Console.WriteLine("签名服务: http://127.0.0.1:" + Setting("sign.port") + Setting("sign.context"));
             Thread.Sleep(Timeout.Infinite);

@@ -1,44 +1,36 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
+using Common;
+using Common.EcpApi.SZCASMCrypt;
 using fenbedex.API;
 using TenderServers;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace tenderApp.Tests
 {
-    /// <summary>The stand-in servers of stubs/TenderServers, started once on free loopback ports.</summary>
+    /// <summary>
+    /// The stand-ins of stubs/TenderServers, each started once, in this process, on the port that
+    /// the tests' App.config gives the program's own settings.
+    /// </summary>
     public static class Servers
     {
-        public static string InBase(string path) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
-
-        public static int FreePort()
+        static Servers()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
+            Program.KeepAppConfig();
         }
 
-        private static readonly Lazy<SignConfig> sign = new Lazy<SignConfig>(() =>
+        public static string InBase(string path) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
+
+        private static readonly Lazy<DssConfig> sign = new Lazy<DssConfig>(() =>
         {
-            var config = new SignConfig(FreePort());
+            var config = new DssConfig();
             new SignServer(config.GetPort(), config.GetBasePath(), InBase("certs")).Start();
             return config;
         });
 
-        /// <summary>The signing stand-in, as dss_api sees it.</summary>
+        /// <summary>The signing stand-in, as DssConfig (szca.gm.*) names it.</summary>
         public static ISsApiSdkConfig Sign => sign.Value;
-
-        public class SignConfig : ISsApiSdkConfig
-        {
-            private readonly int _port;
-            public SignConfig(int port) { _port = port; }
-            public string GetScheme() => "http";
-            public string GetHost() => "127.0.0.1";
-            public int GetPort() => _port;
-            public string GetBasePath() => "/dss";
-        }
     }
 }

@@ -3,5 +3,4 @@ using Common.EcpApi.SZCASMCrypt;
 namespace Common.EcpApi
 {
     using Common.EcpApi.SZCASMCrypt;
-    using Telvolor.Util.Json;
 }

@@ -1,6 +1,5 @@
 using Common.EcpApi;
 using Common.EcpApi.Entity;
-using fastDfs.Client.Client;
 using LitJson;
 using System;
 using System.Collections.Generic;
@@ -155,7 +154,7 @@ namespace Common.EcpApi
                 model.supplier_id = user.supplier_id;
                 model.supplier_name = user.supplier_name;
                 model.usr_id = user.usr_id;
-                model.usr_status = model.usr_status;
+                model.usr_status = user.usr_status;
                 model.orgcode = user.orgcode;
                 model.cercode = user.cercode;
 
@@ -232,7 +231,7 @@ namespace Common.EcpApi
                 model.supplier_id = user.supplier_id;
                 model.supplier_name = user.supplier_name;
                 model.usr_id = user.usr_id;
-                model.usr_status = model.usr_status;
+                model.usr_status = user.usr_status;
                 model.orgcode = user.orgcode;
                 model.cercode = user.cercode;
 
@@ -256,9 +255,8 @@ namespace Common.EcpApi
             string method = "ecp.api.tender.list";
             data.SetValue("method", method);
             SetSession(data, session);
-            // Keywords are HTML-encoded, not URL-encoded. Characters such as < and & become
-            // entities before signing, and the server receives the entity form.
-            data.SetValue("q", HttpUtility.HtmlEncode(keywords));
+            // Keywords are URL-encoded, so & or ' in a search stay inside the q value.
+            data.SetValue("q", HttpUtility.UrlEncode(keywords));
             data.SetValue("page", page_no);
             data.SetValue("rows", page_size);
             data.SetValue("sign", data.MakeSign());
@@ -321,7 +319,7 @@ namespace Common.EcpApi
             string method = "ecp.api.tender.historylist";
             data.SetValue("method", method);
             SetSession(data, session);
-            data.SetValue("q", HttpUtility.HtmlEncode(keywords));
+            data.SetValue("q", HttpUtility.UrlEncode(keywords));
             data.SetValue("page", page_no);
             data.SetValue("rows", page_size);
             data.SetValue("sign", data.MakeSign());
@@ -694,7 +692,7 @@ namespace Common.EcpApi
             string method = "ecp.api.tender.decripthistory";
             data.SetValue("method", method);
             SetSession(data, session);
-            data.SetValue("q", HttpUtility.HtmlEncode(keywords));
+            data.SetValue("q", HttpUtility.UrlEncode(keywords));
             data.SetValue("page", page_no);
             data.SetValue("rows", page_size);
             data.SetValue("sign", data.MakeSign());
@@ -1102,10 +1100,8 @@ namespace Common.EcpApi
             {
                 Error_get(res);
                 flag = "err:" + res;
+                return flag;
             }
-            // The error check above does not return. Control always reaches this test: an error
-            // body falls through to the else branch, which logs it and rewrites the flag with the
-            // raw response under the same "err:" prefix.
             if (res.Contains("_response\":\""))
             {
                 JavaScriptSerializer serializer = new JavaScriptSerializer();

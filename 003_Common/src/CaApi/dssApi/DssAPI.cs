@@ -1,5 +1,4 @@
 using Common;
 namespace Common.CaApi.dssApi
 {
-    using Telvolor.Util.Json;
 }

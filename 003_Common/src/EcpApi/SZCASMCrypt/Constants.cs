@@ -11,7 +11,9 @@ namespace Common.EcpApi.SZCASMCrypt
     {
         SHA1,
         SHA256,
-        SM3
+        SM3,
+        Method_MD5,
+        SGD_SM3 = SM3
     }
 
     /// <summary>

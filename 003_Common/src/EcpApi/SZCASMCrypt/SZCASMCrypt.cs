@@ -329,11 +329,11 @@ namespace Common.EcpApi.SZCASMCrypt
                 P7VerifyResp res;
                 if (algorithm == Convert.ToInt32(AlgorithmEnum.SM3WithSM2))
                 {
-                    res = dssApi.SOF_VerifySignedDataByP7(SignAlgo.SM3WithSM2, signedData);
+                    res = dssApi.SOF_VerifySignedDataByP7(SignAlgo.SM2, signedData);
                 }
                 else 
                 {
-                    res = dssApi.SOF_VerifySignedDataByP7(SignAlgo.SHA1WithRSA, signedData);
+                    res = dssApi.SOF_VerifySignedDataByP7(SignAlgo.RSA, signedData);
                 }
 
                 if (res.ErrorCode == 0)
@@ -366,11 +366,11 @@ namespace Common.EcpApi.SZCASMCrypt
                 SsJsonResp res;
                 if (algorithm == Convert.ToInt32(AlgorithmEnum.SM3WithSM2))
                 {
-                    res = dssApi.SOF_ValidateCertificate(SignAlgo.SM3WithSM2, certData);
+                    res = dssApi.SOF_ValidateCertificate(SignAlgo.SM2, certData);
                 }
                 else
                 {
-                    res = dssApi.SOF_ValidateCertificate(SignAlgo.SHA1WithRSA, certData);
+                    res = dssApi.SOF_ValidateCertificate(SignAlgo.RSA, certData);
                 }
 
                 errorCode = res.ErrorCode;

@@ -1,0 +1,36 @@
+namespace Common.EcpApi
+{
+    /// <summary>
+    /// Decryption-status reply (ecp.api.tender.singledecript and the calls that share its shape)
+    /// with its body parsed into SingleDecript_Response.
+    /// </summary>
+    public class SingleDecript_RetStr
+    {
+        private string _sign;
+        public string sign { get { return _sign; } set { _sign = value; } }
+
+        private SingleDecript_Response _ecp_api_tender_singledecript_response;
+        public SingleDecript_Response ecp_api_tender_singledecript_response { get { return _ecp_api_tender_singledecript_response; } set { _ecp_api_tender_singledecript_response = value; } }
+    }
+
+    /// <summary>
+    /// Same reply keeping the body as the encrypted text.
+    /// </summary>
+    public class SingleDecript_RetStr2
+    {
+        private string _sign;
+        public string sign { get { return _sign; } set { _sign = value; } }
+
+        private string _ecp_api_tender_singledecript_response;
+        public string ecp_api_tender_singledecript_response { get { return _ecp_api_tender_singledecript_response; } set { _ecp_api_tender_singledecript_response = value; } }
+    }
+
+    public class SingleDecript_Response
+    {
+        /// <summary>
+        /// Text, compared case-insensitively with "true" by the callers.
+        /// </summary>
+        private string _success;
+        public string success { get { return _success; } set { _success = value; } }
+    }
+}
