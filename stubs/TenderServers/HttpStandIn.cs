@@ -11,7 +11,7 @@ namespace TenderServers
 {
     /// <summary>
     /// An HttpListener on 127.0.0.1 that hands each request (path below the prefix, and the query
-    /// and form fields together) to Answer and writes its text back as UTF-8.
+    /// and form fields together, URL-decoded) to Answer and writes back the bytes it gives.
     /// </summary>
     public abstract class HttpStandIn
     {
@@ -25,7 +25,9 @@ namespace TenderServers
 
         protected string Prefix { get; }
 
-        protected abstract string Answer(string path, NameValueCollection fields);
+        protected abstract byte[] Answer(string path, NameValueCollection fields);
+
+        protected static byte[] Json(string text) => Encoding.UTF8.GetBytes(text);
 
         public void Start()
         {
@@ -49,7 +51,7 @@ namespace TenderServers
 
         private void Serve(HttpListenerContext ctx)
         {
-            string text;
+            byte[] buff;
             try
             {
                 var fields = HttpUtility.ParseQueryString(ctx.Request.Url.Query, Encoding.UTF8);
@@ -58,15 +60,13 @@ namespace TenderServers
                     fields.Add(HttpUtility.ParseQueryString(reader.ReadToEnd(), Encoding.UTF8));
                 }
                 string path = ctx.Request.Url.AbsolutePath;
-                text = Answer(path.StartsWith(Prefix) ? path.Substring(Prefix.Length) : path, fields);
-                ctx.Response.ContentType = "application/json; charset=utf-8";
+                buff = Answer(path.StartsWith(Prefix) ? path.Substring(Prefix.Length) : path, fields);
             }
             catch (Exception ex)
             {
                 ctx.Response.StatusCode = 500;
-                text = ex.Message;
+                buff = Encoding.UTF8.GetBytes(ex.Message);
             }
-            var buff = Encoding.UTF8.GetBytes(text ?? "");
             ctx.Response.ContentLength64 = buff.Length;
             ctx.Response.OutputStream.Write(buff, 0, buff.Length);
             ctx.Response.Close();

@@ -34,6 +34,9 @@ namespace TenderServers
             KeepAppConfig();
             new SignServer(int.Parse(Setting("sign.port")), Setting("sign.context"), InBase(Setting("sign.certs"))).Start();
             Console.WriteLine("签名服务: http://127.0.0.1:" + Setting("sign.port") + Setting("sign.context"));
+            new PlatformServer(int.Parse(Setting("platform.port")), Setting("platform.context"), Setting("platform.aes_key"), Setting("platform.aes_iv"),
+                Setting("platform.encrypt") == "true", InBase(Setting("platform.data")), InBase(Setting("sign.certs"))).Start();
+            Console.WriteLine("平台接口: http://127.0.0.1:" + Setting("platform.port") + Setting("platform.context"));
             Thread.Sleep(Timeout.Infinite);
         }
     }

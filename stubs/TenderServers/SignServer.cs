@@ -50,7 +50,7 @@ namespace TenderServers
             public Fault(int code) : base(SsApiError.LookupErrorDescribe(code)) { Code = code; }
         }
 
-        protected override string Answer(string path, NameValueCollection f)
+        protected override byte[] Answer(string path, NameValueCollection f)
         {
             JObject reply;
             try
@@ -75,7 +75,7 @@ namespace TenderServers
             {
                 reply = new JObject { ["errorCode"] = 1000, ["msg"] = SsApiError.LookupErrorDescribe(1000) + ":" + ex.Message };
             }
-            return reply.ToString(Newtonsoft.Json.Formatting.None);
+            return Json(reply.ToString(Newtonsoft.Json.Formatting.None));
         }
 
         private static string Need(NameValueCollection f, string name)

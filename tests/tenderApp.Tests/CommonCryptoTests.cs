@@ -52,9 +52,9 @@ namespace tenderApp.Tests
             data.SetValue("q", "a%26b");
             data.SetValue("sign", data.MakeSign());
 
-            string signed = "method=ecp.api.tender.list&page=2&q=a%26b";
-            string expected = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(signed + "&key=ecpSm4Key2026abc"))).Replace("-", "");
-            Assert.Equal(signed + "&sign=" + expected, data.ToUrl());
+            string signed = "method=ecp.api.tender.list&page=2&q=a&b&key=ecpSm4Key2026abc";
+            string expected = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(signed))).Replace("-", "");
+            Assert.Equal("method=ecp.api.tender.list&page=2&q=a%26b&sign=" + expected, data.ToUrl());
         }
 
         [Fact]

@@ -32,5 +32,28 @@ namespace tenderApp.Tests
 
         /// <summary>The signing stand-in, as DssConfig (szca.gm.*) names it.</summary>
         public static ISsApiSdkConfig Sign => sign.Value;
+
+        private static readonly Lazy<string> platform = new Lazy<string>(() =>
+        {
+            string url = "http://127.0.0.1:" + Config.GetAppConfig("platform.port") + "/ecp/api";
+            new PlatformServer(int.Parse(Config.GetAppConfig("platform.port")), "/ecp/api", Config.GetAppConfig("platform.aes_key"),
+                Config.GetAppConfig("platform.aes_iv"), true, InBase("platform.json"), InBase("certs")).Start();
+            return url;
+        });
+
+        /// <summary>
+        /// The platform API stand-in, with Common.Config set as the program sets it from
+        /// NewgetEcpUrl at start-up.
+        /// </summary>
+        public static string Platform
+        {
+            get
+            {
+                Config.Ecp_apiUrl = platform.Value;
+                Config.aes_key = Config.GetAppConfig("platform.aes_key");
+                Config.aes_iv = Config.GetAppConfig("platform.aes_iv");
+                return platform.Value;
+            }
+        }
     }
 }
