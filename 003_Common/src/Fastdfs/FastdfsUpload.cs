@@ -22,7 +22,7 @@ namespace Common.Fastdfs
             try
             {
                 // 客户端必须初始化
-                ClientGlobal.init(AppDomain.CurrentDomain.BaseDirectory + "fdfs.conf");
+                ClientGlobal.init(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fdfs.conf"));
                 tracker = new TrackerClient();
                 trackerServer = tracker.getConnection();
                 client = new StorageClientEx(trackerServer, storageServer);
@@ -44,7 +44,7 @@ namespace Common.Fastdfs
             try
             {
                 // 客户端必须初始化
-                ClientGlobal.init(AppDomain.CurrentDomain.BaseDirectory + "fdfs.conf");
+                ClientGlobal.init(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fdfs.conf"));
                 tracker = new TrackerClient();
                 trackerServer = tracker.getConnection();
                 client = new StorageClientEx(trackerServer, storageServer);
