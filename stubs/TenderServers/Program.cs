@@ -34,6 +34,7 @@ namespace TenderServers
             KeepAppConfig();
             new SignServer(int.Parse(Setting("sign.port")), Setting("sign.context"), InBase(Setting("sign.certs"))).Start();
             Console.WriteLine("签名服务: http://127.0.0.1:" + Setting("sign.port") + Setting("sign.context"));
+            Console.WriteLine("上传服务(Talvebex): " + new TalvebexUpLoadService(int.Parse(Setting("talvebex.port")), InBase(Setting("talvebex.folder"))).Start().Url);
             Thread.Sleep(Timeout.Infinite);
         }
     }

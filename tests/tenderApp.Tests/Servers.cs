@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using Common;
 using Common.EcpApi.SZCASMCrypt;
@@ -32,5 +33,13 @@ namespace tenderApp.Tests
 
         /// <summary>The signing stand-in, as DssConfig (szca.gm.*) names it.</summary>
         public static ISsApiSdkConfig Sign => sign.Value;
+
+        private static readonly Lazy<TalvebexUpLoadService> talvebex = new Lazy<TalvebexUpLoadService>(() =>
+            new TalvebexUpLoadService(int.Parse(ConfigurationManager.AppSettings["talvebex.port"]), TalvebexFolder).Start());
+
+        /// <summary>The upload stand-in of 004 Talvebex.FileUpLoad (talvebex.port); it keeps files in TalvebexFolder.</summary>
+        public static string Talvebex => talvebex.Value.Url;
+
+        public static string TalvebexFolder => InBase(ConfigurationManager.AppSettings["talvebex.folder"]);
     }
 }

@@ -7,13 +7,13 @@ namespace Talvebex.FileUpLoad.Service
     [ServiceContractAttribute(ConfigurationName="Service.IUpLoadService")]
     public interface IUpLoadService {
         [OperationContractAttribute(Action="http://tempuri.org/IUpLoadService/BeginUpLoad", ReplyAction="http://tempuri.org/IUpLoadService/BeginUpLoadResponse")]
-        Talvebex.FileUpLoad.UpLoadReadyInfo BeginUpLoad(string fileName, long fileLength, string guid, bool keepOn, string uppath);
+        Talvebex.FileUpLoad.Service.UpLoadReadyInfo BeginUpLoad(string fileName, long fileLength, string guid, bool keepOn, string uppath);
         
         [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IUpLoadService/BeginUpLoad", ReplyAction="http://tempuri.org/IUpLoadService/BeginUpLoadResponse")]
         System.IAsyncResult BeginBeginUpLoad(string fileName, long fileLength, string guid, bool keepOn, string uppath, System.AsyncCallback callback, object asyncState);
         
         /// <param name="result">对此方法的调用返回的 IAsyncResult。</param>
-        Talvebex.FileUpLoad.UpLoadReadyInfo EndBeginUpLoad(System.IAsyncResult result);
+        Talvebex.FileUpLoad.Service.UpLoadReadyInfo EndBeginUpLoad(System.IAsyncResult result);
         
         [OperationContractAttribute(Action="http://tempuri.org/IUpLoadService/UpLoad", ReplyAction="http://tempuri.org/IUpLoadService/UpLoadResponse")]
         string UpLoad(byte[] bytes, string guid, string uppath);

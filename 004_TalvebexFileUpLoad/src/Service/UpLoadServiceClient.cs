@@ -50,7 +50,7 @@ namespace Talvebex.FileUpLoad.Service
                 base(binding, remoteAddress) {
         }
         
-        public Talvebex.FileUpLoad.UpLoadReadyInfo BeginUpLoad(string fileName, long fileLength, string guid, bool keepOn, string uppath) {
+        public Talvebex.FileUpLoad.Service.UpLoadReadyInfo BeginUpLoad(string fileName, long fileLength, string guid, bool keepOn, string uppath) {
             return base.Channel.BeginUpLoad(fileName, fileLength, guid, keepOn, uppath);
         }
         
@@ -60,7 +60,7 @@ namespace Talvebex.FileUpLoad.Service
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        public Talvebex.FileUpLoad.UpLoadReadyInfo EndBeginUpLoad(System.IAsyncResult result) {
+        public Talvebex.FileUpLoad.Service.UpLoadReadyInfo EndBeginUpLoad(System.IAsyncResult result) {
             return base.Channel.EndBeginUpLoad(result);
         }
         
@@ -74,7 +74,7 @@ namespace Talvebex.FileUpLoad.Service
         }
         
         private object[] OnEndBeginUpLoad(System.IAsyncResult result) {
-            Talvebex.FileUpLoad.UpLoadReadyInfo retVal = this.EndBeginUpLoad(result);
+            Talvebex.FileUpLoad.Service.UpLoadReadyInfo retVal = this.EndBeginUpLoad(result);
             return new object[] {
                     retVal};
         }
