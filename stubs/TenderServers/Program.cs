@@ -37,6 +37,7 @@ namespace TenderServers
             new PlatformServer(int.Parse(Setting("platform.port")), Setting("platform.context"), Setting("platform.aes_key"), Setting("platform.aes_iv"),
                 Setting("platform.encrypt") == "true", InBase(Setting("platform.data")), InBase(Setting("sign.certs"))).Start();
             Console.WriteLine("平台接口: http://127.0.0.1:" + Setting("platform.port") + Setting("platform.context"));
+            Console.WriteLine("上传服务(Talvebex): " + new TalvebexUpLoadService(int.Parse(Setting("talvebex.port")), InBase(Setting("talvebex.folder"))).Start().Url);
             Thread.Sleep(Timeout.Infinite);
         }
     }

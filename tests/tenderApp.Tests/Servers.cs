@@ -55,5 +55,12 @@ namespace tenderApp.Tests
                 return platform.Value;
             }
         }
+        private static readonly Lazy<TalvebexUpLoadService> talvebex = new Lazy<TalvebexUpLoadService>(() =>
+            new TalvebexUpLoadService(int.Parse(Config.GetAppConfig("talvebex.port")), TalvebexFolder).Start());
+
+        /// <summary>The upload stand-in of 004 Talvebex.FileUpLoad (talvebex.port); it keeps files in TalvebexFolder.</summary>
+        public static string Talvebex => talvebex.Value.Url;
+
+        public static string TalvebexFolder => InBase(Config.GetAppConfig("talvebex.folder"));
     }
 }
