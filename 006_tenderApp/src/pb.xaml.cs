@@ -1611,7 +1611,7 @@ namespace tenderApp
                                     return;
                                 }
                                 string errmssage = "";
-                                if (pro.NewunLockCheck_zgys(MainWindow.session, spj_no, stender_no, biaoduan, step, out errmssage))
+                                if (pro.NewunLockCheck_zgys(MainWindow.session, spj_no, stender_no, biaoduan, step, ref errmssage))
                                 {
                                     MessageBox.Show("已成功撤回投标");
                                     bt_TenderDone_ys.Content = "提交";
@@ -1699,7 +1699,7 @@ namespace tenderApp
                     // The server confirms that every required file is complete. If not, enddoc
                     // names the missing type, "t" or "b", and anything else gets the generic
                     // message.
-                    if (pro.NewftpCheckOver(spj_no, stender_no, biaoduan, step, out enddoc, t_isNeedUp, b_isNeedUp))
+                    if (pro.NewftpCheckOver(spj_no, stender_no, biaoduan, step, ref enddoc, t_isNeedUp, b_isNeedUp))
                     {
                         string receipt_no = "";
                         string errmssage = pro.NewoverTender_zige(MainWindow.session,
@@ -1707,7 +1707,7 @@ namespace tenderApp
                             stender_no,
                             biaoduan,
                             sttime,
-                            out receipt_no);
+                            ref receipt_no);
                         if (errmssage == "")
                         {
                             // 投标到远程数据库
@@ -2086,7 +2086,7 @@ namespace tenderApp
                 try
                 {
                     string cnotime = "";
-                    if (pro.NewgetTenderStatus(spj_no, stender_no, biaoduan, step, out isCheck, out myresult, out cnotime))
+                    if (pro.NewgetTenderStatus(spj_no, stender_no, biaoduan, step, ref isCheck, ref myresult, ref cnotime))
                     {
                         if (isCheck)
                         {

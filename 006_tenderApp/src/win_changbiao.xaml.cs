@@ -137,7 +137,7 @@ namespace tenderApp
                 bool c = false;
                 // b reports that entries already exist on the server, and c whether they are
                 // locked. tender_status must parse as an int or this throws.
-                bool b = bizproxy.GetChangbiao_Status(tmodel.tender_no, MainWindow.userid, tmodel.section_code, int.Parse(tmodel.tender_status), out c);
+                bool b = bizproxy.GetChangbiao_Status(tmodel.tender_no, MainWindow.userid, tmodel.section_code, int.Parse(tmodel.tender_status), ref c);
                 if (b)
                 {
                     foreach (var t in this.grid1.Children)

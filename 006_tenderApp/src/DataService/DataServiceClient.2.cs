@@ -2,6 +2,30 @@
 
 namespace tenderApp.DataService {
     public partial class DataServiceClient : System.ServiceModel.ClientBase<tenderApp.DataService.IDataService>, tenderApp.DataService.IDataService {
+        private global::System.EventHandler<NewftpUpOverFileCompletedEventArgs> dy;
+        private global::System.EventHandler<NewupOverRmbCompletedEventArgs> dz;
+        private global::System.EventHandler<NewupOverChangbiaoCompletedEventArgs> ea;
+        private global::System.EventHandler<NewoverTenderCompletedEventArgs> eb;
+        private global::System.EventHandler<NewoverTender_zigeCompletedEventArgs> ec;
+        private global::System.EventHandler<NewupOverDecCompletedEventArgs> ed;
+        private global::System.EventHandler<NewftpCheckOverCompletedEventArgs> ee;
+        private global::System.EventHandler<NewgetTenderInfoCompletedEventArgs> ef;
+        private global::System.EventHandler<NewgetTenderStatusCompletedEventArgs> eg;
+        private global::System.EventHandler<NewunLockCheckCompletedEventArgs> eh;
+        private global::System.EventHandler<NewgetTenderEncInfoCompletedEventArgs> ei;
+        private global::System.EventHandler<NewreSetUpCompletedEventArgs> ej;
+        private global::System.EventHandler<NewinitUpContinueCompletedEventArgs> ek;
+        private global::System.EventHandler<NewloadUpContinueCompletedEventArgs> el;
+        private global::System.EventHandler<NewoverUpContinueCompletedEventArgs> em;
+        private global::System.EventHandler<GetChangbiao_StatusCompletedEventArgs> en;
+        private global::System.EventHandler<ReChangbiao_StatusCompletedEventArgs> eo;
+        private global::System.EventHandler<tenderInitCompletedEventArgs> ep;
+        private global::System.EventHandler<scheck_InitCompletedEventArgs> eq;
+        private global::System.EventHandler<scheck_upSpInfoCompletedEventArgs> er;
+        private global::System.EventHandler<scheck_CheckErrCompletedEventArgs> es;
+        private global::System.EventHandler<scheck_UpFileCompletedEventArgs> et;
+        private global::System.EventHandler<scheck_verifyFileCompletedEventArgs> eu;
+        
         /// <summary>
         /// This event is raised when the asynchronous NewftpUpOverFile call completes. Subscribing
         /// and unsubscribing are lock-free and safe from any thread, but the order in which

@@ -5,10 +5,6 @@ namespace tenderApp.DataService {
     using System.CodeDom.Compiler;
     using System.ServiceModel.Channels;
     using System.Xml.Serialization;
-
-
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class DataServiceClient : System.ServiceModel.ClientBase<IDataService>, IDataService {
         
         public event System.EventHandler<scheck_DecFileCompletedEventArgs> scheck_DecFileCompleted;

@@ -413,9 +413,9 @@ namespace tenderApp.DataService {
         /// reported nowhere.
         /// </summary>
         private void OnNewftpUpOverFileCompleted(object state) {
-            if ((this.NewftpUpOverFileCompleted != null)) {
+            if ((this.dy != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewftpUpOverFileCompleted(this, new NewftpUpOverFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.dy(this, new NewftpUpOverFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -511,9 +511,9 @@ namespace tenderApp.DataService {
         /// nobody subscribes, neither success nor failure is seen.
         /// </summary>
         private void OnNewupOverRmbCompleted(object state) {
-            if ((this.NewupOverRmbCompleted != null)) {
+            if ((this.dz != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewupOverRmbCompleted(this, new NewupOverRmbCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.dz(this, new NewupOverRmbCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -591,9 +591,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewupOverChangbiaoCompleted(object state) {
-            if ((this.NewupOverChangbiaoCompleted != null)) {
+            if ((this.ea != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewupOverChangbiaoCompleted(this, new NewupOverChangbiaoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ea(this, new NewupOverChangbiaoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -670,9 +670,9 @@ namespace tenderApp.DataService {
         /// Without a subscriber, the int result of closing the bid and any error are both dropped.
         /// </summary>
         private void OnNewoverTenderCompleted(object state) {
-            if ((this.NewoverTenderCompleted != null)) {
+            if ((this.eb != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewoverTenderCompleted(this, new NewoverTenderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.eb(this, new NewoverTenderCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

@@ -3,8 +3,6 @@ namespace tenderApp.DataService {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class DataServiceClient : System.ServiceModel.ClientBase<tenderApp.DataService.IDataService>, tenderApp.DataService.IDataService {
         private object[] OnEndNewoverTender_zige(System.IAsyncResult result) {
             string session = this.GetDefaultValueForInitialization<string>();
@@ -15,9 +13,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewoverTender_zigeCompleted(object state) {
-            if ((this.NewoverTender_zigeCompleted != null)) {
+            if ((this.ec != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewoverTender_zigeCompleted(this, new NewoverTender_zigeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ec(this, new NewoverTender_zigeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -78,9 +76,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewupOverDecCompleted(object state) {
-            if ((this.NewupOverDecCompleted != null)) {
+            if ((this.ed != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewupOverDecCompleted(this, new NewupOverDecCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ed(this, new NewupOverDecCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -144,9 +142,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewftpCheckOverCompleted(object state) {
-            if ((this.NewftpCheckOverCompleted != null)) {
+            if ((this.ee != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewftpCheckOverCompleted(this, new NewftpCheckOverCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ee(this, new NewftpCheckOverCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -223,9 +221,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewgetTenderInfoCompleted(object state) {
-            if ((this.NewgetTenderInfoCompleted != null)) {
+            if ((this.ef != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewgetTenderInfoCompleted(this, new NewgetTenderInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ef(this, new NewgetTenderInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -298,9 +296,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewgetTenderStatusCompleted(object state) {
-            if ((this.NewgetTenderStatusCompleted != null)) {
+            if ((this.eg != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewgetTenderStatusCompleted(this, new NewgetTenderStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.eg(this, new NewgetTenderStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -362,9 +360,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewunLockCheckCompleted(object state) {
-            if ((this.NewunLockCheckCompleted != null)) {
+            if ((this.eh != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewunLockCheckCompleted(this, new NewunLockCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.eh(this, new NewunLockCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -453,9 +451,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewgetTenderEncInfoCompleted(object state) {
-            if ((this.NewgetTenderEncInfoCompleted != null)) {
+            if ((this.ei != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewgetTenderEncInfoCompleted(this, new NewgetTenderEncInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ei(this, new NewgetTenderEncInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -525,9 +523,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewreSetUpCompleted(object state) {
-            if ((this.NewreSetUpCompleted != null)) {
+            if ((this.ej != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewreSetUpCompleted(this, new NewreSetUpCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ej(this, new NewreSetUpCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -592,9 +590,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewinitUpContinueCompleted(object state) {
-            if ((this.NewinitUpContinueCompleted != null)) {
+            if ((this.ek != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewinitUpContinueCompleted(this, new NewinitUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ek(this, new NewinitUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

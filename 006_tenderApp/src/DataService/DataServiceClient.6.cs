@@ -113,12 +113,12 @@ namespace tenderApp.DataService {
         /// subscribed, the results are dropped, and so is any error, which is then never seen.
         /// </summary>
         private void OnNewloadUpContinueCompleted(object state) {
-            if ((this.NewloadUpContinueCompleted != null)) {
+            if ((this.el != null)) {
                 // The state is always the InvokeAsyncCompletedEventArgs that ClientBase passes to
                 // this callback. Error and Cancelled are forwarded, so a failed call still raises
                 // the event, with Error set.
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewloadUpContinueCompleted(this, new NewloadUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.el(this, new NewloadUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         /// <summary>
@@ -203,9 +203,9 @@ namespace tenderApp.DataService {
         /// With no subscriber, both the bool result and any error are silently discarded.
         /// </summary>
         private void OnNewoverUpContinueCompleted(object state) {
-            if ((this.NewoverUpContinueCompleted != null)) {
+            if ((this.em != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.NewoverUpContinueCompleted(this, new NewoverUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.em(this, new NewoverUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void NewoverUpContinueAsync(string pj_no, string tender_no, string biaoduan, int step) {
@@ -286,9 +286,9 @@ namespace tenderApp.DataService {
         /// A call that is not observed loses both outputs and any fault.
         /// </summary>
         private void OnGetChangbiao_StatusCompleted(object state) {
-            if ((this.GetChangbiao_StatusCompleted != null)) {
+            if ((this.en != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetChangbiao_StatusCompleted(this, new GetChangbiao_StatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.en(this, new GetChangbiao_StatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
 
@@ -363,9 +363,9 @@ namespace tenderApp.DataService {
         /// With no subscriber, the result and any error are dropped.
         /// </summary>
         private void OnReChangbiao_StatusCompleted(object state) {
-            if ((this.ReChangbiao_StatusCompleted != null)) {
+            if ((this.eo != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ReChangbiao_StatusCompleted(this, new ReChangbiao_StatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.eo(this, new ReChangbiao_StatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void ReChangbiao_StatusAsync(string pj_no, string tender_no, string biaoduan, int step) {
@@ -439,9 +439,9 @@ namespace tenderApp.DataService {
         /// With no subscriber, the int result and any error are lost.
         /// </summary>
         private void OntenderInitCompleted(object state) {
-            if ((this.tenderInitCompleted != null)) {
+            if ((this.ep != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.tenderInitCompleted(this, new tenderInitCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.ep(this, new tenderInitCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void tenderInitAsync(string pj_no, string tender_no, string biaoduan, int step, int isnew, string tender_type, string changbiao_format, string is_need_dec, string tender_name, string username, string supper_id) {
@@ -523,9 +523,9 @@ namespace tenderApp.DataService {
         /// With no subscriber, the outcome and any error are discarded.
         /// </summary>
         private void Onscheck_InitCompleted(object state) {
-            if ((this.scheck_InitCompleted != null)) {
+            if ((this.eq != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.scheck_InitCompleted(this, new scheck_InitCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.eq(this, new scheck_InitCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void scheck_InitAsync(string guid, string pcname, string cip, string diskno, string cpuno, string target_tender_no, string target_tender_name) {
@@ -594,9 +594,9 @@ namespace tenderApp.DataService {
         /// With no subscriber, the result and any error are discarded.
         /// </summary>
         private void Onscheck_upSpInfoCompleted(object state) {
-            if ((this.scheck_upSpInfoCompleted != null)) {
+            if ((this.er != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.scheck_upSpInfoCompleted(this, new scheck_upSpInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.er(this, new scheck_upSpInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void scheck_upSpInfoAsync(string guid, string spno, string spname) {
@@ -655,9 +655,9 @@ namespace tenderApp.DataService {
         /// With no subscriber, the result and any error are discarded.
         /// </summary>
         private void Onscheck_CheckErrCompleted(object state) {
-            if ((this.scheck_CheckErrCompleted != null)) {
+            if ((this.es != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.scheck_CheckErrCompleted(this, new scheck_CheckErrCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.es(this, new scheck_CheckErrCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void scheck_CheckErrAsync(string guid, int errsteps) {
@@ -725,9 +725,9 @@ namespace tenderApp.DataService {
         /// With no subscriber, the upload result and any error are lost.
         /// </summary>
         private void Onscheck_UpFileCompleted(object state) {
-            if ((this.scheck_UpFileCompleted != null)) {
+            if ((this.et != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.scheck_UpFileCompleted(this, new scheck_UpFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.et(this, new scheck_UpFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         public void scheck_UpFileAsync(string guid, string upfilepath, string filehash_soure, string filehash_soure_sign, string filehash_sign, string enckeys) {

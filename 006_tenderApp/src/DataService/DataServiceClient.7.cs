@@ -29,12 +29,12 @@ namespace tenderApp.DataService {
         private void Onscheck_verifyFileCompleted(object state) {
             // With no subscriber the result is dropped, including any fault in e.Error. A caller
             // that needs to see failures must subscribe before starting the call.
-            if ((this.scheck_verifyFileCompleted != null)) {
+            if ((this.eu != null)) {
                 // The state is always the InvokeAsyncCompletedEventArgs that ClientBase creates
                 // for this operation. Results, Error, Cancelled and UserState are copied into the
                 // typed args so handlers get a strongly typed Result.
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.scheck_verifyFileCompleted(this, new scheck_verifyFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.eu(this, new scheck_verifyFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -757,5 +757,341 @@ namespace tenderApp.DataService {
                 this.save_enkeyCompleted(this, new save_enkeyCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
+        
+        public void save_enkeyAsync(string pjno, string biaoduan, string tenderno, string usession, string enkeymd5, string filetype) {
+            this.save_enkeyAsync(pjno, biaoduan, tenderno, usession, enkeymd5, filetype, null);
+        }
+        
+        public void save_enkeyAsync(string pjno, string biaoduan, string tenderno, string usession, string enkeymd5, string filetype, object userState) {
+            if ((this.onBeginsave_enkeyDelegate == null)) {
+                this.onBeginsave_enkeyDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginsave_enkey);
+            }
+            if ((this.onEndsave_enkeyDelegate == null)) {
+                this.onEndsave_enkeyDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndsave_enkey);
+            }
+            if ((this.onsave_enkeyCompletedDelegate == null)) {
+                this.onsave_enkeyCompletedDelegate = new System.Threading.SendOrPostCallback(this.Onsave_enkeyCompleted);
+            }
+            base.InvokeAsync(this.onBeginsave_enkeyDelegate, new object[] {
+                        pjno,
+                        biaoduan,
+                        tenderno,
+                        usession,
+                        enkeymd5,
+                        filetype}, this.onEndsave_enkeyDelegate, this.onsave_enkeyCompletedDelegate, userState);
+        }
+        
+        public bool checkServerBusy() {
+            return base.Channel.checkServerBusy();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BegincheckServerBusy(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BegincheckServerBusy(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public bool EndcheckServerBusy(System.IAsyncResult result) {
+            return base.Channel.EndcheckServerBusy(result);
+        }
+        
+        private System.IAsyncResult OnBegincheckServerBusy(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BegincheckServerBusy(callback, asyncState);
+        }
+        
+        private object[] OnEndcheckServerBusy(System.IAsyncResult result) {
+            bool retVal = this.EndcheckServerBusy(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OncheckServerBusyCompleted(object state) {
+            if ((this.checkServerBusyCompleted != null)) {
+                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
+                this.checkServerBusyCompleted(this, new checkServerBusyCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void checkServerBusyAsync() {
+            this.checkServerBusyAsync(null);
+        }
+        
+        public void checkServerBusyAsync(object userState) {
+            if ((this.onBegincheckServerBusyDelegate == null)) {
+                this.onBegincheckServerBusyDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBegincheckServerBusy);
+            }
+            if ((this.onEndcheckServerBusyDelegate == null)) {
+                this.onEndcheckServerBusyDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndcheckServerBusy);
+            }
+            if ((this.oncheckServerBusyCompletedDelegate == null)) {
+                this.oncheckServerBusyCompletedDelegate = new System.Threading.SendOrPostCallback(this.OncheckServerBusyCompleted);
+            }
+            base.InvokeAsync(this.onBegincheckServerBusyDelegate, null, this.onEndcheckServerBusyDelegate, this.oncheckServerBusyCompletedDelegate, userState);
+        }
+        
+        public void RegisterClient(string clientName, string usession, string ip) {
+            base.Channel.RegisterClient(clientName, usession, ip);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginRegisterClient(string clientName, string usession, string ip, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginRegisterClient(clientName, usession, ip, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public void EndRegisterClient(System.IAsyncResult result) {
+            base.Channel.EndRegisterClient(result);
+        }
+        
+        private System.IAsyncResult OnBeginRegisterClient(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            string clientName = ((string)(inValues[0]));
+            string usession = ((string)(inValues[1]));
+            string ip = ((string)(inValues[2]));
+            return this.BeginRegisterClient(clientName, usession, ip, callback, asyncState);
+        }
+        
+        private object[] OnEndRegisterClient(System.IAsyncResult result) {
+            this.EndRegisterClient(result);
+            return null;
+        }
+        
+        private void OnRegisterClientCompleted(object state) {
+            if ((this.RegisterClientCompleted != null)) {
+                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
+                this.RegisterClientCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void RegisterClientAsync(string clientName, string usession, string ip) {
+            this.RegisterClientAsync(clientName, usession, ip, null);
+        }
+        
+        public void RegisterClientAsync(string clientName, string usession, string ip, object userState) {
+            if ((this.onBeginRegisterClientDelegate == null)) {
+                this.onBeginRegisterClientDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginRegisterClient);
+            }
+            if ((this.onEndRegisterClientDelegate == null)) {
+                this.onEndRegisterClientDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndRegisterClient);
+            }
+            if ((this.onRegisterClientCompletedDelegate == null)) {
+                this.onRegisterClientCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnRegisterClientCompleted);
+            }
+            base.InvokeAsync(this.onBeginRegisterClientDelegate, new object[] {
+                        clientName,
+                        usession,
+                        ip}, this.onEndRegisterClientDelegate, this.onRegisterClientCompletedDelegate, userState);
+        }
+        
+        public void RemoveClient(string clientName) {
+            base.Channel.RemoveClient(clientName);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginRemoveClient(string clientName, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginRemoveClient(clientName, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public void EndRemoveClient(System.IAsyncResult result) {
+            base.Channel.EndRemoveClient(result);
+        }
+        
+        private System.IAsyncResult OnBeginRemoveClient(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            string clientName = ((string)(inValues[0]));
+            return this.BeginRemoveClient(clientName, callback, asyncState);
+        }
+        
+        private object[] OnEndRemoveClient(System.IAsyncResult result) {
+            this.EndRemoveClient(result);
+            return null;
+        }
+        
+        private void OnRemoveClientCompleted(object state) {
+            if ((this.RemoveClientCompleted != null)) {
+                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
+                this.RemoveClientCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void RemoveClientAsync(string clientName) {
+            this.RemoveClientAsync(clientName, null);
+        }
+        
+        public void RemoveClientAsync(string clientName, object userState) {
+            if ((this.onBeginRemoveClientDelegate == null)) {
+                this.onBeginRemoveClientDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginRemoveClient);
+            }
+            if ((this.onEndRemoveClientDelegate == null)) {
+                this.onEndRemoveClientDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndRemoveClient);
+            }
+            if ((this.onRemoveClientCompletedDelegate == null)) {
+                this.onRemoveClientCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnRemoveClientCompleted);
+            }
+            base.InvokeAsync(this.onBeginRemoveClientDelegate, new object[] {
+                        clientName}, this.onEndRemoveClientDelegate, this.onRemoveClientCompletedDelegate, userState);
+        }
+        
+        public bool CheckClientCount() {
+            return base.Channel.CheckClientCount();
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginCheckClientCount(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginCheckClientCount(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public bool EndCheckClientCount(System.IAsyncResult result) {
+            return base.Channel.EndCheckClientCount(result);
+        }
+        
+        private System.IAsyncResult OnBeginCheckClientCount(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BeginCheckClientCount(callback, asyncState);
+        }
+        
+        private object[] OnEndCheckClientCount(System.IAsyncResult result) {
+            bool retVal = this.EndCheckClientCount(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnCheckClientCountCompleted(object state) {
+            if ((this.CheckClientCountCompleted != null)) {
+                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
+                this.CheckClientCountCompleted(this, new CheckClientCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void CheckClientCountAsync() {
+            this.CheckClientCountAsync(null);
+        }
+        
+        public void CheckClientCountAsync(object userState) {
+            if ((this.onBeginCheckClientCountDelegate == null)) {
+                this.onBeginCheckClientCountDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginCheckClientCount);
+            }
+            if ((this.onEndCheckClientCountDelegate == null)) {
+                this.onEndCheckClientCountDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndCheckClientCount);
+            }
+            if ((this.onCheckClientCountCompletedDelegate == null)) {
+                this.onCheckClientCountCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnCheckClientCountCompleted);
+            }
+            base.InvokeAsync(this.onBeginCheckClientCountDelegate, null, this.onEndCheckClientCountDelegate, this.onCheckClientCountCompletedDelegate, userState);
+        }
+        
+        public string getSzcaDriverVersion(out string szcaDownloadAddress, out bool isVerifySzca) {
+            return base.Channel.getSzcaDriverVersion(out szcaDownloadAddress, out isVerifySzca);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BegingetSzcaDriverVersion(System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BegingetSzcaDriverVersion(callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public string EndgetSzcaDriverVersion(out string szcaDownloadAddress, out bool isVerifySzca, System.IAsyncResult result) {
+            return base.Channel.EndgetSzcaDriverVersion(out szcaDownloadAddress, out isVerifySzca, result);
+        }
+        
+        private System.IAsyncResult OnBegingetSzcaDriverVersion(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return this.BegingetSzcaDriverVersion(callback, asyncState);
+        }
+        
+        private object[] OnEndgetSzcaDriverVersion(System.IAsyncResult result) {
+            string szcaDownloadAddress = this.GetDefaultValueForInitialization<string>();
+            bool isVerifySzca = this.GetDefaultValueForInitialization<bool>();
+            string retVal = this.EndgetSzcaDriverVersion(out szcaDownloadAddress, out isVerifySzca, result);
+            return new object[] {
+                    szcaDownloadAddress,
+                    isVerifySzca,
+                    retVal};
+        }
+        
+        private void OngetSzcaDriverVersionCompleted(object state) {
+            if ((this.getSzcaDriverVersionCompleted != null)) {
+                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
+                this.getSzcaDriverVersionCompleted(this, new getSzcaDriverVersionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void getSzcaDriverVersionAsync() {
+            this.getSzcaDriverVersionAsync(null);
+        }
+        
+        public void getSzcaDriverVersionAsync(object userState) {
+            if ((this.onBegingetSzcaDriverVersionDelegate == null)) {
+                this.onBegingetSzcaDriverVersionDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBegingetSzcaDriverVersion);
+            }
+            if ((this.onEndgetSzcaDriverVersionDelegate == null)) {
+                this.onEndgetSzcaDriverVersionDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndgetSzcaDriverVersion);
+            }
+            if ((this.ongetSzcaDriverVersionCompletedDelegate == null)) {
+                this.ongetSzcaDriverVersionCompletedDelegate = new System.Threading.SendOrPostCallback(this.OngetSzcaDriverVersionCompleted);
+            }
+            base.InvokeAsync(this.onBegingetSzcaDriverVersionDelegate, null, this.onEndgetSzcaDriverVersionDelegate, this.ongetSzcaDriverVersionCompletedDelegate, userState);
+        }
+        
+        public bool NewunLockCheck_zgys(string session, string pj_no, string tender_no, string biaoduan, int step, ref string msg) {
+            return base.Channel.NewunLockCheck_zgys(session, pj_no, tender_no, biaoduan, step, ref msg);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public System.IAsyncResult BeginNewunLockCheck_zgys(string session, string pj_no, string tender_no, string biaoduan, int step, ref string msg, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginNewunLockCheck_zgys(session, pj_no, tender_no, biaoduan, step, ref msg, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        public bool EndNewunLockCheck_zgys(ref string msg, System.IAsyncResult result) {
+            return base.Channel.EndNewunLockCheck_zgys(ref msg, result);
+        }
+        
+        private System.IAsyncResult OnBeginNewunLockCheck_zgys(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            string session = ((string)(inValues[0]));
+            string pj_no = ((string)(inValues[1]));
+            string tender_no = ((string)(inValues[2]));
+            string biaoduan = ((string)(inValues[3]));
+            int step = ((int)(inValues[4]));
+            string msg = ((string)(inValues[5]));
+            return this.BeginNewunLockCheck_zgys(session, pj_no, tender_no, biaoduan, step, ref msg, callback, asyncState);
+        }
+        
+        private object[] OnEndNewunLockCheck_zgys(System.IAsyncResult result) {
+            string msg = this.GetDefaultValueForInitialization<string>();
+            bool retVal = this.EndNewunLockCheck_zgys(ref msg, result);
+            return new object[] {
+                    msg,
+                    retVal};
+        }
+        
+        private void OnNewunLockCheck_zgysCompleted(object state) {
+            if ((this.NewunLockCheck_zgysCompleted != null)) {
+                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
+                this.NewunLockCheck_zgysCompleted(this, new NewunLockCheck_zgysCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void NewunLockCheck_zgysAsync(string session, string pj_no, string tender_no, string biaoduan, int step, string msg) {
+            this.NewunLockCheck_zgysAsync(session, pj_no, tender_no, biaoduan, step, msg, null);
+        }
+        
+        public void NewunLockCheck_zgysAsync(string session, string pj_no, string tender_no, string biaoduan, int step, string msg, object userState) {
+            if ((this.onBeginNewunLockCheck_zgysDelegate == null)) {
+                this.onBeginNewunLockCheck_zgysDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginNewunLockCheck_zgys);
+            }
+            if ((this.onEndNewunLockCheck_zgysDelegate == null)) {
+                this.onEndNewunLockCheck_zgysDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndNewunLockCheck_zgys);
+            }
+            if ((this.onNewunLockCheck_zgysCompletedDelegate == null)) {
+                this.onNewunLockCheck_zgysCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnNewunLockCheck_zgysCompleted);
+            }
+            base.InvokeAsync(this.onBeginNewunLockCheck_zgysDelegate, new object[] {
+                        session,
+                        pj_no,
+                        tender_no,
+                        biaoduan,
+                        step,
+                        msg}, this.onEndNewunLockCheck_zgysDelegate, this.onNewunLockCheck_zgysCompletedDelegate, userState);
+        }
+
     }
 }
