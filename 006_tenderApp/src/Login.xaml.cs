@@ -357,8 +357,8 @@ namespace tenderApp
                                 // spn and code are read from x509Obj right after decoding this
                                 // key's certificate. getUkeyInfo decodes into the same x509Obj
                                 // later, so these reads must stay before plogin.
-                                string spn = EcpApi.SZCASMCrypt.SzcaTools.getStringFromBase64(x509Obj.GetExtion("1.2.86.11.7.7550307"));
-                                string code = EcpApi.SZCASMCrypt.SzcaTools.getStringFromBase64(x509Obj.GetExtion("1.2.86.11.7.7550243.1"));
+                                string spn = Common.EcpApi.SZCASMCrypt.SzcaTools.getStringFromBase64(x509Obj.GetExtion("1.2.86.11.7.7550307"));
+                                string code = Common.EcpApi.SZCASMCrypt.SzcaTools.getStringFromBase64(x509Obj.GetExtion("1.2.86.11.7.7550243.1"));
 
                                 plogin(spn, code, "", "", mycode);
                             }
@@ -788,14 +788,14 @@ namespace tenderApp
                         cbUserName.Items.Insert(i, getUkeyInfo(Key, 0));
                     keyList.Insert(i, Key);
                 }
-                // Entries are dropped only when the combo has more items than there are keys. The
-                // Contains check compares names with KeyObjects.
+                // Entries are dropped only when the combo has more items than there are keys: a
+                // name no present key carries goes.
                 if (cbUserName.Items.Count > keyList.Count)
                 {
                     ArrayList keyListremove = new ArrayList();
                     foreach (Object item in cbUserName.Items)
                     {
-                        if (!keyList.Contains(item))
+                        if (!keyList.Cast<KeyObject>().Any(k => getUkeyInfo(k, 0).Equals(item)))
                         {
                             keyListremove.Add(item);
                         }

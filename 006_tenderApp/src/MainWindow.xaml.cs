@@ -1,6 +1,4 @@
-using Aspose.Cells;
 using Common;
-using MyForm;
 using szca_crypto_comLib;
 using System;
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using tenderApp.Resource;
 using tenderApp.app_code;
 using tenderApp.DataService;
 

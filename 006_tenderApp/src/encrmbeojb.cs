@@ -1,5 +1,3 @@
-using SBJXC.Common;
-using SBJXC.Common.LOG;
 using System.ServiceModel;
 
 namespace tenderApp

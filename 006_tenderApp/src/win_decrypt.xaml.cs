@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Common;
 using Common.EcpApi;
 using System.ServiceModel;
-using Common.EFileValidate;
 
 
 namespace tenderApp
@@ -55,6 +54,8 @@ namespace tenderApp
             InitializeComponent();
             isclose = false;//刷新状态
             model = tmodel;
+            biaoduan = tmodel.section_code;
+            step = tmodel.tender_status;
             li = list;
             this.Closing += new System.ComponentModel.CancelEventHandler(myclose);
             type = xtype;

@@ -217,7 +217,10 @@ namespace TenderServers
             };
         }
 
-        /// <summary>The supplier's bid on a tender section: status "0" none, "1" submitted, "3" abandoned; files by biz_file_type.</summary>
+        /// <summary>
+        /// The supplier's bid on a tender section: status "0" none, "1" submitted, "3" abandoned; files by
+        /// biz_file_type. The tender lists show each file as "true" (uploaded) or "false".
+        /// </summary>
         private JObject Bid(JObject account, string tenderNo, string section)
         {
             string id = account.Value<string>("supplier_id") + "|" + tenderNo + "|" + section;
@@ -244,7 +247,7 @@ namespace TenderServers
                 var bid = Bid(account, t.Value<string>("tender_no"), t.Value<string>("section_code"));
                 row["status"] = bid["status"];
                 foreach (var file in new[] { "2:technology_file", "3:business_file", "4:price_file" })
-                    row[file.Substring(2)] = bid["files"][file.Substring(0, 1)]?["att_view_name"] ?? "";
+                    row[file.Substring(2)] = bid["files"][file.Substring(0, 1)] != null ? "true" : "false";
                 row["tender_noAll"] = t["tender_no"];
                 row["tender_nameAll"] = t["tender_name"];
                 row["buyers_nameAll"] = t["buyers_name"];

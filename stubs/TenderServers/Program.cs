@@ -37,6 +37,8 @@ namespace TenderServers
             new PlatformServer(int.Parse(Setting("platform.port")), Setting("platform.context"), Setting("platform.aes_key"), Setting("platform.aes_iv"),
                 Setting("platform.encrypt") == "true", InBase(Setting("platform.data")), InBase(Setting("sign.certs"))).Start();
             Console.WriteLine("平台接口: http://127.0.0.1:" + Setting("platform.port") + Setting("platform.context"));
+            new UpdateServer(int.Parse(Setting("platform.port")), Setting("update.context"), InBase(Setting("update.folder"))).Start();
+            Console.WriteLine("客户端更新: http://127.0.0.1:" + Setting("platform.port") + Setting("update.context") + "/");
             Console.WriteLine("上传服务(Talvebex): " + new TalvebexUpLoadService(int.Parse(Setting("talvebex.port")), InBase(Setting("talvebex.folder"))).Start().Url);
             Thread.Sleep(Timeout.Infinite);
         }

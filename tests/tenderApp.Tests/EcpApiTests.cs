@@ -145,10 +145,12 @@ namespace tenderApp.Tests
         public void AttachmentShowsInTheListAndFilePathIsTheBidFolder()
         {
             Login();
-            Assert.True(ecpApi.attachment_get("", "ZB2026002", 2, "enc", "t.enc", "资格审查文件.pdf", 1234, "/upload/ZB2026002/1001/", "01", "new"));
+            Assert.True(ecpApi.attachment_get("", "ZB2026003", 2, "enc", "t.enc", "资格审查文件.pdf", 1234, "/upload/ZB2026003/1001/", "02", ""));
             int total = 0;
-            Assert.Equal("资格审查文件.pdf", ecpApi.TenderList_get("", "ZB2026002", 1, 15, ref total).Single().technology_file);
-            Assert.Equal("/upload/ZB2026002/1001/", ecpApi.ConfigFilepath_get("1001", "ZB2026002"));
+            var row = ecpApi.TenderList_get("", "ZB2026003", 1, 15, ref total).Single();
+            Assert.Equal("true", row.technology_file);
+            Assert.Equal("false", row.business_file);
+            Assert.Equal("/upload/ZB2026003/1001/", ecpApi.ConfigFilepath_get("1001", "ZB2026003"));
         }
 
         [Fact]

@@ -55,6 +55,18 @@ namespace tenderApp.Tests
                 return platform.Value;
             }
         }
+        private static readonly Lazy<string> updates = new Lazy<string>(() =>
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "updates-" + Guid.NewGuid().ToString("N"));
+            new UpdateServer(int.Parse(Config.GetAppConfig("update.port")), "/updates", folder).Start();
+            return folder;
+        });
+
+        /// <summary>The update stand-in's folder (empty at start); it serves it at UpdatesUrl.</summary>
+        public static string Updates => updates.Value;
+
+        public static string UpdatesUrl => "http://127.0.0.1:" + Config.GetAppConfig("update.port") + "/updates/";
+
         private static readonly Lazy<TalvebexUpLoadService> talvebex = new Lazy<TalvebexUpLoadService>(() =>
             new TalvebexUpLoadService(int.Parse(Config.GetAppConfig("talvebex.port")), TalvebexFolder).Start());
 
