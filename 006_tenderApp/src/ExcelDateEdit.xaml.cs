@@ -16,17 +16,17 @@ namespace tenderApp
         /// These names must match the DataRow's column names exactly, including the hint text, or
         /// the row indexer throws.
         /// </summary>
-        const string colname_id = "报价行号";
-        const string colname_sl = "数量（必填项：0-1000000000000之间，保留3位小数）";
-        const string colname_dj = "单价（含税）（必填项：0-10000000000000之间，保留2位小数）";
-        const string colname_slv = "税率（必填项：0-100之间，保留2位小数）";
-        const string colname_zj = "总价（含税）（必填项：0-1000000000000000之间，保留2位小数）";
-        const string colname_bz = "币种（必填项：eg：RMB）";
-        const string colname_zzs = "是否开具增值税专用发票（必填项：只能填“是”或“否”）";
-        const string colname_crjhrq = "承诺交货日期（必填项：文本，不能超过100个字）";
-        const string colname_jspl = "技术偏离（必填项：文本，不能超过100个字）";
-        const string colname_swpl = "商务偏离（必填项：文本，不能超过100个字）";
-        const string colname_beizhu = "备注（非必填项：文本，不能超过100个字）";
+        internal const string colname_id = "报价行号";
+        internal const string colname_sl = "数量（必填项：0-1000000000000之间，保留3位小数）";
+        internal const string colname_dj = "单价（含税）（必填项：0-10000000000000之间，保留2位小数）";
+        internal const string colname_slv = "税率（必填项：0-100之间，保留2位小数）";
+        internal const string colname_zj = "总价（含税）（必填项：0-1000000000000000之间，保留2位小数）";
+        internal const string colname_bz = "币种（必填项：eg：RMB）";
+        internal const string colname_zzs = "是否开具增值税专用发票（必填项：只能填“是”或“否”）";
+        internal const string colname_crjhrq = "承诺交货日期（必填项：文本，不能超过100个字）";
+        internal const string colname_jspl = "技术偏离（必填项：文本，不能超过100个字）";
+        internal const string colname_swpl = "商务偏离（必填项：文本，不能超过100个字）";
+        internal const string colname_beizhu = "备注（非必填项：文本，不能超过100个字）";
 
 
         private DataRow _dr = null;

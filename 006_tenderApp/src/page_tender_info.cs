@@ -12,6 +12,7 @@ using Common.EcpApi;
 using System.ServiceModel;
 using Common.EcpApi.SZCASMCrypt;
 using FileServiceInterfaces.DataContracts;
+using FileInfo = System.IO.FileInfo;
 using tenderApp.SZCASafeService;
 
 namespace tenderApp
@@ -523,9 +524,9 @@ namespace tenderApp
                 }
                 catch (Exception ex)
                 {
-                    client.Abort();
                     userUpisContinue = false;
                     client.NewoverUpContinue(spj_no, stender_no, biaoduan, step);
+                    client.Abort();
                     MessageBox.Show(ex.Message);
                     return;
                 }
@@ -1249,6 +1250,68 @@ namespace tenderApp
             return enFilehashEnkey;
         }
         /// <summary>
+        /// 文件加密（EncFileWk 起的加密线程）：用新的对称密钥把所选文件加密成同目录下以服务端文件名
+        /// getfilename 命名的 .enc 文件，路径框改为它；原文 SM3 摘要由 UKEY 签名；密钥的数字信封交给
+        /// 服务端（enckey_*），加密文件摘要、投标人与密钥组成 EnfilehashEnkey。DecSS 显示进度，失败置
+        /// isencerr，完成后由 EncFileWk_RunWorkerCompleted 接着上传。
+        /// </summary>
+        private void encfile(object obj)
+        {
+            encInfo info = (encInfo)obj;
+            isencerr = false;
+            Thread progress = new Thread(new ParameterizedThreadStart(DecSS));
+            progress.IsBackground = true;
+            // DecSS 每秒走一格，按每秒约 8MB 估计加密所需秒数
+            progress.Start(info.filesize / (8 * 1024 * 1024) + 1);
+            try
+            {
+                string encfilename = Path.Combine(Path.GetDirectoryName(info.upfilepath), info.getfilename + ".enc");
+                string enckey = SzcaTools.encryptFile(MainWindow.pkObj, info.upfilepath, encfilename);
+                string hash_source = MainWindow.pkObj.DigestFile(Convert.ToInt32(EncryptMethodEnum.SM3), info.upfilepath);
+                string hash_source_sign = MainWindow.selKeyObj.SignP7(SzcaTools.convertToBase64(hash_source), false);
+                EnfilehashEnkey = CreateEnfilehashEnkey(MainWindow.pkObj.DigestFile(Convert.ToInt32(EncryptMethodEnum.SM3), encfilename), stender_no, enckey);
+                this.Dispatcher.Invoke(new System.Action(() =>
+                {
+                    switch (filetype)
+                    {
+                        case "b":
+                            enckey_b = enckey;
+                            filehash_source_b = hash_source;
+                            filehash_source_sign_b = hash_source_sign;
+                            tb_filepath_b.Text = encfilename;
+                            break;
+                        case "t":
+                            enckey_t = enckey;
+                            filehash_source_t = hash_source;
+                            filehash_source_sign_t = hash_source_sign;
+                            tb_filepath_t.Text = encfilename;
+                            break;
+                        case "m2":
+                            enckey_m = enckey;
+                            filehash_source_m = hash_source;
+                            filehash_source_sign_m = hash_source_sign;
+                            tb_filepath_m2.Text = encfilename;
+                            break;
+                    }
+                }));
+            }
+            catch (Exception ex)
+            {
+                isencerr = true;
+                Log.Error("文件加密", ex.Message);
+                Ressc(filetype);
+                MessageBox.Show("文件加密失败：" + ex.Message);
+            }
+            finally
+            {
+                this.Dispatcher.Invoke(new System.Action(() =>
+                {
+                    progressBar2.Visibility = Visibility.Hidden;
+                    Tb_progressBar2.Visibility = Visibility.Hidden;
+                }));
+            }
+        }
+        /// <summary>
         /// Checks before encryption: another type's upload must not be running, the file name
         /// length and characters must be allowed, the file must not be encrypted already, the
         /// extension must be allowed, and the size must be under 512 MiB. It then asks for
@@ -1825,6 +1888,49 @@ namespace tenderApp
             this.bt_modRmb.Visibility = Visibility.Hidden;
             this.bt_modRmbok.Visibility = Visibility.Visible;
             this.rmb_list.Visibility = Visibility.Visible;
+        }
+
+        /// <summary>
+        /// 报价加密上传：报价（币种与金额的 JSON）用新的对称密钥加密，原文 SM3 摘要由 UKEY 签名
+        /// （mstr_source、mstr_source_sign），密文取时间戳，密钥以数字信封交给服务端，一并交 NewupOverRmb。
+        /// </summary>
+        void EncRmbWk_DoWork(object sender, DoWorkEventArgs e)
+        {
+            this.Dispatcher.Invoke(new System.Action(() =>
+            {
+                _loading.Visibility = Visibility.Visible;
+            }));
+            encrmbeojb rmbinfo = (encrmbeojb)e.Argument;
+            try
+            {
+                string mstr = new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(rmbinfo);
+                string symmKey = SzcaTools.generateSymmKey(MainWindow.pkObj);
+                string en_rmbstr = SzcaTools.encryptSymm(MainWindow.pkObj, symmKey, mstr);
+                string enrmb_sign = MainWindow.selKeyObj.SignP7(SzcaTools.convertToBase64(SzcaTools.getHashStr(MainWindow.pkObj, en_rmbstr)), false);
+                mstr_source = SzcaTools.getHashStr(MainWindow.pkObj, mstr);
+                mstr_source_sign = MainWindow.selKeyObj.SignP7(SzcaTools.convertToBase64(mstr_source), false);
+                string sjc = ecpApi.SJCbyStr(en_rmbstr);
+                string enkeystr = SzcaTools.encryptEnvelope(SzcaTools.convertToBase64(symmKey));
+                bool ok = false;
+                using (DataService.DataServiceClient client = new DataService.DataServiceClient())
+                {
+                    ok = client.NewupOverRmb(tenderId, en_rmbstr, enrmb_sign, enkeystr, mstr_source, mstr_source_sign, MainWindow.session, isTender ? "1" : "0", IsEncryption ? "1" : "0", sjc, Common.Config.SZCA_SM4, MainWindow.selKeyObj.GetCurrentAlgorithm());
+                    try
+                    {
+                        client.Close();
+                    }
+                    catch { client.Abort(); }
+                }
+                if (!ok)
+                {
+                    MessageBox.Show("报价加密上传失败，请重试！");
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("报价加密", ex.Message);
+                MessageBox.Show("报价加密上传失败：" + ex.Message);
+            }
         }
 
         void EncRmbWk_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -2811,9 +2917,9 @@ namespace tenderApp
                                     string m2_hashsign = "";
 
                                     if (client.NewgetTenderEncInfo(tno, stender_no, biaoduan, step,
-                                        ref tender_section_b_id, ref tender_section_t_id, ref tender_section_m_id,
-                                        ref b_encStatus, ref t_encStatus, ref m_encStatus, ref errosmsg,
-                                        ref b_hashsign, ref t_hashsign, ref m_hashsign))
+                                        ref b_encStatus, ref t_encStatus, ref m_encStatus, ref m2_encStatus,
+                                        ref tender_section_m_id, ref tender_section_b_id, ref tender_section_t_id,
+                                        ref tender_section_m2_id, ref b_hashsign, ref t_hashsign))
                                     { if (m_encStatus.Trim() == "9" && (!b_isNeedUp || b_encStatus.Trim() == "9") && (!t_isNeedUp || t_encStatus.Trim() == "9"))
                                         {
                                             isNoEncTrue = true;
@@ -3122,7 +3228,7 @@ namespace tenderApp
                         int rows = tenderApp.app_code.TenderExcel.getExcelRowsNum(filepath, ref headerrow, ref filenum, ref Rowsnum, ref firstrow);
                         using (DataService.DataServiceClient client = new DataService.DataServiceClient())
                         {
-                            ExcelRowsNum = client.saveExcelParameter(spj_no, rows, headerrow, Rowsnum, filenum, firstrow);
+                            ExcelRowsNum = client.saveExcelParameter(spj_no, rows, headerrow, filenum, Rowsnum, firstrow);
                             try
                             {
                                 client.Close();

@@ -15,7 +15,7 @@ using tenderApp.app_code;
 using tenderApp.DataService;
 using Common.EcpApi;
 using System.Security.Cryptography;
-using tenderApp.win2;
+using SZCASMCrypt = Common.EcpApi.SZCASMCrypt;
 
 namespace tenderApp
 {

@@ -14,7 +14,6 @@ using tenderApp.app_code;
 using tenderApp.SZCASafeService;
 using tenderApp.DataService;
 using System.Windows.Threading;
-using Aspose.Cells;
 namespace tenderApp
 {
     /// <summary>
@@ -536,6 +535,63 @@ namespace tenderApp
             return re;
         }
 
+        /// <summary>
+        /// 文件加密（EncFileWk 起的加密线程）：用新的对称密钥把所选文件加密成同目录下以服务端文件名
+        /// getfilename 命名的 .enc 文件，路径框改为它；原文 SM3 摘要由 UKEY 签名；密钥的数字信封交给
+        /// 服务端（enckey_*），加密文件摘要、投标人与密钥组成 EnfilehashEnkey。DecSS 显示进度，失败置
+        /// isencerr，完成后由 EncFileWk_RunWorkerCompleted 接着上传。
+        /// </summary>
+        private void encfile(object obj)
+        {
+            encInfo info = (encInfo)obj;
+            isencerr = false;
+            Thread progress = new Thread(new ParameterizedThreadStart(DecSS));
+            progress.IsBackground = true;
+            // DecSS 每秒走一格，按每秒约 8MB 估计加密所需秒数
+            progress.Start(info.filesize / (8 * 1024 * 1024) + 1);
+            try
+            {
+                string encfilename = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(info.upfilepath), info.getfilename + ".enc");
+                string enckey = Common.EcpApi.SZCASMCrypt.SzcaTools.encryptFile(MainWindow.pkObj, info.upfilepath, encfilename);
+                string hash_source = MainWindow.pkObj.DigestFile((int)Common.EcpApi.SZCASMCrypt.EncryptMethodEnum.SGD_SM3, info.upfilepath);
+                string hash_source_sign = MainWindow.selKeyObj.SignP7(Common.EcpApi.SZCASMCrypt.SzcaTools.convertToBase64(hash_source), false);
+                EnfilehashEnkey = CreateEnfilehashEnkey(MainWindow.pkObj.DigestFile((int)Common.EcpApi.SZCASMCrypt.EncryptMethodEnum.SGD_SM3, encfilename), stender_no, enckey);
+                this.Dispatcher.Invoke(new Action(() =>
+                {
+                    switch (filetype)
+                    {
+                        case "b":
+                            enckey_b = enckey;
+                            filehash_source_b = hash_source;
+                            filehash_source_sign_b = hash_source_sign;
+                            tb_filepath_b_ys.Text = encfilename;
+                            break;
+                        case "t":
+                            enckey_t = enckey;
+                            filehash_source_t = hash_source;
+                            filehash_source_sign_t = hash_source_sign;
+                            ys_tb_filepath_t.Text = encfilename;
+                            break;
+                    }
+                }));
+            }
+            catch (Exception ex)
+            {
+                isencerr = true;
+                Common.EcpApi.Log.Error("文件加密", ex.Message);
+                Ressc(filetype);
+                MessageBox.Show("文件加密失败：" + ex.Message);
+            }
+            finally
+            {
+                this.Dispatcher.Invoke(new Action(() =>
+                {
+                    ys_progressBar2.Visibility = Visibility.Hidden;
+                    ys_Tb_progressBar2.Visibility = Visibility.Hidden;
+                }));
+            }
+        }
+
         bool isrun = false;
         bool isencerr = false;
         /// <summary>
@@ -872,8 +928,8 @@ namespace tenderApp
                 MessageBox.Show("上传失败！由于丢失秘钥信息,请退出后重新上传！");
                 return;
             }
-            // Only one watchdog exists at a time. Nothing shown here clears uplook, so after the
-            // first run a later call does not start another one.
+            // Only one watchdog exists at a time. Uplook_RunWorkerCompleted clears uplook, so the
+            // next upload starts a new one.
             if (uplook == null)
             {
                 uplook = new BackgroundWorker();
@@ -890,6 +946,11 @@ namespace tenderApp
 
         private void Uplook_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (uplook != null)
+            {
+                uplook.Dispose();
+                uplook = null;
+            }
         }
         private void Uplook_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -1114,11 +1175,10 @@ namespace tenderApp
                             
                             if (String.IsNullOrEmpty(signaturemssage1))
                             {
-                                if (File.Exists(oldfilename))
+                                if (File.Exists(upfilename))
                                 {
-                                    // The check above tests oldfilename (the file the user
-                                    // picked), but the digest is taken over upfilename (the
-                                    // encrypted file that was sent).
+                                    // The digest is taken over upfilename, the encrypted file
+                                    // that was sent.
                                     string en_filehash = MainWindow.pkObj.DigestFile((int)Common.EcpApi.SZCASMCrypt.EncryptMethodEnum.SGD_SM3, upfilename);
                                     signaturemssage = MainWindow.selKeyObj.SignP7(Common.EcpApi.SZCASMCrypt.SzcaTools.convertToBase64(en_filehash), false);
                                 }

@@ -322,6 +322,42 @@ namespace tenderApp
             EncRmbWk = null;
             this.Close();
         }
+        /// <summary>
+        /// 唱标加密上传：各字段的 JSON 用新的对称密钥加密，原文 SM3 摘要由 UKEY 签名，密文取时间戳，
+        /// 密钥以数字信封交给服务端，一并交 NewupOverChangbiao。
+        /// </summary>
+        private void EncRmbWk_DoWork(object sender, DoWorkEventArgs e)
+        {
+            this.Dispatcher.Invoke(new Action(gh));
+            encrmbeojb item_encrmb = (encrmbeojb)e.Argument;
+            try
+            {
+                string symmKey = Common.EcpApi.SZCASMCrypt.SzcaTools.generateSymmKey(MainWindow.pkObj);
+                string en_rmbstr = Common.EcpApi.SZCASMCrypt.SzcaTools.encryptSymm(MainWindow.pkObj, symmKey, item_encrmb.Rmbvalue);
+                string mstr_source = Common.EcpApi.SZCASMCrypt.SzcaTools.getHashStr(MainWindow.pkObj, item_encrmb.Rmbvalue);
+                string mstr_source_sign = MainWindow.selKeyObj.SignP7(Common.EcpApi.SZCASMCrypt.SzcaTools.convertToBase64(mstr_source), false);
+                string sjc = ecpApi.SJCbyStr(en_rmbstr);
+                string enkeystr = Common.EcpApi.SZCASMCrypt.SzcaTools.encryptEnvelope(Common.EcpApi.SZCASMCrypt.SzcaTools.convertToBase64(symmKey));
+                bool ok = false;
+                using (DataServiceClient bizproxy = new DataServiceClient())
+                {
+                    ok = bizproxy.NewupOverChangbiao(stenderid, en_rmbstr, enkeystr, mstr_source, mstr_source_sign, MainWindow.session, "1",
+                        tmodel.encryption.ToLower().Trim() == "false" ? "0" : "1", sjc, Common.Config.SZCA_SM4);
+                    try { bizproxy.Close(); }
+                    catch
+                    {
+                        bizproxy.Abort();
+                    }
+                }
+                MessageBox.Show(ok ? "唱标信息已加密上传！" : "唱标信息加密上传失败，请重试！");
+            }
+            catch (Exception ex)
+            {
+                Log.Error("唱标加密", ex.Message);
+                MessageBox.Show("唱标信息加密上传失败：" + ex.Message);
+            }
+        }
+
         private void gh()
         {
             this._loading.Visibility = Visibility.Visible;

@@ -85,6 +85,25 @@ namespace tenderApp.Tests
         }
 
         [Fact]
+        public void EncryptedBidFileOpensWithTheKeyInItsEnvelope()
+        {
+            Assert.NotNull(Servers.Sign);
+            string src = System.IO.Path.GetTempFileName(), enc = src + ".enc";
+            var data = new byte[2 * 1024 * 1024 + 100];
+            new Random(3).NextBytes(data);
+            System.IO.File.WriteAllBytes(src, data);
+
+            string envelope = SzcaTools.encryptFile(pk, src, enc);
+            string key = SzcaTools.getStringFromBase64(SzcaTools.deccryptEnvelope(envelope));
+            var cipher = System.IO.File.ReadAllBytes(enc);
+            var plain = new System.Collections.Generic.List<byte>();
+            for (int at = 0; at < cipher.Length; at += 1024 * 1024 + 16)
+                plain.AddRange(Convert.FromBase64String(pk.DecryptSymm((int)KeyTypeEnum.SM4_ECB,
+                    Convert.ToBase64String(cipher, at, Math.Min(1024 * 1024 + 16, cipher.Length - at)), key)));
+            Assert.Equal(data, plain.ToArray());
+        }
+
+        [Fact]
         public void P7SignatureOfEachUKeyGivesBackTheSignedHash()
         {
             Assert.NotNull(Servers.Sign);

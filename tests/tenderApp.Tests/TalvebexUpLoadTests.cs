@@ -9,6 +9,8 @@ using Xunit;
 
 namespace tenderApp.Tests
 {
+    using FileUpLoad = Talvebex.FileUpLoad.FileUpLoad;
+
     /// <summary>004 Talvebex.FileUpLoad sending a file in 1000-byte pieces to the upload stand-in.</summary>
     public class TalvebexUpLoadTests
     {

@@ -258,6 +258,39 @@ namespace Common.EcpApi.SZCASMCrypt
         }
 
         /// <summary>
+        /// 文件加密：生成新的对称密钥，按 1MB 分段读源文件，每段用它 SM4_ECB 加密后依次写入加密文件
+        /// （每段密文比原文多一个填充块）；返回该密钥的数字信封（见 encryptEnvelope）。
+        /// </summary>
+        public static string encryptFile(PKCrypto pkObj, string srcPath, string encPath)
+        {
+            try
+            {
+                string skey = generateSymmKey(pkObj);
+                byte[] buff = new byte[1024 * 1024];
+                using (System.IO.FileStream src = System.IO.File.OpenRead(srcPath))
+                using (System.IO.FileStream enc = System.IO.File.Create(encPath))
+                {
+                    int n;
+                    while ((n = src.Read(buff, 0, buff.Length)) > 0)
+                    {
+                        byte[] cipher = Convert.FromBase64String(pkObj.EncryptSymm(Convert.ToInt32(KeyTypeEnum.SM4_ECB), Convert.ToBase64String(buff, 0, n), skey));
+                        enc.Write(cipher, 0, cipher.Length);
+                    }
+                }
+                string envelope = encryptEnvelope(convertToBase64(skey));
+                if (envelope == "")
+                {
+                    throw new Exception("密钥数字信封加密失败");
+                }
+                return envelope;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("对文件【" + srcPath + "】进行加密异常，异常原因：" + ex.Message);
+            }
+        }
+
+        /// <summary>
         /// 数字信封加密
         /// </summary>
         /// <param name="strBase64Data"></param>
