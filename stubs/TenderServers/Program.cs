@@ -38,6 +38,10 @@ namespace TenderServers
                 Setting("platform.encrypt") == "true", InBase(Setting("platform.data")), InBase(Setting("sign.certs"))).Start();
             Console.WriteLine("平台接口: http://127.0.0.1:" + Setting("platform.port") + Setting("platform.context"));
             Console.WriteLine("上传服务(Talvebex): " + new TalvebexUpLoadService(int.Parse(Setting("talvebex.port")), InBase(Setting("talvebex.folder"))).Start().Url);
+            var upload = new TenderUpLoadService(int.Parse(Setting("upload.port")), InBase(Setting("upload.folder")), InBase("tls")).Start();
+            Console.WriteLine("上传服务(https): " + upload.Url);
+            Console.WriteLine("数据服务: " + new TenderDataService(int.Parse(Setting("dataservice.port")), upload).Start().Url);
+            Console.WriteLine("安全服务: " + new TenderSafeService(int.Parse(Setting("szcasafe.port"))).Start().Url);
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography.X509Certificates;
 using Common;
 using Common.EcpApi.SZCASMCrypt;
 using fenbedex.API;
@@ -62,5 +63,51 @@ namespace tenderApp.Tests
         public static string Talvebex => talvebex.Value.Url;
 
         public static string TalvebexFolder => InBase(Config.GetAppConfig("talvebex.folder"));
+
+        private static readonly Lazy<TenderUpLoadService> upload = new Lazy<TenderUpLoadService>(() =>
+        {
+            // tenderApp refuses a server certificate with any policy error (certUtil), so the tests
+            // trust the stand-in's own: in the user's root store (on Mono ~/.config/.mono/certs/Trust,
+            // as certmgr -add -c Trust puts it) and, under Mono, in the store its TLS (btls) reads
+            // (~/.config/.mono/new-certs/Trust), which Mono.Security's NewCurrentUser writes (keeping a
+            // certificate already there under the same subject hash).
+            var cert = new X509Certificate2(InBase("tls/127.0.0.1.cer"));
+            using (var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
+            {
+                store.Open(OpenFlags.ReadWrite);
+                store.Add(cert);
+            }
+            var manager = Type.GetType("Mono.Security.X509.X509StoreManager, Mono.Security, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756");
+            if (manager != null)
+            {
+                object stores = manager.GetProperty("NewCurrentUser").GetValue(null), trusted = stores.GetType().GetProperty("TrustedRoot").GetValue(stores);
+                object monoCert = Activator.CreateInstance(manager.Assembly.GetType("Mono.Security.X509.X509Certificate"), cert.RawData);
+                trusted.GetType().GetMethod("Import", new[] { monoCert.GetType() }).Invoke(trusted, new[] { monoCert });
+            }
+            return new TenderUpLoadService(int.Parse(Config.GetAppConfig("upload.port")), InBase(Config.GetAppConfig("upload.folder")), InBase("tls")).Start();
+        });
+
+        /// <summary>tenderApp's upload stand-in (https on upload.port), its certificate trusted.</summary>
+        public static TenderUpLoadService UpLoad => upload.Value;
+
+        private static readonly Lazy<TenderDataService> data = new Lazy<TenderDataService>(() =>
+        {
+            Assert.NotNull(Sign);
+            return new TenderDataService(int.Parse(Config.GetAppConfig("dataservice.port")), UpLoad).Start();
+        });
+
+        private static readonly Lazy<TenderSafeService> safe = new Lazy<TenderSafeService>(() =>
+        {
+            Assert.NotNull(Sign);
+            return new TenderSafeService(int.Parse(Config.GetAppConfig("szcasafe.port"))).Start();
+        });
+
+        /// <summary>
+        /// The DataService and SZCASafeService stand-ins, where the tests' client endpoints point, with
+        /// the upload and signing stand-ins they use.
+        /// </summary>
+        public static TenderDataService Data => data.Value;
+
+        public static TenderSafeService Safe => safe.Value;
     }
 }
