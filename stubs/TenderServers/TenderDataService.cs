@@ -52,6 +52,9 @@ namespace TenderServers.Tender
         [OperationContract] bool GetChangbiao_Status(string pj_no, string tender_no, string biaoduan, int step, ref bool isCheck);
         [OperationContract] bool ReChangbiao_Status(string pj_no, string tender_no, string biaoduan, int step);
         [OperationContract] int saveExcelParameter(string pj_no, int rowNums, int init_row, int end_row, int max_cols, string colnames);
+        [OperationContract] int getExcelRowsNum(string pj_no, ref int init_row, ref int end_row, ref int max_cols, ref string colnames);
+        [OperationContract] bool NewupOverRmb(int tenderid, string en_rmbstr, string enrmb_sign, string enkeystr, string mstr_source, string mstr_source_sign, string session, string tender_type, string is_need_dec, string sjc, string encryptMethod, int algorithm);
+        [OperationContract] bool NewupOverChangbiao(int tenderid, string en_rmbstr, string enkeystr, string mstr_source, string mstr_source_sign, string session, string tender_type, string is_need_dec, string sjc, string encryptMethod);
         [OperationContract] string NewMakeup_Check(string pjno, string tenderno, string biaoduan, int step);
         [OperationContract] Entity_MakeUpInfo Makeup_Info(string guid);
         [OperationContract] bool MakeUp_UpFile2(string guid, string upfilepath, string filetype, string filehashsign);
@@ -100,6 +103,9 @@ namespace TenderServers
         private readonly List<ExcelRowsNum> _excel = new List<ExcelRowsNum>();
         private readonly List<TenderFiles_Makeup> _makeups = new List<TenderFiles_Makeup>();
         private readonly Dictionary<string, string> _clients = new Dictionary<string, string>();
+        private readonly Dictionary<long, string> _changbiao = new Dictionary<long, string>();
+        private readonly Dictionary<string, string> _sourceMd5 = new Dictionary<string, string>();
+        private static readonly szca_crypto_comLib.PKCrypto Pk = new szca_crypto_comLib.PKCrypto();
 
         /// <summary>Settings from appSettings: platform.* (what NewgetEcpUrl hands out), update.url, clients.max, busy.uploads.</summary>
         public TenderDataService(int port, TenderUpLoadService upload)
@@ -145,6 +151,44 @@ namespace TenderServers
         }
 
         private static string[] Types => new[] { "b", "t", "m", "m2" };
+
+        /// <summary>The SM4 key inside a key envelope of the client (SzcaTools.encryptEnvelope of the key).</summary>
+        private static string Key(string enkeystr) => SzcaTools.getStringFromBase64(SzcaTools.deccryptEnvelope(enkeystr));
+
+        /// <summary>
+        /// Opens sealed text: the envelope's key decrypts it, its SM3 digest must be mstr_source and
+        /// mstr_source_sign a P7 signature of that digest. The plain text, or null.
+        /// </summary>
+        private static string Open(string cipher, string enkeystr, string mstr_source, string mstr_source_sign, int algorithm)
+        {
+            try
+            {
+                string plain = SzcaTools.decryptSymm(Pk, Key(enkeystr), cipher);
+                return SzcaTools.getHashStr(Pk, plain) == mstr_source && SzcaTools.SOF_VerifySignedDataByP7(algorithm, mstr_source_sign) == mstr_source ? plain : null;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The MD5 of the bid file as it was before encryption (a make-up file must match it): the
+        /// received file opened with its envelope's key, in the 1MB pieces of SzcaTools.encryptFile.
+        /// </summary>
+        private static string SourceMd5(string path, string enkeystr)
+        {
+            if (string.IsNullOrEmpty(enkeystr)) return Digest("MD5", path);
+            string key = Key(enkeystr);
+            var md5 = DigestUtilities.GetDigest("MD5");
+            byte[] cipher = File.ReadAllBytes(path);
+            for (int at = 0; at < cipher.Length; at += 1024 * 1024 + 16)
+            {
+                byte[] plain = Convert.FromBase64String(Pk.DecryptSymm((int)KeyTypeEnum.SM4_ECB, Convert.ToBase64String(cipher, at, Math.Min(1024 * 1024 + 16, cipher.Length - at)), key));
+                md5.BlockUpdate(plain, 0, plain.Length);
+            }
+            return Hex.ToHexString(DigestUtilities.DoFinal(md5)).ToUpperInvariant();
+        }
 
         // Start-up and clients
 
@@ -247,6 +291,8 @@ namespace TenderServers
             _files.RemoveAll(f => f.tenderFiles_Id == r.id && f.filetype == filetype);
             if (error != "")
                 return error;
+            try { _sourceMd5[r.id + filetype] = SourceMd5(path, enkeystr); }
+            catch { _sourceMd5.Remove(r.id + filetype); }
             _files.Add(new FilesVerify { tenderFiles_Id = r.id, filetype = filetype, filepath = path, filehashsign = en_filehash_sign, checkStatus = true, ecp_session = session,
                 filehash_source = filehash_source, filehash_source_sign = filehash_source_sign, uploadstatus = "2", encrypt_method = encryptMethod, algorithm = algorithm });
             NewoverUpContinue(pj_no, tender_no, biaoduan, step);
@@ -302,13 +348,19 @@ namespace TenderServers
             return true;
         }
 
-        /// <summary>Whether the required files are verified: b and t as the flags say, m2 for a bid that is not a tender (tender_type "0"); fileType names the first missing one.</summary>
+        /// <summary>
+        /// Whether the required files are verified: b and t as the flags say, m2 for a bid that is not
+        /// a tender (tender_type "0"), the price m for a tender outside pre-qualification (step 1), and
+        /// the bid-announcement entries ("changbiao") when the tender names fields (changbiao_format);
+        /// fileType names the first missing one.
+        /// </summary>
         public bool NewftpCheckOver(string pj_no, string tender_no, string biaoduan, int step, ref string fileType, bool t_isNeedUp, bool b_isNeedUp)
         {
             var r = Bid(pj_no, tender_no, biaoduan, step);
             if (r == null) return false;
-            var needed = new[] { b_isNeedUp ? "b" : null, t_isNeedUp ? "t" : null, r.tender_type == "0" ? "m2" : null };
+            var needed = new[] { b_isNeedUp ? "b" : null, t_isNeedUp ? "t" : null, r.tender_type == "0" ? "m2" : null, r.tender_type == "1" && step != 1 ? "m" : null };
             fileType = needed.FirstOrDefault(t => t != null && State(r, t) != "2") ?? "";
+            if (fileType == "" && step != 1 && !string.IsNullOrEmpty(r.changbiao_format) && !_changbiao.ContainsKey(r.id)) fileType = "changbiao";
             return fileType == "";
         }
 
@@ -328,7 +380,7 @@ namespace TenderServers
             // The make-up (补救上传) of this bid opens at the deadline, for a day, for the files it holds.
             if (DateTime.TryParse(tender_stoptime, out DateTime stop))
             {
-                string Hash(string type) => _files.LastOrDefault(f => f.tenderFiles_Id == r.id && f.filetype == type)?.filehash_source ?? "";
+                string Hash(string type) => _sourceMd5.TryGetValue(r.id + type, out string md5) ? md5 : "";
                 _makeups.RemoveAll(m => m.pjno == r.pj_no && m.tenderno == r.tender_no && m.pjno_ext == r.biaoduan && m.step == r.step);
                 _makeups.Add(new TenderFiles_Makeup { id = _makeups.Count + 1, guid = Guid.NewGuid().ToString("N"), pjno = r.pj_no, pjno_ext = r.biaoduan, tenderno = r.tender_no, step = r.step,
                     pjname = r.tender_name, tendername = r.username, business_filehash_source = Hash("b"), technology_filehash_source = Hash("t"), total2_filehash_source = Hash("m2"),
@@ -372,20 +424,53 @@ namespace TenderServers
         public bool NewunLockCheck_zgys(string session, string pj_no, string tender_no, string biaoduan, int step, ref string msg) =>
             (msg = Unlock(pj_no, tender_no, biaoduan, step)) == "";
 
-        /// <summary>
-        /// Whether the bid holds bid-announcement entries, and isCheck whether it is submitted (so
-        /// they are locked). The stand-in holds none: NewupOverChangbiao, which sends them, has no
-        /// caller in the program.
-        /// </summary>
+        /// <summary>Whether the bid holds bid-announcement entries, and isCheck whether it is submitted (so they are locked).</summary>
         public bool GetChangbiao_Status(string pj_no, string tender_no, string biaoduan, int step, ref bool isCheck)
         {
             var r = Bid(pj_no, tender_no, biaoduan, step);
-            if (r != null) isCheck = r.isCheck == true;
-            return false;
+            if (r == null) return false;
+            isCheck = r.isCheck == true;
+            return _changbiao.ContainsKey(r.id);
         }
 
         /// <summary>Clears the entries of a bid not yet submitted.</summary>
-        public bool ReChangbiao_Status(string pj_no, string tender_no, string biaoduan, int step) => Bid(pj_no, tender_no, biaoduan, step)?.isCheck == false;
+        public bool ReChangbiao_Status(string pj_no, string tender_no, string biaoduan, int step)
+        {
+            var r = Bid(pj_no, tender_no, biaoduan, step);
+            return r?.isCheck == false && _changbiao.Remove(r.id);
+        }
+
+        /// <summary>The bid-announcement entries (a sealed JSON of field to value) of a bid not yet submitted.</summary>
+        public bool NewupOverChangbiao(int tenderid, string en_rmbstr, string enkeystr, string mstr_source, string mstr_source_sign, string session, string tender_type, string is_need_dec, string sjc, string encryptMethod)
+        {
+            var r = _bids.FirstOrDefault(b => b.id == tenderid);
+            string entries = r == null || r.isCheck == true ? null : Open(en_rmbstr, enkeystr, mstr_source, mstr_source_sign, 4);
+            if (entries == null) return false;
+            _changbiao[r.id] = entries;
+            return true;
+        }
+
+        /// <summary>
+        /// The price of a bid not yet submitted: sealed as Open says, and en_rmbstr's own SM3 digest
+        /// signed in enrmb_sign. Price state m "2", or "-1" with the reason.
+        /// </summary>
+        public bool NewupOverRmb(int tenderid, string en_rmbstr, string enrmb_sign, string enkeystr, string mstr_source, string mstr_source_sign, string session, string tender_type, string is_need_dec, string sjc, string encryptMethod, int algorithm)
+        {
+            var r = _bids.FirstOrDefault(b => b.id == tenderid);
+            if (r == null || r.isCheck == true) return false;
+            string error = Open(en_rmbstr, enkeystr, mstr_source, mstr_source_sign, algorithm) == null ? "报价解密或验签失败，请重新填写" : "";
+            try
+            {
+                if (error == "" && SzcaTools.SOF_VerifySignedDataByP7(algorithm, enrmb_sign) != SzcaTools.getHashStr(Pk, en_rmbstr)) error = "报价密文签名不一致，请重新填写";
+            }
+            catch
+            {
+                error = "报价密文验签失败，请重新填写";
+            }
+            SetState(r, "m", error == "" ? "2" : "-1", error == "" ? "投标总价" : "");
+            _errors[r.id] = error;
+            return error == "";
+        }
 
         /// <summary>Keeps the price list's layout for the tender; the reply is its row count.</summary>
         public int saveExcelParameter(string pj_no, int rowNums, int init_row, int end_row, int max_cols, string colnames)
@@ -393,6 +478,15 @@ namespace TenderServers
             _excel.RemoveAll(e => e.tender_no == pj_no);
             _excel.Add(new ExcelRowsNum { id = _excel.Count + 1, tender_no = pj_no, rowsNum = rowNums, init_row = init_row, end_row = end_row, max_cols = max_cols, colnames = colnames });
             return rowNums;
+        }
+
+        /// <summary>The price list layout saved for the tender; the reply is its row count (0 when none was saved).</summary>
+        public int getExcelRowsNum(string pj_no, ref int init_row, ref int end_row, ref int max_cols, ref string colnames)
+        {
+            var e = _excel.FirstOrDefault(x => x.tender_no == pj_no);
+            if (e == null) return 0;
+            init_row = e.init_row ?? 0; end_row = e.end_row ?? 0; max_cols = e.max_cols ?? 0; colnames = e.colnames;
+            return e.rowsNum ?? 0;
         }
 
         // Make-up

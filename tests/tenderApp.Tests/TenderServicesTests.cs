@@ -86,10 +86,42 @@ namespace tenderApp.Tests
             Assert.Equal(("2", "0"), (bup, tup));
             Assert.False(client.NewftpCheckOver("ZB2026001", User, "01", 2, ref missing, true, true));
             Assert.Equal("t", missing);
+            Assert.False(client.NewftpCheckOver("ZB2026001", User, "01", 2, ref missing, false, true));
+            Assert.Equal("m", missing);
+
+            // The price, sealed as page_tender_info's EncRmbWk_DoWork seals it.
+            var pk = new PKCrypto();
+            string mstr = "{\"Rmbtype\":\"RMB\",\"Rmbvalue\":\"12.50\"}", skey = SzcaTools.generateSymmKey(pk);
+            string en = SzcaTools.encryptSymm(pk, skey, mstr), source = SzcaTools.getHashStr(pk, mstr);
+            string envelope = SzcaTools.encryptEnvelope(SzcaTools.convertToBase64(skey)), enSign = key.SignP7(SzcaTools.convertToBase64(SzcaTools.getHashStr(pk, en)), false);
+            Assert.False(client.NewupOverRmb(id, en, enSign, envelope, SzcaTools.getHashStr(pk, "12.00"), key.SignP7(SzcaTools.convertToBase64(source), false), "s", "1", "1", "", Config.SZCA_SM4, 4));
+            Assert.True(client.NewupOverRmb(id, en, enSign, envelope, source, key.SignP7(SzcaTools.convertToBase64(source), false), "s", "1", "1", "", Config.SZCA_SM4, 4));
             Assert.True(client.NewftpCheckOver("ZB2026001", User, "01", 2, ref missing, false, true));
             Assert.Equal(1, client.NewoverTender("ZB2026001", User, "01", "HZ2026001", "2099-06-30 09:30:00"));
             client.NewgetTenderInfo("ZB2026001", User, "01", 2, ref bup, ref tup, ref m, ref m2, ref receipt);
             Assert.Equal("HZ2026001", receipt);
+        }
+
+        [Fact]
+        public void BidAnnouncementAndPriceListLayoutAreKept()
+        {
+            int id = Init("ZB2026003", 3);
+            var pk = new PKCrypto();
+            string json = "{\"manager\":\"张三\"}", skey = SzcaTools.generateSymmKey(pk), source = SzcaTools.getHashStr(pk, json);
+            bool locked = true;
+            Assert.False(client.GetChangbiao_Status("ZB2026003", User, "01", 3, ref locked));
+            Assert.True(client.NewupOverChangbiao(id, SzcaTools.encryptSymm(pk, skey, json), SzcaTools.encryptEnvelope(SzcaTools.convertToBase64(skey)),
+                source, key.SignP7(SzcaTools.convertToBase64(source), false), "s", "1", "1", "", Config.SZCA_SM4));
+            Assert.True(client.GetChangbiao_Status("ZB2026003", User, "01", 3, ref locked));
+            Assert.False(locked);
+            Assert.True(client.ReChangbiao_Status("ZB2026003", User, "01", 3));
+            Assert.False(client.GetChangbiao_Status("ZB2026003", User, "01", 3, ref locked));
+
+            Assert.Equal(3, client.saveExcelParameter("ZB2026003", 3, 2, 5, 13, "报价行号,物料名称"));
+            int init_row = 0, end_row = 0, max_cols = 0;
+            string colnames = "";
+            Assert.Equal(3, client.getExcelRowsNum("ZB2026003", ref init_row, ref end_row, ref max_cols, ref colnames));
+            Assert.Equal((2, 5, 13, "报价行号,物料名称"), (init_row, end_row, max_cols, colnames));
         }
 
         [Fact]
