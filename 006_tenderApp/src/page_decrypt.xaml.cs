@@ -37,6 +37,8 @@ namespace tenderApp
         public static bool b_isNeedUp = true;
 
         private System.Collections.Generic.List<Common.EcpApi.TenderDecriptModel> TenderHistoryBindlist;
+        private string historyKeywords = "";//列表加载时的查询关键字
+        private System.Collections.Generic.List<Common.EcpApi.TenderDecriptModel> historyRecords;//列表加载时的解密历史记录
 
         public BackgroundWorker DataBindWk = null;//投标历史获取后台
         public BackgroundWorker DecWk = null;//解密克隆后台
@@ -165,6 +167,7 @@ namespace tenderApp
             try
             {
                 int ssecords = 0;
+                historyKeywords = keywords;
                 var lst1 = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", keywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
                 hitstoryEcpTotalResults = ssecords;//记录数
                 // Rounds up so a partial last page counts: 31 records at 15 per page gives 2 full
@@ -182,6 +185,7 @@ namespace tenderApp
                     return;
                 }//没有记录
                 //将查询到的项目加载到List中
+                historyRecords = lst1;
                 TenderHistoryBindlist.Clear();
                 foreach (var m in lst1)
                 {
@@ -285,6 +289,13 @@ namespace tenderApp
             return isbn;
         }
 
+        //查看解密记录详情
+        private void bt_info_Click(object sender, RoutedEventArgs e)
+        {
+            string tag = ((Button)sender).Tag.ToString();
+            new win_tenderinfo3(historyRecords.First(p => p.tender_no + "," + p.section_code == tag)).ShowDialog();
+        }
+
         //解密完成后点击进入详细浏览
         private void listclick2(object sender, RoutedEventArgs e)
         {
@@ -308,9 +319,8 @@ namespace tenderApp
             if (btn.Content.ToString() == "解密状态")
             {
                 int ssecords = 0;
-                // The list is fetched again with an empty keyword for the current page, so a row
-                // found through a search that is not on that unfiltered page makes First() throw.
-                var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", "", hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
+                // The list is fetched again with the keyword and page it was loaded with.
+                var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
                 Common.EcpApi.TenderDecriptModel ss3 = (from p in ss where (p.tender_no == no_code[0] && p.section_code == no_code[1]) select p).First(); 
                 win_decrypt youjianwin = new win_decrypt(ss3,this,"no");
                 youjianwin.ShowDialog();
@@ -320,9 +330,7 @@ namespace tenderApp
                 try
                 {
                     int ssecords = 0;
-                    // The same refetch happens here, but it sits inside the try, so a missing row
-                    // is swallowed silently.
-                    var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", "", hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
+                    var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
                     Common.EcpApi.TenderDecriptModel ss3 = (from p in ss where (p.tender_no == no_code[0] && p.section_code == no_code[1]) select p).First();
                     string HasSize = "";
                     using (var service = new tenderApp.DataService.DataServiceClient())

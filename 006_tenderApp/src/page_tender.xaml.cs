@@ -38,6 +38,7 @@ namespace tenderApp
         public page_tender()
         {
             InitializeComponent();
+            rb_history.IsChecked = isHistory;//单选按钮与静态的isHistory保持一致
         }
 
         private void DataBindEvent()

@@ -2491,6 +2491,7 @@ namespace tenderApp
                         if (t_userUpisContinue)
                         {
                             t_filetype = t_filetype.Trim();
+                            filetype = t_filetype;
                             string flen = "";
                             switch (t_filetype)
                             {
@@ -2560,7 +2561,7 @@ namespace tenderApp
 
         /// <summary>
         /// Resetting needs the key when encryption is on. The remote reset comes first
-        /// (ReSetFile_get with code 3 for b, 2 for t, 1 for m and m2), then the local record
+        /// (ReSetFile_get with code 3 for b, 2 for t, 4 for m and m2), then the local record
         /// (NewreSetUp). The row is cleared only if both succeed.
         /// </summary>
         private void bt_upfile_b_re_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -2668,7 +2669,7 @@ namespace tenderApp
             }
             if (haveU && MessageBox.Show("重置后需要重新加密上传，确认重置吗？", "提示", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
-                if (ecpApi.ReSetFile_get(MainWindow.session, spj_no, 1, biaoduan, isnew))
+                if (ecpApi.ReSetFile_get(MainWindow.session, spj_no, 4, biaoduan, isnew))
                 {
                     using (DataService.DataServiceClient client = new DataService.DataServiceClient())
                     {
@@ -3346,8 +3347,7 @@ namespace tenderApp
             }
             if (haveU && MessageBox.Show("重置后需要重新加密上传，确认重置吗？", "提示", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
-                // The price file reset uses the same remote code 1 as the bid-price reset.
-                if (ecpApi.ReSetFile_get(MainWindow.session, spj_no, 1, biaoduan, isnew))
+                if (ecpApi.ReSetFile_get(MainWindow.session, spj_no, 4, biaoduan, isnew))
                 {
                     using (DataService.DataServiceClient client = new DataService.DataServiceClient())
                     {

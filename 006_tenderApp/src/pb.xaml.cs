@@ -1467,6 +1467,7 @@ namespace tenderApp
                     if (t_userUpisContinue)
                     {
                         t_filetype = t_filetype.Trim();
+                        filetype = t_filetype;
                         string filetypename = "";
                         switch (t_filetype)
                         {
@@ -2009,8 +2010,8 @@ namespace tenderApp
         }
 
         /// <summary>
-        /// Continue reuses the static filetype, which still names the type of the last upload
-        /// started.
+        /// Continue reuses the static filetype, which names the type of the last upload started
+        /// or restored on load.
         /// </summary>
         private void bt_UpContinue_Click(object sender, RoutedEventArgs e)
         {
