@@ -11,7 +11,8 @@ namespace TenderServers
 {
     /// <summary>
     /// An HttpListener on 127.0.0.1 that hands each request (path below the prefix, and the query
-    /// and form fields together, URL-decoded) to Answer and writes back the bytes it gives.
+    /// and form fields together, URL-decoded) to Answer and writes back the bytes it gives (HTTP 401
+    /// when it throws UnauthorizedAccessException, 500 for any other exception).
     /// </summary>
     public abstract class HttpStandIn
     {
@@ -64,7 +65,7 @@ namespace TenderServers
             }
             catch (Exception ex)
             {
-                ctx.Response.StatusCode = 500;
+                ctx.Response.StatusCode = ex is UnauthorizedAccessException ? 401 : 500;
                 buff = Encoding.UTF8.GetBytes(ex.Message);
             }
             ctx.Response.ContentLength64 = buff.Length;

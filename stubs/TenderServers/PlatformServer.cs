@@ -26,7 +26,7 @@ namespace TenderServers
     /// Every request is signed (Data.MakeSign: sorted decoded parameters, "&amp;key=" and the key,
     /// MD5). Replies are JSON under "&lt;method with dots as _&gt;_response" (or the key the client
     /// reads for that method), SM4-CBC encrypted with the configured key and IV, or plain; errors
-    /// come as {"error_response":{code,msg,sub_code,sub_msg}}.
+    /// come as {"error_response":{code,msg,sub_code,sub_msg}}; an unknown or expired session as HTTP 401.
     /// </summary>
     public class PlatformServer : HttpStandIn
     {
@@ -58,6 +58,9 @@ namespace TenderServers
             _iv = iv;
             _encrypt = encrypt;
             _data = JObject.Parse(File.ReadAllText(dataFile));
+            // A tender time "+N" is N minutes after the stand-in's start.
+            foreach (var time in _data["tenders"].SelectMany(t => new[] { t["stop_time"], t["open_time"] }).OfType<JValue>().Where(v => ((string)v).StartsWith("+")))
+                time.Value = DateTime.Now.AddMinutes(double.Parse(((string)time).Substring(1), CultureInfo.InvariantCulture)).ToString("yyyy-MM-dd HH:mm:ss");
             _tsaCert = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(File.ReadAllText(Path.Combine(certDir, "tsa.cer"))));
             _tsaKey = PrivateKeyFactory.CreateKey(Convert.FromBase64String(File.ReadAllText(Path.Combine(certDir, "tsa.key"))));
         }
@@ -137,6 +140,7 @@ namespace TenderServers
             }
             catch (Fault ex)
             {
+                if (ex.Code == "27") throw new UnauthorizedAccessException(ex.Message);
                 return Json(new JObject { ["error_response"] = new JObject { ["code"] = ex.Code, ["msg"] = ex.Message, ["sub_code"] = method, ["sub_msg"] = ex.Message } }.ToString(Newtonsoft.Json.Formatting.None));
             }
         }
@@ -272,6 +276,7 @@ namespace TenderServers
         private JObject Reset(NameValueCollection f)
         {
             var bid = OpenBid(f, Session(f));
+            if (!new[] { "2", "3", "4" }.Contains(f["biz_file_type"])) throw new Fault("24", "文件类型不正确：" + f["biz_file_type"]);
             if (bid.Value<string>("status") == "1") throw new Fault("44", "已完成投标，不能重置文件");
             ((JObject)bid["files"]).Remove(f["biz_file_type"]);
             return Success(true);
@@ -309,13 +314,24 @@ namespace TenderServers
             }
             receipt["supplier_id"] = account["supplier_id"];
             _receipts.Add(receipt);
+            // The submitted bid waits in the decryption lists once the tender stops.
+            FindDecript(account, f["tender_no"], f["section_code"])?.Remove();
+            var record = new JObject { ["supplier_id"] = account["supplier_id"], ["tender_no"] = f["tender_no"], ["section_code"] = f["section_code"] };
+            foreach (var file in new[] { "2:technology", "3:business", "4:price" })
+            {
+                record[file.Substring(2) + "_file"] = bid["files"][file.Substring(0, 1)] != null ? "true" : "false";
+                record[file.Substring(2) + "_file_decrypt"] = "false";
+            }
+            ((JArray)_data["decrypts"]).Add(record);
             return new JObject { ["success"] = "true", ["receipt_no"] = receiptNo };
         }
 
         private JObject Abandon(NameValueCollection f)
         {
-            var bid = OpenBid(f, Session(f));
+            var account = Session(f);
+            var bid = OpenBid(f, account);
             bid["status"] = "3";
+            FindDecript(account, f["tender_no"], f["section_code"])?.Remove();
             return Success(true);
         }
 
@@ -360,11 +376,15 @@ namespace TenderServers
             };
         }
 
-        private JObject DecriptRecord(JObject account, string tenderNo, string section)
+        private JObject FindDecript(JObject account, string tenderNo, string section)
         {
             return _data["decrypts"].Cast<JObject>().FirstOrDefault(d => d.Value<string>("supplier_id") == account.Value<string>("supplier_id")
-                       && d.Value<string>("tender_no") == tenderNo && d.Value<string>("section_code") == section)
-                   ?? throw new Fault("47", "没有该项目的解密记录：" + tenderNo);
+                       && d.Value<string>("tender_no") == tenderNo && d.Value<string>("section_code") == section);
+        }
+
+        private JObject DecriptRecord(JObject account, string tenderNo, string section)
+        {
+            return FindDecript(account, tenderNo, section) ?? throw new Fault("47", "没有该项目的解密记录：" + tenderNo);
         }
 
         /// <summary>解密状态：4 等待解密，5 解密成功，6 解密失败。</summary>
@@ -378,7 +398,8 @@ namespace TenderServers
         private JObject Decripts(NameValueCollection f, bool history)
         {
             var account = Session(f);
-            var rows = _data["decrypts"].Cast<JObject>().Where(d => d.Value<string>("supplier_id") == account.Value<string>("supplier_id")).Select(d =>
+            var rows = _data["decrypts"].Cast<JObject>().Where(d => d.Value<string>("supplier_id") == account.Value<string>("supplier_id")
+                && Time(Tender(d.Value<string>("tender_no")), "stop_time") <= DateTime.Now).Select(d =>
             {
                 var row = new JObject(Tender(d.Value<string>("tender_no")));
                 row.Remove("items");
@@ -465,7 +486,7 @@ namespace TenderServers
                              ?? Number(row, "slv", "税率", 100m, 2) ?? Number(row, "zj", "总价", 1000000000000000m, 2);
                 if (fault != null && !fault.StartsWith(at)) fault = at + fault;
                 else if (fault == null && !currencies.Contains(row.Value<string>("bz"))) fault = at + "币种不正确";
-                else if (fault == null && row.Value<string>("zzs") != "是" && row.Value<string>("zzs") != "否") fault = at + "是否开具增值税专用发票只能填“是”或“否”";
+                else if (fault == null && !new[] { "是", "否", "YES", "NO" }.Contains(row.Value<string>("zzs"))) fault = at + "是否开具增值税专用发票只能填“是”或“否”";
                 foreach (var text in new[] { "crjhrq:承诺交货日期", "jspl:技术偏离", "swpl:商务偏离", "beizhu:备注" })
                 {
                     string value = row.Value<string>(text.Split(':')[0]) ?? "";

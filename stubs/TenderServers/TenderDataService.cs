@@ -10,6 +10,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
 using Common;
+using Common.EcpApi;
 using Common.EcpApi.SZCASMCrypt;
 using FtpFileInfo = FileServiceInterfaces.DataContracts.FtpFileInfo;
 using Org.BouncyCastle.Security;
@@ -88,7 +89,9 @@ namespace TenderServers
     /// A bid is a TenderFiles row for (pj_no: the tender, tender_no: the bidder, biaoduan, step).
     /// File types b (business), t (technology), m2 (price file), m (price); their states "0" none,
     /// "1" verifying, "-1" failed, "2" verified, "3" platform failed. Uploaded files lie where the
-    /// upload stand-in keeps them: &lt;its folder&gt;/&lt;pj_no&gt;/&lt;id&gt;/&lt;name&gt;.
+    /// upload stand-in keeps them: &lt;its folder&gt;/&lt;pj_no&gt;/&lt;id&gt;/&lt;name&gt;. Accepted files and
+    /// submits go on to the platform (Common's ecpApi, at the address NewgetEcpUrl hands out) under
+    /// the client's session.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
     public class TenderDataService : IDataService
@@ -107,11 +110,12 @@ namespace TenderServers
         private readonly Dictionary<string, string> _sourceMd5 = new Dictionary<string, string>();
         private static readonly szca_crypto_comLib.PKCrypto Pk = new szca_crypto_comLib.PKCrypto();
 
-        /// <summary>Settings from appSettings: platform.* (what NewgetEcpUrl hands out), update.url, clients.max, busy.uploads.</summary>
+        /// <summary>Settings from appSettings: platform.* (what NewgetEcpUrl hands out), update.url, clients.max, busy.uploads, makeup.minutes.</summary>
         public TenderDataService(int port, TenderUpLoadService upload)
         {
             _port = port;
             _upload = upload;
+            Config.Ecp_apiUrl = NewgetEcpUrl(out Config.app_id, out Config.aes_key, out Config.aes_iv);
         }
 
         public string Url => "http://127.0.0.1:" + _port + "/DataService";
@@ -136,6 +140,30 @@ namespace TenderServers
         /// <summary>For the calls that carry no step: the latest bid of the bidder in that section.</summary>
         private TenderFiles Bid(string pj_no, string tender_no, string biaoduan) =>
             _bids.LastOrDefault(b => b.pj_no == pj_no && b.tender_no == tender_no && b.biaoduan == biaoduan);
+
+        /// <summary>Where the platform finds an uploaded file of the bid: the upload path and its name.</summary>
+        private static string PlatformPath(TenderFiles r, string name) => "/" + r.pj_no + "/" + r.id + "/" + name;
+
+        /// <summary>
+        /// Registers an accepted file with the platform (biz_file_type b 3, t 2, m and m2 4): "" or the
+        /// platform's reason, and then the type's state is "3".
+        /// </summary>
+        private string Register(TenderFiles r, string type, string session, string viewName, long size, string path)
+        {
+            string error;
+            try
+            {
+                error = ecpApi.attachment_get(session, r.pj_no, type == "b" ? 3 : type == "t" ? 2 : 4, Path.GetExtension(path).TrimStart('.'), Path.GetFileName(path), viewName,
+                    (int)size, path, r.biaoduan, r.isnew == 1 ? "new" : "") ? "" : "上传ECP状态失败：" + ecpApi.Error_show();
+            }
+            catch (Exception ex)
+            {
+                error = "上传ECP状态失败：" + ex.Message;
+            }
+            if (error != "") SetState(r, type, "3", "");
+            _errors[r.id] = error;
+            return error;
+        }
 
         private static string State(TenderFiles r, string type) => type == "b" ? r.bup : type == "t" ? r.tup : type == "m2" ? r.m2up : r.moneyup;
 
@@ -289,7 +317,7 @@ namespace TenderServers
             SetState(r, filetype, error == "" ? "2" : "-1", error == "" ? oldfilename : "");
             _errors[r.id] = error;
             _files.RemoveAll(f => f.tenderFiles_Id == r.id && f.filetype == filetype);
-            if (error != "")
+            if (error != "" || (error = Register(r, filetype, session, oldfilename, fileSize, PlatformPath(r, name))) != "")
                 return error;
             try { _sourceMd5[r.id + filetype] = SourceMd5(path, enkeystr); }
             catch { _sourceMd5.Remove(r.id + filetype); }
@@ -366,8 +394,8 @@ namespace TenderServers
 
         // Submit
 
-        /// <summary>1 done; 0 when a file is not verified (or none is); 2 to 6 when two files were sealed with the same key (b/t, b/m, t/m, b/m2, m2/t).</summary>
-        private int Submit(TenderFiles r, string receipt_no, string tender_stoptime)
+        /// <summary>1 when the bid can be submitted; 0 when a file is not verified (or none is); 2 to 6 when two files were sealed with the same key (b/t, b/m, t/m, b/m2, m2/t).</summary>
+        private int Check(TenderFiles r)
         {
             var states = Types.Select(t => State(r, t)).ToList();
             if (states.Any(s => s != "0" && s != "2") || !states.Contains("2")) return 0;
@@ -375,9 +403,16 @@ namespace TenderServers
                 .ToDictionary(k => k.filetype, k => k.enkey_md5_time.Contains("_") ? k.enkey_md5_time.Remove(k.enkey_md5_time.LastIndexOf('_')) : k.enkey_md5_time);
             var pairs = new[] { "b t", "b m", "t m", "b m2", "m2 t" }.Select(p => p.Split(' ')).ToList();
             int same = pairs.FindIndex(p => keys.ContainsKey(p[0]) && keys.ContainsKey(p[1]) && keys[p[0]] == keys[p[1]]);
-            if (same >= 0) return same + 2;
+            return same >= 0 ? same + 2 : 1;
+        }
+
+        /// <summary>Submits the bid (as Check answers) with the platform's receipt number.</summary>
+        private int Submit(TenderFiles r, string receipt_no, string tender_stoptime)
+        {
+            int code = Check(r);
+            if (code != 1) return code;
             r.isCheck = true; r.status = 1; r.receipt_no = receipt_no; r.tb_time = DateTime.Now;
-            // The make-up (补救上传) of this bid opens at the deadline, for a day, for the files it holds.
+            // The make-up (补救上传) of this bid opens at the deadline, for makeup.minutes (a day if unset), for the files it holds.
             if (DateTime.TryParse(tender_stoptime, out DateTime stop))
             {
                 string Hash(string type) => _sourceMd5.TryGetValue(r.id + type, out string md5) ? md5 : "";
@@ -385,7 +420,7 @@ namespace TenderServers
                 _makeups.Add(new TenderFiles_Makeup { id = _makeups.Count + 1, guid = Guid.NewGuid().ToString("N"), pjno = r.pj_no, pjno_ext = r.biaoduan, tenderno = r.tender_no, step = r.step,
                     pjname = r.tender_name, tendername = r.username, business_filehash_source = Hash("b"), technology_filehash_source = Hash("t"), total2_filehash_source = Hash("m2"),
                     b_switch = r.bup == "2", t_switch = r.tup == "2", m2_switch = r.m2up == "2", m_switch = r.moneyup == "2", b_up_state = 0, t_up_state = 0, m2_up_state = 0, m_up_state = 0,
-                    makedate = DateTime.Now, tenderoverdate = stop, makeenddate = stop.AddDays(1) });
+                    makedate = DateTime.Now, tenderoverdate = stop, makeenddate = stop.AddMinutes(double.Parse(Setting("makeup.minutes") ?? "1440")) });
             }
             return 1;
         }
@@ -396,15 +431,36 @@ namespace TenderServers
             return r == null || r.isCheck == true ? 0 : Submit(r, receipt_no, tender_stoptime);
         }
 
-        /// <summary>The pre-qualification submit: "" and the receipt number it gives, or the reason.</summary>
+        /// <summary>
+        /// The pre-qualification submit: the bid's t and b files go to the platform's submit
+        /// (ecpApi.zgshtj) under the session; "" and the receipt number it gives, or the reason.
+        /// </summary>
         public string NewoverTender_zige(string session, string pj_no, string tender_no, string biaoduan, string tender_stoptime, ref string receipt_no)
         {
             var r = Bid(pj_no, tender_no, biaoduan);
             if (r == null) return "未找到投标记录";
             if (r.isCheck == true) return "已提交，请勿重复提交";
-            string receipt = "ZG" + DateTime.Now.ToString("yyyyMMddHHmmss") + r.id.ToString("D4");
-            int code = Submit(r, receipt, tender_stoptime);
+            int code = Check(r);
             if (code != 1) return code == 0 ? "请先将所有投标文件上传完之后再进行提交操作！" : "投标文件秘钥有重复，提交失败！";
+            // path, size, type and name of the bid's file of the type, "" each when it has none
+            string[] Held(string type)
+            {
+                var f = _files.FirstOrDefault(x => x.tenderFiles_Id == r.id && x.filetype == type);
+                string name = f == null ? "" : Path.GetFileName(f.filepath);
+                return f == null ? new[] { "", "", "", "" } : new[] { PlatformPath(r, name), new FileInfo(f.filepath).Length.ToString(), Path.GetExtension(name).TrimStart('.'), name };
+            }
+            string[] t = Held("t"), b = Held("b");
+            string receipt = "";
+            try
+            {
+                if (!ecpApi.zgshtj(session, r.supper_id, pj_no, biaoduan, t[0], t[1], t[2], t[3], r.tfile, b[0], b[1], b[2], b[3], r.bfile, ref receipt))
+                    return "提交失败：" + ecpApi.Error_show();
+            }
+            catch (Exception ex)
+            {
+                return "提交失败：" + ex.Message;
+            }
+            Submit(r, receipt, tender_stoptime);
             receipt_no = receipt;
             return "";
         }
@@ -469,7 +525,7 @@ namespace TenderServers
             }
             SetState(r, "m", error == "" ? "2" : "-1", error == "" ? "投标总价" : "");
             _errors[r.id] = error;
-            return error == "";
+            return error == "" && Register(r, "m", session, "投标总价", en_rmbstr.Length, "") == "";
         }
 
         /// <summary>Keeps the price list's layout for the tender; the reply is its row count.</summary>

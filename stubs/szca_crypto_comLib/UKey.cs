@@ -92,8 +92,9 @@ namespace szca_crypto_comLib
         }
 
         /// <summary>
-        /// An attached PKCS#7 (CMS SignedData) over the Base64-decoded data, with the certificate,
-        /// Base64. Needs a login. The stand-in always attaches the content, whatever the flag.
+        /// An attached PKCS#7 (CMS SignedData) with the certificate, Base64, over the Base64-decoded
+        /// data, or with flag true (as the make-up page signs a hash text) over the text itself
+        /// (UTF-8). Needs a login.
         /// </summary>
         public string SignP7(string base64Data, bool flag)
         {
@@ -104,7 +105,7 @@ namespace szca_crypto_comLib
             string algorithm = GetCurrentAlgorithm() == 4 ? "SM3WITHSM2" : "SHA1WITHRSA";
             gen.AddSignerInfoGenerator(new SignerInfoGeneratorBuilder().Build(new Asn1SignatureFactory(algorithm, key), cert));
             gen.AddCertificate(cert);
-            var p7 = gen.Generate(new CmsProcessableByteArray(Convert.FromBase64String(base64Data)), true);
+            var p7 = gen.Generate(new CmsProcessableByteArray(flag ? System.Text.Encoding.UTF8.GetBytes(base64Data) : Convert.FromBase64String(base64Data)), true);
             return Convert.ToBase64String(p7.GetEncoded());
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Security.Cryptography;
 using Common.EcpApi;
 using Org.BouncyCastle.Cms;
@@ -49,8 +50,8 @@ namespace tenderApp.Tests
             Assert.Equal("用户名或密码错误", ecpApi.Error_show());
 
             int total = 0;
-            Assert.Null(ecpApi.TenderList_get("no-such-session", "", 1, 15, ref total));
-            Assert.Equal("会话已失效，请重新登录", ecpApi.Error_show());
+            var lost = Assert.Throws<WebException>(() => ecpApi.TenderList_get("no-such-session", "", 1, 15, ref total));
+            Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)lost.Response).StatusCode);
         }
 
         [Fact]
@@ -87,6 +88,7 @@ namespace tenderApp.Tests
             foreach (int type in new[] { 2, 3, 4 })
                 Assert.True(ecpApi.attachment_get("", "ZB2026001", type, "enc", type + ".enc", "文件" + type + ".pdf", 1048576 * type, "/upload/ZB2026001/1001/", "01", "new"));
             Assert.True(ecpApi.ReSetFile_get("", "ZB2026001", 4, "01", "new"));
+            Assert.False(ecpApi.ReSetFile_get("", "ZB2026001", 1, "01", "new"));
             string receipt_no = "";
             Assert.False(ecpApi.TenderDone_get("", "ZB2026001", "", "", "", "01", "new", ref receipt_no));
             Assert.Equal("投标文件未上传完整，不能完成投标", ecpApi.Error_show());
@@ -164,6 +166,8 @@ namespace tenderApp.Tests
             rows = PriceRows(3);
             rows[2].zzs = "不开";
             Assert.StartsWith("第3行是否开具增值税专用发票", ecpApi.checkPriceData(rows, 3, 13, "ZB2026001"));
+            rows[2].zzs = "NO";
+            Assert.Equal("", ecpApi.checkPriceData(rows, 3, 13, "ZB2026001"));
             Assert.Equal("报价行数与招标清单的3行不一致", ecpApi.checkPriceData(PriceRows(2), 2, 13, "ZB2026001"));
 
             Assert.StartsWith("err:", ecpApi.checkPriceData(PriceRows(1), 1, 13, "NOSUCH"));

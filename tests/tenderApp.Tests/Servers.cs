@@ -20,6 +20,10 @@ namespace tenderApp.Tests
         static Servers()
         {
             Program.KeepAppConfig();
+            // The stand-ins' WCF hosts and HTTP listeners share this process's thread pool with the
+            // clients under test; Mono adds pool threads slowly, so an async WCF call (004's
+            // FileUpLoad) could wait past its test's timeout. Enough threads from the start.
+            System.Threading.ThreadPool.SetMinThreads(32, 32);
         }
 
         public static string InBase(string path) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
@@ -105,6 +109,7 @@ namespace tenderApp.Tests
         private static readonly Lazy<TenderDataService> data = new Lazy<TenderDataService>(() =>
         {
             Assert.NotNull(Sign);
+            Assert.NotNull(Platform);
             return new TenderDataService(int.Parse(Config.GetAppConfig("dataservice.port")), UpLoad).Start();
         });
 
@@ -116,7 +121,7 @@ namespace tenderApp.Tests
 
         /// <summary>
         /// The DataService and SZCASafeService stand-ins, where the tests' client endpoints point, with
-        /// the upload and signing stand-ins they use.
+        /// the upload, signing and platform stand-ins they use.
         /// </summary>
         public static TenderDataService Data => data.Value;
 

@@ -30,7 +30,7 @@ namespace tenderApp.Tests
 
         public void Dispose() => client.Close();
 
-        private int Init(string pj_no, int step) => client.tenderInit(pj_no, User, "01", step, 1, "1", "", "1", "测试项目", "深圳市测试供应商有限公司", "1001");
+        private int Init(string pj_no, int step, string user = User, string supplier = "1001") => client.tenderInit(pj_no, user, "01", step, 1, "1", "", "1", "测试项目", "深圳市测试供应商有限公司", supplier);
 
         /// <summary>An encrypted bid file of the type, named as the page names it, and the UKey's P7 signature of its SM3 digest.</summary>
         private (string local, byte[] data, string sign) Sealed(int id, string type)
@@ -63,30 +63,40 @@ namespace tenderApp.Tests
             }
         }
 
+        /// <summary>
+        /// The bid page's order, as the second account: b over https (aborted, then resumed), t,
+        /// and the price, each accepted by the DataService and so registered with the platform;
+        /// then ecpApi.TenderDone_get gives the receipt that NewoverTender keeps and TenderReceipt_get finds.
+        /// </summary>
         [Fact]
         public void BidFileGoesUpOverHttpsResumesAndIsSubmitted()
         {
-            int id = Init("ZB2026001", 2);
+            const string user = "20002";
+            string session = ecpApi.userlogin_get("", "", "gys002", "Gys002@2026").session;
+            int id = Init("ZB2026001", 2, user, "1002");
             Assert.True(id > 0);
             var (local, data, sign) = Sealed(id, "b");
             string uppath = client.NewftpConn(id, "b").ftppath;
-            Assert.True(client.NewinitUpContinue("ZB2026001", User, "01", 2, "b", @"C:\标书\商务文件.zip", local, sign, "key-b"));
+            Assert.True(client.NewinitUpContinue("ZB2026001", user, "01", 2, "b", @"C:\标书\商务文件.zip", local, sign, "key-b"));
             bool cont = false;
             string type = "", real = "", path = "", hash = "", enckey = "";
-            client.NewloadUpContinue("ZB2026001", User, "01", 2, ref cont, ref type, ref real, ref path, ref hash, ref enckey);
+            client.NewloadUpContinue("ZB2026001", user, "01", 2, ref cont, ref type, ref real, ref path, ref hash, ref enckey);
             Assert.Equal(new object[] { true, "b", @"C:\标书\商务文件.zip", local, sign, "key-b" }, new object[] { cont, type, real, path, hash, enckey });
 
             Assert.Equal(0, Send(local, data, uppath, false, pieces: 1));
             Assert.Equal(1000, Send(local, data, uppath, true));
-            Assert.Equal("", client.NewftpUpOverFile("ZB2026001", User, "01", 2, "b", "商务文件.zip", local, sign, "key-b", "", "", data.Length, "s", "", Config.SZCA_SM4, 4));
-            Assert.Equal(1, client.save_enkey("ZB2026001", "01", User, "s", "A1B2_20001_key-b_20260101120000", "b"));
+            Assert.Equal("", client.NewftpUpOverFile("ZB2026001", user, "01", 2, "b", "商务文件.zip", local, sign, "key-b", "", "", data.Length, session, "", Config.SZCA_SM4, 4));
+            Assert.Equal(1, client.save_enkey("ZB2026001", "01", user, session, "A1B2_20002_key-b_20260101120000", "b"));
 
             string bup = "", tup = "", m = "", m2 = "", receipt = "", missing = "";
-            Assert.Equal("", client.NewgetTenderInfo("ZB2026001", User, "01", 2, ref bup, ref tup, ref m, ref m2, ref receipt));
+            Assert.Equal("", client.NewgetTenderInfo("ZB2026001", user, "01", 2, ref bup, ref tup, ref m, ref m2, ref receipt));
             Assert.Equal(("2", "0"), (bup, tup));
-            Assert.False(client.NewftpCheckOver("ZB2026001", User, "01", 2, ref missing, true, true));
+            Assert.False(client.NewftpCheckOver("ZB2026001", user, "01", 2, ref missing, true, true));
             Assert.Equal("t", missing);
-            Assert.False(client.NewftpCheckOver("ZB2026001", User, "01", 2, ref missing, false, true));
+            var t = Sealed(id, "t");
+            Send(t.local, t.data, uppath, false);
+            Assert.Equal("", client.NewftpUpOverFile("ZB2026001", user, "01", 2, "t", "技术文件.zip", t.local, t.sign, "key-t", "", "", t.data.Length, session, "", Config.SZCA_SM4, 4));
+            Assert.False(client.NewftpCheckOver("ZB2026001", user, "01", 2, ref missing, true, true));
             Assert.Equal("m", missing);
 
             // The price, sealed as page_tender_info's EncRmbWk_DoWork seals it.
@@ -94,12 +104,29 @@ namespace tenderApp.Tests
             string mstr = "{\"Rmbtype\":\"RMB\",\"Rmbvalue\":\"12.50\"}", skey = SzcaTools.generateSymmKey(pk);
             string en = SzcaTools.encryptSymm(pk, skey, mstr), source = SzcaTools.getHashStr(pk, mstr);
             string envelope = SzcaTools.encryptEnvelope(SzcaTools.convertToBase64(skey)), enSign = key.SignP7(SzcaTools.convertToBase64(SzcaTools.getHashStr(pk, en)), false);
-            Assert.False(client.NewupOverRmb(id, en, enSign, envelope, SzcaTools.getHashStr(pk, "12.00"), key.SignP7(SzcaTools.convertToBase64(source), false), "s", "1", "1", "", Config.SZCA_SM4, 4));
-            Assert.True(client.NewupOverRmb(id, en, enSign, envelope, source, key.SignP7(SzcaTools.convertToBase64(source), false), "s", "1", "1", "", Config.SZCA_SM4, 4));
-            Assert.True(client.NewftpCheckOver("ZB2026001", User, "01", 2, ref missing, false, true));
-            Assert.Equal(1, client.NewoverTender("ZB2026001", User, "01", "HZ2026001", "2099-06-30 09:30:00"));
-            client.NewgetTenderInfo("ZB2026001", User, "01", 2, ref bup, ref tup, ref m, ref m2, ref receipt);
-            Assert.Equal("HZ2026001", receipt);
+            Assert.False(client.NewupOverRmb(id, en, enSign, envelope, SzcaTools.getHashStr(pk, "12.00"), key.SignP7(SzcaTools.convertToBase64(source), false), session, "1", "1", "", Config.SZCA_SM4, 4));
+            Assert.True(client.NewupOverRmb(id, en, enSign, envelope, source, key.SignP7(SzcaTools.convertToBase64(source), false), session, "1", "1", "", Config.SZCA_SM4, 4));
+            Assert.True(client.NewftpCheckOver("ZB2026001", user, "01", 2, ref missing, true, true));
+
+            string done = "";
+            Assert.True(ecpApi.TenderDone_get(session, "ZB2026001", "", "", "", "01", "new", ref done));
+            Assert.Equal(1, client.NewoverTender("ZB2026001", user, "01", done, "2099-06-30 09:30:00"));
+            client.NewgetTenderInfo("ZB2026001", user, "01", 2, ref bup, ref tup, ref m, ref m2, ref receipt);
+            Assert.Equal(done, receipt);
+            var shown = ecpApi.TenderReceipt_get(session, receipt);
+            Assert.Equal(("商务文件.zip", "技术文件.zip", "投标总价"), (shown.business_file, shown.technology_file, shown.price_file));
+        }
+
+        [Fact]
+        public void PlatformRefusalLeavesTheFileInState3()
+        {
+            int id = Init("ZB2026003", 2);
+            var (local, data, sign) = Sealed(id, "b");
+            Send(local, data, client.NewftpConn(id, "b").ftppath, false);
+            Assert.StartsWith("上传ECP状态失败", client.NewftpUpOverFile("ZB2026003", User, "01", 2, "b", "商务文件.zip", local, sign, "key-b", "", "", data.Length, "lost-session", "", Config.SZCA_SM4, 4));
+            string bup = "", tup = "", m = "", m2 = "", receipt = "";
+            client.NewgetTenderInfo("ZB2026003", User, "01", 2, ref bup, ref tup, ref m, ref m2, ref receipt);
+            Assert.Equal("3", bup);
         }
 
         [Fact]
@@ -124,20 +151,22 @@ namespace tenderApp.Tests
             Assert.Equal((2, 5, 13, "报价行号,物料名称"), (init_row, end_row, max_cols, colnames));
         }
 
+        /// <summary>pb's 提交: the receipt comes from the platform's pre-qualification submit, so TenderReceipt_get finds it.</summary>
         [Fact]
         public void PreQualificationSubmitGivesAReceipt()
         {
+            string session = ecpApi.userlogin_get("", "", "gys001", "Gys001@2026").session;
             int id = Init("ZB2026002", 1);
             var (local, data, sign) = Sealed(id, "t");
             Send(local, data, client.NewftpConn(id, "t").ftppath, false);
-            Assert.Equal("", client.NewftpUpOverFile("ZB2026002", User, "01", 1, "t", "技术文件.zip", local, sign, "key-t", "", "", data.Length, "s", "", Config.SZCA_SM4, 4));
+            Assert.Equal("", client.NewftpUpOverFile("ZB2026002", User, "01", 1, "t", "技术文件.zip", local, sign, "key-t", "", "", data.Length, session, "", Config.SZCA_SM4, 4));
 
             string receipt = "", bup = "", tup = "", m = "", m2 = "", held = "";
-            Assert.Equal("", client.NewoverTender_zige("s", "ZB2026002", User, "01", "2099-07-15 09:30:00", ref receipt));
-            Assert.NotEqual("", receipt);
+            Assert.Equal("", client.NewoverTender_zige(session, "ZB2026002", User, "01", "2099-07-15 09:30:00", ref receipt));
             client.NewgetTenderInfo("ZB2026002", User, "01", 1, ref bup, ref tup, ref m, ref m2, ref held);
             Assert.Equal(receipt, held);
-            Assert.NotEqual("", client.NewoverTender_zige("s", "ZB2026002", User, "01", "2099-07-15 09:30:00", ref receipt));
+            Assert.Equal("技术文件.zip", ecpApi.TenderReceipt_get(session, receipt).technology_file);
+            Assert.NotEqual("", client.NewoverTender_zige(session, "ZB2026002", User, "01", "2099-07-15 09:30:00", ref receipt));
         }
 
         [Fact]
