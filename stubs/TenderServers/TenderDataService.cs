@@ -160,8 +160,11 @@ namespace TenderServers
             {
                 error = "上传ECP状态失败：" + ex.Message;
             }
-            if (error != "") SetState(r, type, "3", "");
-            _errors[r.id] = error;
+            if (error != "")
+            {
+                SetState(r, type, "3", "");
+                _errors[r.id] = error;
+            }
             return error;
         }
 
@@ -406,11 +409,9 @@ namespace TenderServers
             return same >= 0 ? same + 2 : 1;
         }
 
-        /// <summary>Submits the bid (as Check answers) with the platform's receipt number.</summary>
-        private int Submit(TenderFiles r, string receipt_no, string tender_stoptime)
+        /// <summary>Submits a bid that Check passed, with the platform's receipt number.</summary>
+        private void Submit(TenderFiles r, string receipt_no, string tender_stoptime)
         {
-            int code = Check(r);
-            if (code != 1) return code;
             r.isCheck = true; r.status = 1; r.receipt_no = receipt_no; r.tb_time = DateTime.Now;
             // The make-up (补救上传) of this bid opens at the deadline, for makeup.minutes (a day if unset), for the files it holds.
             if (DateTime.TryParse(tender_stoptime, out DateTime stop))
@@ -422,13 +423,15 @@ namespace TenderServers
                     b_switch = r.bup == "2", t_switch = r.tup == "2", m2_switch = r.m2up == "2", m_switch = r.moneyup == "2", b_up_state = 0, t_up_state = 0, m2_up_state = 0, m_up_state = 0,
                     makedate = DateTime.Now, tenderoverdate = stop, makeenddate = stop.AddMinutes(double.Parse(Setting("makeup.minutes") ?? "1440")) });
             }
-            return 1;
         }
 
         public int NewoverTender(string pj_no, string tender_no, string biaoduan, string receipt_no, string tender_stoptime)
         {
             var r = Bid(pj_no, tender_no, biaoduan);
-            return r == null || r.isCheck == true ? 0 : Submit(r, receipt_no, tender_stoptime);
+            if (r == null || r.isCheck == true) return 0;
+            int code = Check(r);
+            if (code == 1) Submit(r, receipt_no, tender_stoptime);
+            return code;
         }
 
         /// <summary>
