@@ -355,7 +355,7 @@ namespace TenderServers
 
         /// <summary>
         /// An RFC 3161 timestamp token (Base64) over the SHA1 file hash, signed by the stand-in's TSA
-        /// certificate (certs/tsa), with the time as China Standard Time (cst) and UTC.
+        /// certificate (certs/tsa), with the time as the platform's (cst: the machine's local time, as the stand-ins' other times) and UTC.
         /// </summary>
         private JObject TimeStamp(string fileHash)
         {
@@ -370,7 +370,7 @@ namespace TenderServers
             var token = gen.Generate(request, BigInteger.ValueOf(utc.Ticks), utc);
             return new JObject
             {
-                ["cst"] = utc.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"),
+                ["cst"] = utc.ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss"),
                 ["utc"] = utc.ToString("yyyy-MM-ddTHH:mm:ssZ"),
                 ["filetsa"] = Convert.ToBase64String(token.GetEncoded())
             };

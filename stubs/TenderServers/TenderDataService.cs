@@ -480,8 +480,22 @@ namespace TenderServers
 
         public bool NewunLockCheck(string pj_no, string tender_no, string biaoduan, int step) => Unlock(pj_no, tender_no, biaoduan, step) == "";
 
-        public bool NewunLockCheck_zgys(string session, string pj_no, string tender_no, string biaoduan, int step, ref string msg) =>
-            (msg = Unlock(pj_no, tender_no, biaoduan, step)) == "";
+        /// <summary>The pre-qualification 撤回: the submit is withdrawn on the platform (ecpApi.TenderAbandon_zgys_get) under the session, then unlocked here.</summary>
+        public bool NewunLockCheck_zgys(string session, string pj_no, string tender_no, string biaoduan, int step, ref string msg)
+        {
+            var r = Bid(pj_no, tender_no, biaoduan, step);
+            msg = r == null ? "未找到投标记录" : r.isCheck != true ? "尚未提交" : "";
+            try
+            {
+                if (msg == "" && !ecpApi.TenderAbandon_zgys_get(session, pj_no, biaoduan, r.isnew == 1 ? "new" : "")) msg = ecpApi.Error_show();
+            }
+            catch (Exception ex)
+            {
+                msg = ex.Message;
+            }
+            if (msg == "") Unlock(pj_no, tender_no, biaoduan, step);
+            return msg == "";
+        }
 
         /// <summary>Whether the bid holds bid-announcement entries, and isCheck whether it is submitted (so they are locked).</summary>
         public bool GetChangbiao_Status(string pj_no, string tender_no, string biaoduan, int step, ref bool isCheck)

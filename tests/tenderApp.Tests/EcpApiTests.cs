@@ -126,7 +126,7 @@ namespace tenderApp.Tests
             var token = ecpApi.SJC(path);
             var tsa = new TimeStampToken(new CmsSignedData(Convert.FromBase64String(token.filetsa)));
             Assert.Equal(SHA1.Create().ComputeHash(File.ReadAllBytes(path)), tsa.TimeStampInfo.GetMessageImprintDigest());
-            Assert.Equal(DateTime.Parse(token.cst), tsa.TimeStampInfo.GenTime.AddHours(8), TimeSpan.FromSeconds(1));
+            Assert.Equal(DateTime.Parse(token.cst), tsa.TimeStampInfo.GenTime.ToLocalTime(), TimeSpan.FromSeconds(1));
             File.Delete(path);
             Assert.Null(ecpApi.SJC(path).filetsa);
         }

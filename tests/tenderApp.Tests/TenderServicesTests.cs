@@ -167,6 +167,15 @@ namespace tenderApp.Tests
             Assert.Equal(receipt, held);
             Assert.Equal("技术文件.zip", ecpApi.TenderReceipt_get(session, receipt).technology_file);
             Assert.NotEqual("", client.NewoverTender_zige(session, "ZB2026002", User, "01", "2099-07-15 09:30:00", ref receipt));
+
+            // 撤回 withdraws the submit on the platform too, so the bid can be made again
+            string msg = "", again = "";
+            Assert.True(client.NewunLockCheck_zgys(session, "ZB2026002", User, "01", 1, ref msg), msg);
+            Send(local, data, client.NewftpConn(id, "t").ftppath, false);
+            Assert.Equal("", client.NewftpUpOverFile("ZB2026002", User, "01", 1, "t", "技术文件.zip", local, sign, "key-t", "", "", data.Length, session, "", Config.SZCA_SM4, 4));
+            Assert.Equal("", client.NewoverTender_zige(session, "ZB2026002", User, "01", "2099-07-15 09:30:00", ref again));
+            Assert.NotEqual(receipt, again);
+            Assert.Equal("技术文件.zip", ecpApi.TenderReceipt_get(session, again).technology_file);
         }
 
         [Fact]
