@@ -123,11 +123,10 @@ namespace Common
                 returnValue = path.Substring((path.LastIndexOf("/") + 1));
             }
 
-            // A backslash takes precedence over a slash, so a mixed path is cut at its last
-            // backslash even when a slash comes later.
+            // A mixed path is cut at whichever separator comes last.
             if (path.IndexOf(@"\") > -1)
             {
-                returnValue = path.Substring((path.LastIndexOf(@"\") + 1));
+                returnValue = path.Substring((Math.Max(path.LastIndexOf(@"\"), path.LastIndexOf("/")) + 1));
             }
             else if (path.IndexOf("/") == -1)
             {
@@ -147,17 +146,18 @@ namespace Common
         }
 
         /// <summary>
-        /// Appends one line to a fixed desktop file; the directory must exist or the open throws,
-        /// and the streams are not closed if the write fails.
+        /// Appends one line to a fixed desktop file; the directory must exist or the open throws.
         /// </summary>
         public static void strToFile(string value)
         {
-            FileStream announcementWriterFile = new FileStream(@"C:\Users\sampleuser\Desktop\111.txt", FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
-            StreamWriter announcementWriter = new StreamWriter(announcementWriterFile);
-            announcementWriter.WriteLine(value);
-            announcementWriter.Flush();
-            announcementWriter.Close();
-            announcementWriterFile.Close();
+            using (FileStream announcementWriterFile = new FileStream(@"C:\Users\sampleuser\Desktop\111.txt", FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+            using (StreamWriter announcementWriter = new StreamWriter(announcementWriterFile))
+            {
+                announcementWriter.WriteLine(value);
+                announcementWriter.Flush();
+                announcementWriter.Close();
+                announcementWriterFile.Close();
+            }
         }
 
         /// <summary>
@@ -406,8 +406,9 @@ return path;
 {
     bool isFlag = true;
 
-    // Lower-casing makes the extension check case-insensitive.
-    path = path.ToLower();
+    // Lower-casing makes the extension check case-insensitive; trailing dots and spaces, which
+    // Windows drops when it saves the file, are dropped first.
+    path = path.ToLower().TrimEnd('.', ' ');
     List<string> NotAllowExtFile = new List<string>(){
             ".app",".bat" ,".cmd" ,".com" ,".cpl" ,".dll" ,".exe" ,".hta"  ,    
             ".htm"  ,".html" ,".htt" ,".inf" ,".jse" ,".msi" ,".msp" ,".mst"   ,
@@ -417,7 +418,7 @@ return path;
 
     int dotIndex = path.LastIndexOf(".");
     // Matches either a bare extension passed as the whole path or the text from the last dot
-    // onward. A trailing dot or space after the extension is not stripped, so "x.exe." passes.
+    // onward, so "x.exe." is refused as "x.exe" is.
     if (NotAllowExtFile.Contains(path) || (dotIndex > -1 && NotAllowExtFile.Contains(path.Substring(dotIndex))))
     {
         isFlag = false;

@@ -1407,7 +1407,7 @@ namespace tenderApp
                 // Removes "../" and "..\" parts from the path before the extension and existence
                 // checks.
                 fileinfo.Filepath = fileinfo.Filepath.Replace("../", "/").Replace("..\\", "\\");
-                if (!Common.Tools.CheckFileType(System.IO.Path.GetExtension(fileinfo.Filepath)))
+                if (!Common.Tools.CheckFileType(fileinfo.Filepath))
                 {
                     MessageBox.Show("不允许加密上传此类文件，请重新选择文件！");
                     return;

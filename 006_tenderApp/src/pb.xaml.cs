@@ -348,7 +348,7 @@ namespace tenderApp
             // Parent-directory segments are collapsed before any file access, for example
             // "C:\a\..\b.zip" becomes "C:\a\b.zip".
             encobj.Filepath = encobj.Filepath.Replace("../", "/").Replace("..\\", "\\"); //加入判断路径的安全性 替换掉里面存在的类似读取路径中包含”../“ 这样的字符串
-            if (Common.Tools.CheckFileType(System.IO.Path.GetExtension(encobj.Filepath))==false)
+            if (Common.Tools.CheckFileType(encobj.Filepath)==false)
             {
                 MessageBox.Show("不允许加密上传此类文件，请重新选择文件！");
                 return;

@@ -111,25 +111,20 @@ namespace TenderServers
                         case "ecp.api.tender.singledecript": body = SingleDecript(Supplier(Decrypt(f["supplier_id"])), f["tender_no"], f["section_code"], f["file_type"], f["file_success"]); break;
                         case "ecp.api.tendernew.singledecript":
                             body = SingleDecript(Supplier(Decrypt(f["supplier_id"])), f["tender_no"], f["section_code"], f["file_type"], f["file_success"]);
-                            plainKey = "ecp_api_tender_singledecript_response";
                             break;
                         case "ecp.api.tendernew.decript":
                             SingleDecript(Supplier(f["supplier_id"]), f["tender_no"], f["section_code"], "tech", f["tech_file_success"]);
                             body = SingleDecript(Supplier(f["supplier_id"]), f["tender_no"], f["section_code"], "busi", f["busi_file_success"]);
-                            key = "ecp_api_tendernew_singledecript_response";
-                            plainKey = "ecp_api_tender_singledecript_response";
                             break;
                         case "ecp.api.tender.updatestatus":
                         case "ecp.api.tendernew.updatestatus":
                             body = UpdateStatus(f);
-                            plainKey = "ecp_api_tender_singledecript_response";
                             break;
                         case "ecp.api.tendernew.done":
                             var account = Session(f);
                             if (account.Value<string>("supplier_id") != f["supplier_id"]) throw new Fault("43", "供应商与登录用户不一致");
                             body = Done(f, account);
                             if (_encrypt) body["success"] = true;
-                            plainKey = "ecp_api_tender_done_response";
                             break;
                         default: throw new Fault("22", "不支持的接口：" + method);
                     }

@@ -23,6 +23,7 @@ namespace tenderApp.Tests
             Assert.True(Tools.CheckFileType(@"C:\标书\商务标.pdf"));
             Assert.False(Tools.CheckFileType(@"C:\标书\setup.EXE"));
             Assert.False(Tools.CheckFileType(".bat"));
+            Assert.False(Tools.CheckFileType(@"C:\标书\setup.exe. "));
         }
 
         [Fact]

@@ -203,5 +203,28 @@ namespace tenderApp.Tests
             int total = 0;
             Assert.Equal("3", ecpApi.TenderList_get("", "ZB2026002", 1, 15, ref total).Single().status);
         }
+
+        [Fact]
+        public void PlainObjectRepliesAreReadUnderTheirOwnMethod()
+        {
+            Assert.NotNull(Servers.PlainPlatform);
+            try
+            {
+                var user = Login();
+                string receipt_no = "";
+                Assert.True(ecpApi.zgshtj("", user.supplier_id, "ZB2026002", "01", "/upload/t.enc", "100", "enc", "t.enc", "资格文件.pdf",
+                    "/upload/b.enc", "200", "enc", "b.enc", "商务文件.pdf", ref receipt_no));
+                Assert.StartsWith("HZ", receipt_no);
+                Assert.True(ecpApi.ysjm(user.supplier_id, "ZB2020015", "01", "/t.pdf", "true", "md5", "/b.pdf", "md5", "true"));
+                Assert.True(ecpApi.zgys_get(user.supplier_id, "ZB2020015", "/b.pdf", "true", "md5", "b", "01", "new"));
+                Assert.True(ecpApi.updatestatus(user.supplier_id, "ZB2020015", "01", "new", "tech", "group1/M00/00/00/t.enc"));
+                Assert.True(ecpApi.updatestatus_ys(user.supplier_id, "ZB2020015", "01", "new", "busi", "group1/M00/00/00/b.enc"));
+                Assert.Equal("", ecpApi.checkPriceData(PriceRows(3), 3, 13, "ZB2026001"));
+            }
+            finally
+            {
+                Assert.NotNull(Servers.Platform);
+            }
+        }
     }
 }

@@ -26,12 +26,12 @@ namespace tenderApp.Tests
         }
 
         [Fact]
-        public void UnknownIdLeavesNoFileAndLogsTheError()
+        public void UnknownIdThrowsLeavesNoFileAndLogsTheError()
         {
             var back = Servers.InBase("fdfs-none.pdf");
             File.Delete(back);
 
-            new FastdfsUpload().downloadFile(back, "group1/M00/00/00/none.pdf");
+            Assert.Throws<APiException>(() => new FastdfsUpload().downloadFile(back, "group1/M00/00/00/none.pdf"));
             Assert.False(File.Exists(back));
             var log = File.ReadAllText(Path.Combine(Log.path, DateTime.Now.ToString("yyyy-MM-dd") + ".log"));
             Assert.Contains(back + ",download file failure, error code: 2", log);

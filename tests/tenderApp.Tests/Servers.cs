@@ -60,6 +60,20 @@ namespace tenderApp.Tests
                 return platform.Value;
             }
         }
+        private static readonly Lazy<string> plainPlatform = new Lazy<string>(() =>
+        {
+            int port = int.Parse(Config.GetAppConfig("platform.plain.port"));
+            new PlatformServer(port, "/ecp/api", Config.GetAppConfig("platform.aes_key"), Config.GetAppConfig("platform.aes_iv"), false,
+                InBase("platform.json"), InBase("certs")).Start();
+            return "http://127.0.0.1:" + port + "/ecp/api";
+        });
+
+        /// <summary>
+        /// A second platform stand-in that answers plain JSON objects (platform.encrypt false), with
+        /// Common.Config pointed at it; Platform points it back.
+        /// </summary>
+        public static string PlainPlatform => Config.Ecp_apiUrl = plainPlatform.Value;
+
         private static readonly Lazy<string> updates = new Lazy<string>(() =>
         {
             string folder = Path.Combine(Path.GetTempPath(), "updates-" + Guid.NewGuid().ToString("N"));

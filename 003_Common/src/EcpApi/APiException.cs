@@ -3,7 +3,7 @@ using System;
 namespace Common.EcpApi
 {
     /// <summary>
-    /// A failure of a remote service call (SFTP, platform API), carrying its message.
+    /// A failure of a remote service call (SFTP, FastDFS, platform API), carrying its message.
     /// </summary>
     public class APiException : Exception
     {

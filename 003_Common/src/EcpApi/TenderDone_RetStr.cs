@@ -20,6 +20,12 @@ namespace Common.EcpApi
             get { return _ecp_api_tender_done_response; }
             set { _ecp_api_tender_done_response = value; }
         }
+        private TenderDone_Response _ecp_api_tendernew_done_response;
+        public TenderDone_Response ecp_api_tendernew_done_response
+        {
+            get { return _ecp_api_tendernew_done_response; }
+            set { _ecp_api_tendernew_done_response = value; }
+        }
       
        
     }

@@ -1,8 +1,8 @@
 namespace Common.EcpApi
 {
     /// <summary>
-    /// Decryption-status reply (ecp.api.tender.singledecript and the calls that share its shape)
-    /// with its body parsed into SingleDecript_Response.
+    /// Decryption-status reply (ecp.api.tender.singledecript and the calls that share its shape,
+    /// each under its own method's name) with its body parsed into SingleDecript_Response.
     /// </summary>
     public class SingleDecript_RetStr
     {
@@ -11,6 +11,18 @@ namespace Common.EcpApi
 
         private SingleDecript_Response _ecp_api_tender_singledecript_response;
         public SingleDecript_Response ecp_api_tender_singledecript_response { get { return _ecp_api_tender_singledecript_response; } set { _ecp_api_tender_singledecript_response = value; } }
+
+        private SingleDecript_Response _ecp_api_tendernew_singledecript_response;
+        public SingleDecript_Response ecp_api_tendernew_singledecript_response { get { return _ecp_api_tendernew_singledecript_response; } set { _ecp_api_tendernew_singledecript_response = value; } }
+
+        private SingleDecript_Response _ecp_api_tendernew_decript_response;
+        public SingleDecript_Response ecp_api_tendernew_decript_response { get { return _ecp_api_tendernew_decript_response; } set { _ecp_api_tendernew_decript_response = value; } }
+
+        private SingleDecript_Response _ecp_api_tender_updatestatus_response;
+        public SingleDecript_Response ecp_api_tender_updatestatus_response { get { return _ecp_api_tender_updatestatus_response; } set { _ecp_api_tender_updatestatus_response = value; } }
+
+        private SingleDecript_Response _ecp_api_tendernew_updatestatus_response;
+        public SingleDecript_Response ecp_api_tendernew_updatestatus_response { get { return _ecp_api_tendernew_updatestatus_response; } set { _ecp_api_tendernew_updatestatus_response = value; } }
     }
 
     /// <summary>

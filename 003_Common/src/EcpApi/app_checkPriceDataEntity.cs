@@ -31,6 +31,18 @@ namespace Common.EcpApi
     }
 
     /// <summary>
+    /// Price-check reply with its body parsed into checkPriceData_Response.
+    /// </summary>
+    public class checkPriceData_RetStr
+    {
+        private string _sign;
+        public string sign { get { return _sign; } set { _sign = value; } }
+
+        private checkPriceData_Response _ecp_api_tender_checkPriceData_response;
+        public checkPriceData_Response ecp_api_tender_checkPriceData_response { get { return _ecp_api_tender_checkPriceData_response; } set { _ecp_api_tender_checkPriceData_response = value; } }
+    }
+
+    /// <summary>
     /// Price-check reply keeping the body as the encrypted text.
     /// </summary>
     public class checkPriceData_RetStr2

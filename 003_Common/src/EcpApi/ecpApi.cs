@@ -1114,6 +1114,12 @@ namespace Common.EcpApi
                 // success field throws here rather than yielding an error message.
                 flag = success.ToLower() == "true" ? "" : errmsg;
             }
+            else if (res.Contains("_response\":{"))
+            {
+                JavaScriptSerializer serializer = new JavaScriptSerializer();
+                checkPriceData_RetStr retStr = serializer.Deserialize<checkPriceData_RetStr>(res);
+                flag = retStr.ecp_api_tender_checkPriceData_response.success.ToLower() == "true" ? "" : retStr.ecp_api_tender_checkPriceData_response.errmsg;
+            }
             else
             {
                 app_Error.error_response = new Error_Response();
@@ -1160,7 +1166,7 @@ namespace Common.EcpApi
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     Rootobjectzgys retStr = serializer.Deserialize<Rootobjectzgys>(res);
-                    string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tendernew_singledecript_response);
+                    string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tendernew_decript_response);
                     SingleDecript_Response singleDecript_Response = serializer.Deserialize<SingleDecript_Response>(res_data);
                     flag = singleDecript_Response.success;
                 }
@@ -1168,7 +1174,7 @@ namespace Common.EcpApi
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     SingleDecript_RetStr retStr = serializer.Deserialize<SingleDecript_RetStr>(res);
-                    flag = retStr.ecp_api_tender_singledecript_response.success;
+                    flag = retStr.ecp_api_tendernew_decript_response.success;
                 }
                 else
                 {
@@ -1236,8 +1242,8 @@ namespace Common.EcpApi
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     TenderDone_RetStr retStr = serializer.Deserialize<TenderDone_RetStr>(res);
-                    flag = retStr.ecp_api_tender_done_response.success == "true" ? true : false;
-                    receipt_no = retStr.ecp_api_tender_done_response.receipt_no;
+                    flag = retStr.ecp_api_tendernew_done_response.success == "true" ? true : false;
+                    receipt_no = retStr.ecp_api_tendernew_done_response.receipt_no;
                 }
                 else
                 {
@@ -1304,7 +1310,7 @@ namespace Common.EcpApi
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     SingleDecript_RetStr retStr = serializer.Deserialize<SingleDecript_RetStr>(res);
-                    flag = retStr.ecp_api_tender_singledecript_response.success;
+                    flag = retStr.ecp_api_tendernew_singledecript_response.success;
                 }
                 else
                 {
@@ -1361,7 +1367,7 @@ namespace Common.EcpApi
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     SingleDecript_RetStr retStr = serializer.Deserialize<SingleDecript_RetStr>(res);
-                    success = retStr.ecp_api_tender_singledecript_response.success;
+                    success = retStr.ecp_api_tender_updatestatus_response.success;
                 }
                 else
                 {
@@ -1411,7 +1417,7 @@ namespace Common.EcpApi
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     SingleDecript_RetStr retStr = serializer.Deserialize<SingleDecript_RetStr>(res);
-                    success = retStr.ecp_api_tender_singledecript_response.success;
+                    success = retStr.ecp_api_tendernew_updatestatus_response.success;
                 }
                 else
                 {

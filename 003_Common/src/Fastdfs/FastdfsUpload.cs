@@ -149,6 +149,7 @@ namespace Common.Fastdfs
                 else
                 {
                     Log.Info("FastdfsUpload", local_filename + ",download file failure, error code: " + client.ErrorCode);
+                    throw new APiException(local_filename + ",download file failure, error code: " + client.ErrorCode);
                 }
             }
             catch (Exception ex)

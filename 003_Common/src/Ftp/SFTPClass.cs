@@ -62,7 +62,8 @@ namespace Common.Ftp
             }
             catch (Exception ex)
             {
-
+                // 会话已连上而通道未打开时断开，下次 Connect 重新连接
+                this.m_session.disconnect();
                 throw new Common.EcpApi.APiException(ex.ToString());
             }
         }

@@ -34,6 +34,7 @@ namespace Common.EcpApi.Entity
         {
             public string sign { get; set; }
             public string ecp_api_tendernew_singledecript_response { get; set; }
+            public string ecp_api_tendernew_decript_response { get; set; }
         }
     }
 }
