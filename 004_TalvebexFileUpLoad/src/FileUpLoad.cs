@@ -170,9 +170,9 @@ namespace Talvebex.FileUpLoad
         /// <param name="fname">服务器中存放的名称，添加该文件名称为改变原来文件名，不设置则按照此文件原有名称保存</param>
         public void UpLoad(bool isContinue, string fname)
         {
-            // The condition is true unless an upload is running and abort is set, so a second call
-            // while sending is not blocked.
-            if (this.IsUpLoading == false || FileUpLoad.IsAbort == false)//如果没有文件正在上传 或者 没有被用户终止则开始上传文件
+            // A second call while this upload is running, or any call while the abort flag is set,
+            // starts nothing.
+            if (this.IsUpLoading == false && FileUpLoad.IsAbort == false)//如果没有文件正在上传 并且 没有被用户终止则开始上传文件
             {
                 this.IsUpLoading = true;//正在上传文件
                 // An empty fname keeps the local file name; a null fname is passed on as null.
@@ -196,6 +196,7 @@ namespace Talvebex.FileUpLoad
                 this.OnUpLoadAborted(new FileUpLoadEventArgs() { ID = CurrentFileUpLoadItem.ID, FileName = CurrentFileUpLoadItem.FileInfo.Name });//引发文件上传被终止事件
 
                 CurrentFileUpLoadItem.Abort();
+                this.IsUpLoading = false;
 
                 // Without a created client there is nothing to tell the server, so only the local
                 // flag is set.
@@ -211,9 +212,9 @@ namespace Talvebex.FileUpLoad
         /// </summary>
         protected virtual void InitUpLoadService()
         {
-            // Without security the data travels in plain HTTP. Message and buffer limits are
-            // raised to int.MaxValue so a 2 MB piece fits the default limits.
-            BasicHttpBinding basic = new BasicHttpBinding(BasicHttpSecurityMode.None);//传输协议 不安全/无效
+            // An https address gets transport security (TLS); an http one travels in plain HTTP.
+            // Message and buffer limits are raised to int.MaxValue so a 2 MB piece fits the default limits.
+            BasicHttpBinding basic = new BasicHttpBinding(m_serverUrl.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);//传输协议 https 加密，http 不加密
             basic.MaxBufferSize = int.MaxValue;//最大缓冲区大小 
             basic.MaxReceivedMessageSize = int.MaxValue;//最大接收消息大小
 
@@ -225,11 +226,11 @@ namespace Talvebex.FileUpLoad
 
             #region 文件准备就绪
             // Runs when the server answers the ready request; the reply's Guid must match this
-            // item's ID, otherwise the upload is aborted rather than sending data for another
-            // file.
+            // item's ID, otherwise (or when the request failed) the upload is aborted rather than
+            // sending data for another file.
             m_upLoadService.BeginUpLoadCompleted += (sender, e) =>
             {
-                if (CurrentFileUpLoadItem != null && CurrentFileUpLoadItem.ID == e.Result.Guid)
+                if (e.Error == null && CurrentFileUpLoadItem != null && CurrentFileUpLoadItem.ID == e.Result.Guid)
                 {
                     // Resuming starts from the size the server reports, so a partly stored file
                     // continues at that offset instead of zero.
@@ -257,13 +258,12 @@ namespace Talvebex.FileUpLoad
                     // sending further pieces.
                     if (IsAbort ==true ) return; //当用户终止该文件上传则不再进行文件上传
 
-                    // Reading Result rethrows the call's error, so a failed piece leaves silently
-                    // here without a retry or an abort.
+                    // Reading Result rethrows the call's error; a failed piece aborts the upload.
                     try
                     {
                         if (string.IsNullOrEmpty(e.Result)) return;
                     }
-                    catch {  return; }
+                    catch { this.Abort(); return; }
                     
 
                     if (CurrentFileUpLoadItem != null && CurrentFileUpLoadItem.ID == e.Result)
@@ -312,8 +312,8 @@ namespace Talvebex.FileUpLoad
             // server-confirmed offset, including after a resume.
             byte[] buffer = CurrentFileUpLoadItem.Read(this.SingleUpLoadSize, CurrentFileUpLoadItem.UpLoadedSize);//读取制定大小的数据块
 
-            // A null or empty buffer means nothing is left to read, and the upload is then
-            // aborted.
+            // A null or empty buffer means nothing is left to read (the server already holds the
+            // whole file, or it is empty), and the upload is then completed.
             if (buffer != null && buffer.LongLength > 0)
             {
                 try
@@ -341,7 +341,9 @@ namespace Talvebex.FileUpLoad
             }
             else//文件上传完毕
             {
-                this.Abort();//文件上传完毕，关闭文件流
+                this.IsUpLoading = false;//完成文件上传
+                this.OnUpLoadCompleted(new FileUpLoadEventArgs() { FileName = CurrentFileUpLoadItem.FileInfo.Name, ID = CurrentFileUpLoadItem.ID });//响应文件上传完毕
+                this.CurrentFileUpLoadItem.Dispose();//文件上传完毕，关闭文件流
             }
         }
 

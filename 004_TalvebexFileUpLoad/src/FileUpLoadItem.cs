@@ -112,9 +112,11 @@ namespace Talvebex.FileUpLoad
 
                 try
                 {
-                    // The byte count returned by Read is not checked, so the buffer always has the
-                    // requested length.
-                    fs.Read(buffer, 0, size);
+                    // Read may return fewer bytes than asked: read on until the buffer is full; a
+                    // file shortened since keeps only the bytes it still has.
+                    int read = 0, n;
+                    while (read < size && (n = fs.Read(buffer, read, size - read)) > 0) read += n;
+                    if (read < size) Array.Resize(ref buffer, read);
 
                     return buffer;
                 }
