@@ -80,9 +80,10 @@ namespace tenderApp
             }
             else
             {
-                // Every field is checked independently, and each valid value is written straight
-                // into the row. A failed save therefore still leaves the valid fields changed in
-                // the caller's row. Values are stored as trimmed strings. Ranges are inclusive,
+                this._dr.BeginEdit();
+                // Every field is checked independently, and each valid value is written into the
+                // row inside an edit that a failed save cancels, so the caller's row changes only
+                // on a full save. Values are stored as trimmed strings. Ranges are inclusive,
                 // e.g. 0 and 1000000000000 both pass. An empty result from checkDoubleExt counts
                 // as not numeric.
                 if (Common.Tools.checkDoubleExt(this.tb_sl.Text.Trim()) == "" || Convert.ToDouble(this.tb_sl.Text.Trim()) < 0 || Convert.ToDouble(this.tb_sl.Text.Trim()) > 1000000000000)
@@ -187,6 +188,7 @@ namespace tenderApp
 
                 // The remark is written with no length check.
                 this._dr[colname_beizhu] = this.tb_beizhu.Text.Trim();
+                if (r) this._dr.EndEdit(); else this._dr.CancelEdit();
                 return r;
 
             }

@@ -127,7 +127,11 @@ namespace tenderApp
                 byte[] buffer = new byte[size];
                 try
                 {
-                    fs.Read( buffer, 0, size);
+                    // Read may return fewer bytes than asked: read on until the buffer is full; a
+                    // file shortened since keeps only the bytes it still has.
+                    int read = 0, n;
+                    while (read < size && (n = fs.Read(buffer, read, size - read)) > 0) read += n;
+                    if (read < size) Array.Resize(ref buffer, read);
                 }
                 catch
                 {

@@ -114,10 +114,9 @@ namespace tenderApp
         /// </summary>
         public void UpLoad(bool isContinue, string fname)
         {
-            // A new upload is refused only when this instance is already uploading and the shared
-            // IsAbort flag is also set. Either condition alone still lets BeginUpLoadAsync be
-            // called again.
-            if (!IsUpLoading || !IsAbort)
+            // A second call while this instance is uploading, or any call while the shared IsAbort
+            // flag is set, starts nothing.
+            if (!IsUpLoading && !IsAbort)
             {
                 IsUpLoading = true;
                 // An empty fname means the server stores the file under the local file's name.
@@ -187,9 +186,9 @@ namespace tenderApp
                                                         {
                                                             // Both an unexpected reply (a result for a different
                                                             // ID, or no current item) and any fault reading the
-                                                            // result end the upload. The first calls Abort; the
-                                                            // second is swallowed by the empty catch, so no
-                                                            // event is raised and IsUpLoading stays true.
+                                                            // result (or in a handler) end the upload through
+                                                            // Abort; IsUpLoading stays true, so the page's stall
+                                                            // watcher resumes it.
                                                             if (CurrentFileUpLoadItem != null && CurrentFileUpLoadItem.ID == e.Result.Guid)
                                                             {
                                                                 CurrentFileUpLoadItem.UpLoadedSize = e.Result.UploadedSize;
@@ -206,7 +205,10 @@ namespace tenderApp
                                                             else Abort();
                                                         }
                                                         catch (Exception ex)
-                                                        { }
+                                                        {
+                                                            Common.EcpApi.Log.Error("err", ex.Message);
+                                                            Abort();
+                                                        }
 
                                                         
                                                     };
@@ -226,14 +228,15 @@ namespace tenderApp
                                                    }
                                                    catch (Exception ex)
                                                    {
+                                                       // 本块上传失败：终止上传（引发 UpLoadAborted），由页面续传
                                                        Common.EcpApi.Log.Error("err", ex.Message);
+                                                       Abort();
                                                        return;
                                                    }
                                                    if (CurrentFileUpLoadItem != null && CurrentFileUpLoadItem.ID == e.Result)
                                                    {
-                                                       // When the call failed, the offset is left
-                                                       // unchanged, so the next UpLoadFileContent re-reads
-                                                       // and re-sends the same piece.
+                                                       // A failed call does not get here: reading e.Result
+                                                       // above throws and the upload is aborted.
                                                        if (e.Error == null)
                                                            CurrentFileUpLoadItem.UpLoadedSize += SingleUpLoadSize;
                                                        else Common.EcpApi.Log.Error("err", IsUpLoading.ToString());
@@ -281,8 +284,8 @@ namespace tenderApp
             // Reading at UpLoadedSize is what makes resuming work: the offset comes from the
             // server's answer at begin time, then grows by one piece per successful call.
             byte[] buf = CurrentFileUpLoadItem.Read(SingleUpLoadSize, CurrentFileUpLoadItem.UpLoadedSize);
-            // An empty or null read means there is nothing left at the current offset, and that
-            // case is handled as an abort rather than a completion.
+            // An empty or null read means there is nothing left at the current offset (the server
+            // already holds the whole file, or it is empty), and the upload is then completed.
             if (buf != null && buf.Length > 0)
             {
                 try
@@ -306,7 +309,16 @@ namespace tenderApp
                 }
             }
             else
-                Abort();
+            {
+                try
+                {
+                    this.UpLoadService.SaveClientUcount(MainWindow.clientUserId, 0);
+                }
+                catch { };
+                IsUpLoading = false;
+                OnUpLoadCompleted(new FileUpLoadEventArgs() { FileName = CurrentFileUpLoadItem.FileInfo.Name, ID = CurrentFileUpLoadItem.ID });
+                CurrentFileUpLoadItem.Dispose();
+            }
         }
 
         protected virtual void OnUpLoadBegin(UpLoadBeginEventArgs e)

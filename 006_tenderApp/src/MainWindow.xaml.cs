@@ -56,9 +56,9 @@ namespace tenderApp
             }
             Gridsub.Visibility = Visibility.Hidden;
             isLoginOut = false;
-            // With an empty session this opens Login and closes the window, but the constructor
-            // keeps running and still calls the data service.
+            // With an empty session this opens Login and closes the window, and nothing more is done.
             checklogin();
+            if (MainWindow.session == "") return;
             if (orgName.Trim() != "")
             {
                 string _orgName = orgName.Trim();
@@ -317,6 +317,7 @@ namespace tenderApp
         }
         private void Window_Closed(object sender, EventArgs e)
         {
+            timer.Stop();
             // Closed also runs after x_Click and loginOut, so RemoveClient and key logout can
             // happen twice; the second time selKeyObj is null and is skipped.
             using (var dataService = new DataServiceClient())

@@ -186,7 +186,9 @@ namespace tenderApp
                 }//没有记录
                 //将查询到的项目加载到List中
                 historyRecords = lst1;
-                TenderHistoryBindlist.Clear();
+                // A new list, so the grid keeps showing the old one untouched until
+                // DataBindWk_RunWorkerCompleted binds this one on the UI thread.
+                TenderHistoryBindlist = new System.Collections.Generic.List<Common.EcpApi.TenderDecriptModel>();
                 foreach (var m in lst1)
                 {
                     var info = new Common.EcpApi.TenderDecriptModel();
@@ -319,9 +321,18 @@ namespace tenderApp
             if (btn.Content.ToString() == "解密状态")
             {
                 int ssecords = 0;
-                // The list is fetched again with the keyword and page it was loaded with.
-                var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
-                Common.EcpApi.TenderDecriptModel ss3 = (from p in ss where (p.tender_no == no_code[0] && p.section_code == no_code[1]) select p).First(); 
+                Common.EcpApi.TenderDecriptModel ss3 = null;
+                try
+                {
+                    // The list is fetched again with the keyword and page it was loaded with.
+                    var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
+                    ss3 = (from p in ss where (p.tender_no == no_code[0] && p.section_code == no_code[1]) select p).First();
+                }
+                catch
+                {
+                    MessageBox.Show("获取解密记录失败，请刷新列表后重试！");
+                    return;
+                }
                 win_decrypt youjianwin = new win_decrypt(ss3,this,"no");
                 youjianwin.ShowDialog();
             }

@@ -304,7 +304,9 @@ namespace tenderApp
                     // NewoverUpContinue and the upload is refused.
                     try
                     {
-                        stime = Convert.ToDateTime(SJCToken.cst);
+                        // A missing cst (the timestamp request failed) throws too, so the
+                        // service clock is used instead.
+                        stime = DateTime.Parse(SJCToken.cst);
                     }
                     catch
                     {
@@ -525,7 +527,11 @@ namespace tenderApp
                 catch (Exception ex)
                 {
                     userUpisContinue = false;
-                    client.NewoverUpContinue(spj_no, stender_no, biaoduan, step);
+                    try
+                    {
+                        client.NewoverUpContinue(spj_no, stender_no, biaoduan, step);
+                    }
+                    catch { }
                     client.Abort();
                     MessageBox.Show(ex.Message);
                     return;

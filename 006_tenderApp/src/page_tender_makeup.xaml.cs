@@ -402,7 +402,8 @@ namespace tenderApp
             {
                 case "t":
                     // The lock is set before the checks, and upfile_task reads it right after this
-                    // returns to decide whether to start verification.
+                    // returns to decide whether to start verification; a failed check, or an
+                    // upload that could not start, releases it again at the end.
                     uplock_t = true;
                     if (File.Exists(tb_filepath_t.Text))
                     {
@@ -542,9 +543,19 @@ namespace tenderApp
                 }
                 catch (Exception ex)
                 {
+                    filepath = "";
                     MessageBox.Show(ex.Message);
                 }
 
+            }
+            if (filepath == "")
+            {
+                switch (filetype)
+                {
+                    case "t": uplock_t = false; break;
+                    case "b": uplock_b = false; break;
+                    case "m2": uplock_m2 = false; break;
+                }
             }
         }
         /// <summary>
@@ -639,22 +650,28 @@ namespace tenderApp
                      string refilepath = System.DateTime.Now.ToString("yyyyMMdd");
                      string _SeriveRelativePath = @"/" + refilepath + "/makeup";
                      bool ctype = false;
+                     bool _gone = false;
                      // Checks once a second until the upload-completed event clears the error
-                     // flag. There is no timeout, so the loop keeps waiting across stall retries.
+                     // flag. The loop keeps waiting across stall retries, and gives up once the
+                     // stall watcher has ended without a completed upload (nothing will restart it).
                      while (true)
                      {
                          switch (_filetype)
                          {
                              case "t":
                                  ctype = !uplock_t_err;
+                                 _gone = bw_uplook_t == null;
                                  break;
                              case "b":
                                  ctype = !uplock_b_err;
+                                 _gone = bw_uplook_b == null;
                                  break;
                              case "m2":
                                  ctype = !uplock_m2_err;
+                                 _gone = bw_uplook_m2 == null;
                                  break;
                          }
+                         if (!ctype && _gone) { break; }
                          if (ctype)
                          {
                              using (DataServiceClient client = new DataServiceClient())
@@ -721,6 +738,8 @@ namespace tenderApp
                                  }
                              }
                              I++;
+                             // A failed poll leaves Tstate empty and the stored state as it was.
+                             if (Tstate != "")
                              switch (_filetype)
                              {
                                  case "t":
@@ -740,30 +759,31 @@ namespace tenderApp
                              if (I >= 20) { break; }
                              Thread.Sleep(1000);
                          }
-                         // After the poll ends, whatever the final state, the label is refreshed
-                         // from the stored state and all three flags for this type are reset, so
-                         // the user can browse and upload again.
-                         closewating();
-                         ShowMessage("文件上传成功");
-                         ShowSiginPage(_filetype);
-                         switch (_filetype)
-                         {
-                             case "t":
-                                 uplock_t = false;
-                                 uplock_t_err = true;
-                                 uplock_t_uping = false;
-                                 break;
-                             case "b":
-                                 uplock_b = false;
-                                 uplock_b_err = true;
-                                 uplock_b_uping = false;
-                                 break;
-                             case "m2":
-                                 uplock_m2 = false;
-                                 uplock_m2_err = true;
-                                 uplock_m2_uping = false;
-                                 break;
-                         }
+                     }
+                     // After the poll ends, whatever the final state, or when the file was not
+                     // uploaded, registered or verified, the label is refreshed from the stored
+                     // state and all three flags for this type are reset, so the user can browse
+                     // and upload again.
+                     closewating();
+                     ShowMessage(_verify ? "文件上传成功" : "文件上传失败，请重新上传");
+                     ShowSiginPage(_filetype);
+                     switch (_filetype)
+                     {
+                         case "t":
+                             uplock_t = false;
+                             uplock_t_err = true;
+                             uplock_t_uping = false;
+                             break;
+                         case "b":
+                             uplock_b = false;
+                             uplock_b_err = true;
+                             uplock_b_uping = false;
+                             break;
+                         case "m2":
+                             uplock_m2 = false;
+                             uplock_m2_err = true;
+                             uplock_m2_uping = false;
+                             break;
                      }
                  };
                 new Task(action).Start();
@@ -876,8 +896,8 @@ namespace tenderApp
                              }));
                      }
                      // Re-reads objUpload_t, which FielGoUp has just replaced, so the watcher
-                     // follows the new client.
-                     if (!objUpload_t.IsUpLoading) { break; }
+                     // follows the new client; a restart that did not start (lock released) ends it.
+                     if (!objUpload_t.IsUpLoading || !uplock_t) { break; }
                  }
              };
             action();
@@ -906,7 +926,7 @@ namespace tenderApp
                             FielGoUp("b");
                         }));
                     }
-                    if (!objUpload_b.IsUpLoading) { break; }
+                    if (!objUpload_b.IsUpLoading || !uplock_b) { break; }
                 }
             };
             action();
@@ -935,7 +955,7 @@ namespace tenderApp
                             FielGoUp("m2");
                         }));
                     }
-                    if (!objUpload_m2.IsUpLoading) { break; }
+                    if (!objUpload_m2.IsUpLoading || !uplock_m2) { break; }
                 }
             };
             action();
@@ -1046,12 +1066,16 @@ namespace tenderApp
                 bool _filesuccess = false;
                 using (DataServiceClient client = new DataServiceClient())
                 {
-                    // Verification is requested only if the server accepted the price string.
-                    bool _fileriswrite = client.MakeUp_Up_mStr(guid, rmbstr);
-                    if (_fileriswrite)
+                    try
                     {
-                        _filesuccess = client.MakeUp_verifyFile(guid, "m");
+                        // Verification is requested only if the server accepted the price string.
+                        bool _fileriswrite = client.MakeUp_Up_mStr(guid, rmbstr);
+                        if (_fileriswrite)
+                        {
+                            _filesuccess = client.MakeUp_verifyFile(guid, "m");
+                        }
                     }
+                    catch { ShowMessage("价格上传失败，请稍后再试！"); }
                     try { client.Close(); }
                     catch { client.Abort(); }
                 }
@@ -1074,7 +1098,7 @@ namespace tenderApp
                             {
                                 client.Abort();
                             }
-                            I++; pagemodel.m_up_state = int.Parse(_state);
+                            I++; if (_state != "") pagemodel.m_up_state = int.Parse(_state);
                             ShowprogressBar("m", I, 20);
                             if (_state == "2") { break; }
                             if (_state == "-1") { break; }

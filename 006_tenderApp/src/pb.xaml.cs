@@ -1087,11 +1087,13 @@ namespace tenderApp
                     DateTime stoptime = new DateTime();
                     try
                     {
-                        strtime = Convert.ToDateTime(reftsa.cst);
                         this.Dispatcher.Invoke(new Action(() =>
                         {
                             stoptime = Convert.ToDateTime(ys_stop_time.Content);
                         }));
+                        // A missing cst (both timestamp requests failed) throws too, so the server
+                        // clock is used instead.
+                        strtime = DateTime.Parse(reftsa.cst);
                     }
                     catch
                     {
@@ -1506,11 +1508,14 @@ namespace tenderApp
                 data.Close();
             }
         }
+        private System.Threading.Tasks.Task checkvTask = null;
         /// <summary>
         /// 检测是否要启动文件校验操作
         /// </summary>
         private void checkvFile()
         {
+            // One verification poll at a time: each pass reloads the page, which asks again.
+            if (checkvTask != null && !checkvTask.IsCompleted) return;
             System.Threading.Tasks.Task reftask = new System.Threading.Tasks.Task(new Action(() =>
             {
                 try
@@ -1554,6 +1559,7 @@ namespace tenderApp
                 }
                 catch { }
             }));
+            checkvTask = reftask;
             reftask.Start();
         }
         /// <summary>

@@ -293,9 +293,8 @@ namespace tenderApp
                         return;
                     }
                 }
-                // Add throws on a duplicate key, which happens when singfield lists the same key
-                // twice.
-                aa.Add(item.key, item.values);
+                // A key that singfield lists twice keeps its last value.
+                aa[item.key] = item.values;
             }
             // The payload is a JSON object from key to value, e.g. {"manager":"X","bidbond":"Y"}.
             item_encrmb.Rmbvalue = js.Serialize(aa);

@@ -44,10 +44,9 @@ namespace tenderApp
         public static bool b_isNeedUp = true;
 
         /// <summary>
-        /// Cleared again by each new window, so closing one window and opening another restarts
-        /// polling for every worker still running.
+        /// Set when this window closes; its worker then stops.
         /// </summary>
-        public static bool isclose = false;
+        public bool isclose = false;
 
         public win_decrypt(Common.EcpApi.TenderDecriptModel tmodel, page_decrypt list, String xtype)
         {

@@ -19,12 +19,12 @@ namespace tenderApp
         public win_tenderinfo3(TenderDecriptModel model)
         {
             InitializeComponent();
-            // With no model, the labels stay empty and the window closes itself before the
-            // constructor returns to the caller.
+            // With no model, the labels stay empty and the window closes itself as soon as the
+            // caller shows it.
             if (model == null)
             {
                 MessageBox.Show("没有项目信息");
-                this.Close();
+                this.Loaded += (s, e) => this.Close();
             }
             else
             {
