@@ -268,7 +268,14 @@ namespace tenderApp
                                                            // piece is sent only after the previous one
                                                            // completes, so at most one piece is in flight.
                                                            System.Threading.Thread.Sleep(50);
-                                                           UpLoadFileContent();
+                                                           try
+                                                           {
+                                                               UpLoadFileContent();
+                                                           }
+                                                           catch (Exception ex)
+                                                           {
+                                                               Common.EcpApi.Log.Error("err", ex.Message);
+                                                           }
                                                        }
                                                    }
                                                    else

@@ -171,8 +171,8 @@ namespace tenderApp
                 var lst1 = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", keywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
                 hitstoryEcpTotalResults = ssecords;//记录数
                 // Rounds up so a partial last page counts: 31 records at 15 per page gives 2 full
-                // pages plus 1, so 3 pages. Zero records gives 0 pages, which lets "last page" and
-                // page jumps set the current page to 0.
+                // pages plus 1, so 3 pages. Zero records gives 0 pages; "last page" and page jumps
+                // then stay on page 1.
                 hitstoryPageCount = (hitstoryEcpTotalResults % hitstoryPageSize == 0) ? (hitstoryEcpTotalResults / hitstoryPageSize) : ((hitstoryEcpTotalResults / hitstoryPageSize) + 1);//计算总页数
                 // On a null result the previous rows stay in the list, but the counts above are
                 // already updated, so the page label can describe data the grid no longer shows.
@@ -364,7 +364,7 @@ namespace tenderApp
                 }
                 catch
                 {
-
+                    MessageBox.Show("获取补救上传信息失败，请刷新列表后重试！");
                 }
 
             }
@@ -425,7 +425,7 @@ namespace tenderApp
         }
         private void weiye(object sender, MouseButtonEventArgs e)
         {
-            hitstoryCurrPage = hitstoryPageCount;
+            hitstoryCurrPage = hitstoryPageCount > 0 ? hitstoryPageCount : 1;
             DataBindEvent();
         }
         private void queding(object sender, MouseButtonEventArgs e)
@@ -446,10 +446,8 @@ namespace tenderApp
             {
                 page = 1;
             }
-            if (page > hitstoryPageCount)
+            if (page > hitstoryPageCount && hitstoryPageCount > 0)
             {
-                // With zero pages this sets the page to 0 after the lower clamp, so a page of 0
-                // reaches the API.
                 page = hitstoryPageCount;
             }
             page_text.Text = page + "";

@@ -611,6 +611,7 @@ namespace tenderApp
                     catch
                     {
                         Log.Error("uperr","上传服务暂未开启");
+                        MessageBox.Show("上传服务暂未开启，请稍后再试！");
                         return;
                     }
                 }

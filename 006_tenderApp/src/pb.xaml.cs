@@ -866,6 +866,7 @@ namespace tenderApp
                     catch
                     {
                         Common.EcpApi.Log.Error("uperr", "上传服务暂未开启");
+                        MessageBox.Show("上传服务暂未开启，请稍后再试！");
                         return;
 
                     }
@@ -1557,7 +1558,7 @@ namespace tenderApp
                     }
 
                 }
-                catch { }
+                catch { closewating(); }
             }));
             checkvTask = reftask;
             reftask.Start();

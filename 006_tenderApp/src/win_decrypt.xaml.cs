@@ -114,13 +114,13 @@ namespace tenderApp
             for (int i = 0; i < 999; i++)
             {
 
-                // After close, the loop keeps iterating and sleeping but makes no more remote
-                // calls; CancelAsync is never checked here.
+                // After close the worker makes no more remote calls and ends.
                 if (!isclose)
                 {
                     System.Threading.Thread.Sleep(3000);
                     load();
                 }
+                else return;
 
                 // Any other type gets one load after 3s, then the overlay is hidden and the worker
                 // ends.
