@@ -1,6 +1,4 @@
-using dss_api;
 using fenbedex.API;
-using fenbedex.Utils;
 
 namespace dss_api.API
 {

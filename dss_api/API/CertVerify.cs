@@ -1,12 +1,10 @@
-using dss_api;
 using fenbedex.API;
-using fenbedex.Utils;
 
 namespace dss_api.API
 {
     public class CertVerify : DssBaseApi
     {
-        internal CertVerify(ISsApiSdkConfig config, CertVerifyReq certSignReq) : base(config, certSignReq)
+        internal CertVerify(ISsApiSdkConfig config, CertVerifyReq certVerifyReq) : base(config, certVerifyReq)
         {
         }
 

@@ -1,12 +1,10 @@
-using dss_api;
 using fenbedex.API;
-using fenbedex.Utils;
 
 namespace dss_api.API
 {
     public class P1Verify : DssBaseApi
     {
-        internal P1Verify(ISsApiSdkConfig config, P1VerifyReq p1SignReq) : base(config, p1SignReq)
+        internal P1Verify(ISsApiSdkConfig config, P1VerifyReq p1VerifyReq) : base(config, p1VerifyReq)
         {
         }
 

@@ -20,13 +20,12 @@ namespace dss_api.API
         {
             // Enum.GetName sends the member's name, not its number, and gives null for a value
             // outside SignAlgo.
-            var dictionary = new Dictionary<string, string>
+            return new Dictionary<string, string>
             {
                 { "asymAlgo", Enum.GetName(typeof(SignAlgo), _signAlgo) },
                 //证书数据
                 { "certData", _certData }
             };
-            return dictionary;
         }
 
         /// <summary>

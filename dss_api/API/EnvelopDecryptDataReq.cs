@@ -20,7 +20,7 @@ namespace dss_api.API
         /// </summary>
         public IEnumerable<KeyValuePair<string, string>> StringContentMap()
         {
-            var dictionary = new Dictionary<string, string>
+            return new Dictionary<string, string>
             {
                 {"envelopedData", _envelopedData},
                 //证书编码
@@ -28,7 +28,6 @@ namespace dss_api.API
                     "certCode", _certCode
                 }
             };
-            return dictionary;
         }
 
         /// <summary>

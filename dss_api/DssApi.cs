@@ -1,7 +1,4 @@
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using dss_api.API;
-using fenbedex;
 using fenbedex.API;
 
 namespace dss_api

@@ -1,12 +1,10 @@
-using dss_api;
 using fenbedex.API;
-using fenbedex.Utils;
 
 namespace dss_api.API
 {
     public class EnvelopEncryptData : DssBaseApi
     {
-        internal EnvelopEncryptData(ISsApiSdkConfig config, EnvelopEncryptDataReq certSignReq) : base(config, certSignReq)
+        internal EnvelopEncryptData(ISsApiSdkConfig config, EnvelopEncryptDataReq envelopEncryptDataReq) : base(config, envelopEncryptDataReq)
         {
         }
 

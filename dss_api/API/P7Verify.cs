@@ -1,12 +1,10 @@
-using dss_api;
 using fenbedex.API;
-using fenbedex.Utils;
 
 namespace dss_api.API
 {
     public class P7Verify : DssBaseApi
     {
-        internal P7Verify(ISsApiSdkConfig config, P7VerifyReq p7SignReq) : base(config, p7SignReq)
+        internal P7Verify(ISsApiSdkConfig config, P7VerifyReq p7VerifyReq) : base(config, p7VerifyReq)
         {
         }
 
