@@ -37,8 +37,7 @@ namespace AxOpenClientOcxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckLibraryFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.CheckLibraryFile();
-            return retVal;
+            return this.ocx.CheckLibraryFile();
         }
 
         /// <summary>
@@ -49,16 +48,14 @@ namespace AxOpenClientOcxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DownLoadFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.DownLoadFile(fileIndex);
-            return retVal;
+            return this.ocx.DownLoadFile(fileIndex);
         }
 
         public virtual string CheckClientVersion() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckClientVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.CheckClientVersion();
-            return retVal;
+            return this.ocx.CheckClientVersion();
         }
 
         /// <summary>
@@ -69,8 +66,7 @@ namespace AxOpenClientOcxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckClientUpdate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.CheckClientUpdate();
-            return retVal;
+            return this.ocx.CheckClientUpdate();
         }
 
         // Summary:
@@ -117,8 +113,8 @@ namespace AxOpenClientOcxLib {
     // Summary:
     // This class contains methods that manage the
     // subscriptions and callbacks for events originating
-    // from the COM component that is wrapped by AxOpen
-    // ClientOcx
+    // from the COM component that is wrapped by
+    // AxOpenClientOcx
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AxOpenClientOcxEventMulticaster : OpenClientOcxLib._DOpenClientOcxEvents {
         
