@@ -122,7 +122,6 @@ namespace Talvebex.FileUpLoad
                 }
                 catch
                 {
-                    buffer = null;
                     // On a read error the stream is closed so the next Read reopens the file, then
                     // the exception is rethrown.
                     this.CloseFileStream();

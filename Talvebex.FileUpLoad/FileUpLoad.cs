@@ -125,7 +125,6 @@ namespace Talvebex.FileUpLoad
         /// </summary>
         protected FileUpLoad()
         {
-            // Default piece size: 2 * 1024 * 1024 = 2,097,152 bytes.
             this.SingleUpLoadSize = 2 * (1024 * 1024);//默认每次上传数据大小为2MB
             this.IsUpLoading = false;
         }
