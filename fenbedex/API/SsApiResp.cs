@@ -25,8 +25,8 @@ namespace fenbedex.API
         public SsJsonResp(string jsonStr)
         {
             Jo = JObject.Parse(jsonStr);
-            Msg = (string) JsonUtils.GetValueOrSetNull<string>(Jo, "msg");
-            ErrorCode = (int) JsonUtils.GetValueOrSetNull<int>(Jo, "errorCode");
+            Msg = JsonUtils.GetValueOrSetNull<string>(Jo, "msg");
+            ErrorCode = JsonUtils.GetValueOrSetNull<int>(Jo, "errorCode");
         }
 
         public string Msg { get; }

@@ -49,15 +49,15 @@ namespace fenbedex.API
 
         public string ContentTypeCharSet { get; set; }
 
-        internal byte[] Post(string path, IEnumerable<KeyValuePair<string, string>> queryParemtersMap,
+        internal byte[] Post(string path, IEnumerable<KeyValuePair<string, string>> queryParametersMap,
             IEnumerable<KeyValuePair<string, string>> stringContentMap, byte[] byteContent)
         {
             // Parsing an empty string yields an encoding collection, so ToString produces a
             // URL-encoded query string.
             var qs = HttpUtility.ParseQueryString(string.Empty);
-            if (queryParemtersMap != null)
+            if (queryParametersMap != null)
             {
-                foreach (var pair in queryParemtersMap)
+                foreach (var pair in queryParametersMap)
                 {
                     qs.Add(pair.Key, pair.Value);
                 }
@@ -76,8 +76,7 @@ namespace fenbedex.API
             var respByte = new byte[] { };
             if (byteContent != null)
             {
-                var uriS = uri.Uri.ToString();
-                respByte = _client.UploadData(uriS, "POST", byteContent);
+                respByte = _client.UploadData(uri.Uri.ToString(), "POST", byteContent);
             }
             else if (stringContentMap != null)
             {
