@@ -78,13 +78,11 @@ namespace Common
 			{
 				if ((this._tenderFiles_Id != value))
 				{
-					// These hooks are named after tender_Files_Id, not after the property; an
-					// implementation must use these exact names.
-					this.Ontender_Files_IdChanging(value);
+					this.OntenderFiles_IdChanging(value);
 					this.SendPropertyChanging();
 					this._tenderFiles_Id = value;
 					this.SendPropertyChanged("tenderFiles_Id");
-					this.Ontender_Files_IdChanged();
+					this.OntenderFiles_IdChanged();
 				}
 			}
 		}
@@ -272,9 +270,9 @@ namespace Common
 		
 		partial void OnidChanged();
 
-		partial void Ontender_Files_IdChanging(System.Nullable<long> value);
+		partial void OntenderFiles_IdChanging(System.Nullable<long> value);
 		
-		partial void Ontender_Files_IdChanged();
+		partial void OntenderFiles_IdChanged();
 
 		partial void Onen_rmbstrChanging(string value);
 		
@@ -305,4 +303,3 @@ namespace Common
 		partial void Onencrypt_methodChanged();
 	}
 }
-#pragma warning restore 1591

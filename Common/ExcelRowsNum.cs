@@ -233,4 +233,3 @@ namespace Common
 		}
 	}
 }
-#pragma warning restore 1591

@@ -94,11 +94,11 @@ namespace Common
 				{
 					// Hook names use tender_Files_Id, not the property name; partial
 					// implementations must match them.
-					this.Ontender_Files_IdChanging(value);
+					this.OntenderFiles_IdChanging(value);
 					this.SendPropertyChanging();
 					this._tenderFiles_Id = value;
 					this.SendPropertyChanged("tenderFiles_Id");
-					this.Ontender_Files_IdChanged();
+					this.OntenderFiles_IdChanged();
 				}
 			}
 		}
@@ -118,11 +118,11 @@ namespace Common
 			{
 				if ((this._tenderFiles_Guid != value))
 				{
-					this.Ontender_Files_GuidChanging(value);
+					this.OntenderFiles_GuidChanging(value);
 					this.SendPropertyChanging();
 					this._tenderFiles_Guid = value;
 					this.SendPropertyChanged("tenderFiles_Guid");
-					this.Ontender_Files_GuidChanged();
+					this.OntenderFiles_GuidChanged();
 				}
 			}
 		}
@@ -418,13 +418,13 @@ namespace Common
 		
 		partial void OnidChanged();
 
-		partial void Ontender_Files_IdChanging(System.Nullable<long> value);
+		partial void OntenderFiles_IdChanging(System.Nullable<long> value);
 		
-		partial void Ontender_Files_IdChanged();
+		partial void OntenderFiles_IdChanged();
 
-		partial void Ontender_Files_GuidChanging(string value);
+		partial void OntenderFiles_GuidChanging(string value);
 		
-		partial void Ontender_Files_GuidChanged();
+		partial void OntenderFiles_GuidChanged();
 
 		partial void OnencfilesPathChanging(string value);
 		
@@ -475,4 +475,3 @@ namespace Common
 		partial void Onencrypt_methodChanged();
 	}
 }
-#pragma warning restore 1591

@@ -90,11 +90,11 @@ namespace Common
 				{
 					// Hook names use tender_Files_Id, not the property name; partial
 					// implementations must match them.
-					this.Ontender_Files_IdChanging(value);
+					this.OntenderFiles_IdChanging(value);
 					this.SendPropertyChanging();
 					this._tenderFiles_Id = value;
 					this.SendPropertyChanged("tenderFiles_Id");
-					this.Ontender_Files_IdChanged();
+					this.OntenderFiles_IdChanged();
 				}
 			}
 		}
@@ -396,9 +396,9 @@ namespace Common
 		
 		partial void OnidChanged();
 
-		partial void Ontender_Files_IdChanging(System.Nullable<long> value);
+		partial void OntenderFiles_IdChanging(System.Nullable<long> value);
 		
-		partial void Ontender_Files_IdChanged();
+		partial void OntenderFiles_IdChanged();
 
 		partial void OnfiletypeChanging(string value);
 		
@@ -449,4 +449,3 @@ namespace Common
 		partial void OnalgorithmChanged();
 	}
 }
-#pragma warning restore 1591

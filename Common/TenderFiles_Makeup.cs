@@ -932,4 +932,3 @@ namespace Common
 		}
 	}
 }
-#pragma warning restore 1591

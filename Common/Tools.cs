@@ -42,11 +42,11 @@ namespace Common
         /// <returns></returns>
         public static string GetIpAddress()
         {
-            string AddressIP = Dns.GetHostName();
+            string hostName = Dns.GetHostName();
             string ip = "";
             try
             {
-                IPAddress[] ips = Dns.GetHostAddresses(AddressIP);
+                IPAddress[] ips = Dns.GetHostAddresses(hostName);
                 for (int i = 0; i < ips.Length; i++)
                 {
                     // Only IPv4 addresses are kept; when several exist the last one wins, and with
@@ -72,7 +72,7 @@ namespace Common
         /// <returns></returns>
         public static bool DelFile(string filepath, string logInfo)
         {
-            bool sign = false;
+            bool deleted = false;
             // Any delete failure is swallowed and reported only as false; a missing file also
             // gives false. The log text is not used.
             try
@@ -80,7 +80,7 @@ namespace Common
                 if (File.Exists(filepath))
                 {
                     File.Delete(filepath);
-                    sign = true;
+                    deleted = true;
                 }
             }
             catch (Exception)
@@ -88,7 +88,7 @@ namespace Common
                 
 
             }
-            return sign;
+            return deleted;
         }
         /// <summary>
         /// 根据路径获取后缀名
@@ -150,13 +150,13 @@ namespace Common
         /// </summary>
         public static void strToFile(string value)
         {
-            using (FileStream announcementWriterFile = new FileStream(@"C:\Users\sampleuser\Desktop\111.txt", FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
-            using (StreamWriter announcementWriter = new StreamWriter(announcementWriterFile))
+            using (FileStream file = new FileStream(@"C:\Users\sampleuser\Desktop\111.txt", FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+            using (StreamWriter writer = new StreamWriter(file))
             {
-                announcementWriter.WriteLine(value);
-                announcementWriter.Flush();
-                announcementWriter.Close();
-                announcementWriterFile.Close();
+                writer.WriteLine(value);
+                writer.Flush();
+                writer.Close();
+                file.Close();
             }
         }
 

@@ -286,4 +286,3 @@ namespace Common
 		}
 	}
 }
-#pragma warning restore 1591

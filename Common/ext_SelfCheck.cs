@@ -566,4 +566,3 @@ namespace Common
 		}
 	}
 }
-#pragma warning restore 1591

@@ -220,4 +220,3 @@ namespace Common
 		}
 	}
 }
-#pragma warning restore 1591

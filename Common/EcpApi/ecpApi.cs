@@ -1,6 +1,5 @@
 using Common.EcpApi;
 using Common.EcpApi.Entity;
-using LitJson;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -386,8 +385,8 @@ namespace Common.EcpApi
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     Currency_RetStr2 retStr = serializer.Deserialize<Currency_RetStr2>(res);
                     string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_config_currency_response);
-                    Currency_Response tenderList_Response = serializer.Deserialize<Currency_Response>(res_data);
-                    currencyList = tenderList_Response.currency;
+                    Currency_Response currency_Response = serializer.Deserialize<Currency_Response>(res_data);
+                    currencyList = currency_Response.currency;
                 }
                 else if (res.Contains("_response\":{"))
                 {
@@ -504,8 +503,8 @@ namespace Common.EcpApi
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     TenderAbandon_RetStr2 retStr = serializer.Deserialize<TenderAbandon_RetStr2>(res);
                     string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tender_abandon_response);
-                    TenderAbandon_Response done_Response = serializer.Deserialize<TenderAbandon_Response>(res_data);
-                    flag = done_Response.success;
+                    TenderAbandon_Response abandon_Response = serializer.Deserialize<TenderAbandon_Response>(res_data);
+                    flag = abandon_Response.success;
                 }
                 else if (res.Contains("_response\":{"))
                 {
@@ -756,19 +755,19 @@ namespace Common.EcpApi
             }
             else
             {
-                TimeStampToken_Response Response = null;
+                TimeStampToken_Response response = null;
                 if (res.Contains("_response\":\""))
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     TimeStampToken_RetStr2 retStr = serializer.Deserialize<TimeStampToken_RetStr2>(res);
                     string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tender_timestamptoken_response);
-                    Response = serializer.Deserialize<TimeStampToken_Response>(res_data);
+                    response = serializer.Deserialize<TimeStampToken_Response>(res_data);
                 }
                 else if (res.Contains("_response\":{"))
                 {
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     TimeStampToken_RetStr retStr = serializer.Deserialize<TimeStampToken_RetStr>(res);
-                    Response = retStr.ecp_api_tender_timestamptoken_response;
+                    response = retStr.ecp_api_tender_timestamptoken_response;
                 }
                 else
                 {
@@ -777,7 +776,7 @@ namespace Common.EcpApi
                     Log.Error_ext(4, "", "", "", String.Format("ECP接口服务-方法名【{0}】-({1})内捕捉到错误，错误内容：{2}", method, "获取时间戳session：" + session, res));
                     return null;
                 }
-                return Response;
+                return response;
             }
         }
         /// <summary>
@@ -920,8 +919,8 @@ namespace Common.EcpApi
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     Attachment_RetStr2 retStr = serializer.Deserialize<Attachment_RetStr2>(res);
                     string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tender_attachment_response);
-                    Attachment_Response done_Response = serializer.Deserialize<Attachment_Response>(res_data);
-                    flag = done_Response.success;
+                    Attachment_Response attachment_Response = serializer.Deserialize<Attachment_Response>(res_data);
+                    flag = attachment_Response.success;
                 }
                 else if (res.Contains("_response\":{"))
                 {
@@ -1049,9 +1048,7 @@ namespace Common.EcpApi
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     SingleDecript_RetStr2 retStr = serializer.Deserialize<SingleDecript_RetStr2>(res);
                     string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tender_singledecript_response);
-                    // The decrypted reply is read with the price-check response type. Only its
-                    // success field is used here.
-                    checkPriceData_Response singleDecript_Response = serializer.Deserialize<checkPriceData_Response>(res_data);
+                    SingleDecript_Response singleDecript_Response = serializer.Deserialize<SingleDecript_Response>(res_data);
                     flag = singleDecript_Response.success;
                 }
                 else if (res.Contains("_response\":{"))
@@ -1303,7 +1300,7 @@ namespace Common.EcpApi
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     Rootobjectzgys retStr = serializer.Deserialize<Rootobjectzgys>(res);
                     string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tendernew_singledecript_response);
-                    checkPriceData_Response singleDecript_Response = serializer.Deserialize<checkPriceData_Response>(res_data);
+                    SingleDecript_Response singleDecript_Response = serializer.Deserialize<SingleDecript_Response>(res_data);
                     flag = singleDecript_Response.success;
                 }
                 else if (res.Contains("_response\":{"))
@@ -1458,11 +1455,11 @@ namespace Common.EcpApi
                 //文件哈希值
                 //提取哈希值
 
-                RSACryption x = new RSACryption();
+                RSACryption hasher = new RSACryption();
 
                 // SHA1 is the hash sent to the timestamp service. The same algorithm must be used
                 // wherever the token is verified against the file.
-                x.GetHash(file, "SHA1", ref filehash);
+                hasher.GetHash(file, "SHA1", ref filehash);
 
             }
             catch (Exception)
@@ -1499,7 +1496,7 @@ namespace Common.EcpApi
         /// </summary>
         public static string SJCbyStr(string str)
         {
-            string json = "";
+            string filetsa = "";
 
             string filehash = "";
             try
@@ -1508,9 +1505,9 @@ namespace Common.EcpApi
                 // response from TimeStampToken_get, whose filetsa access would otherwise throw.
                 try
                 {
-                    RSACryption x = new RSACryption();
+                    RSACryption hasher = new RSACryption();
 
-                    x.GetHash(str, "SHA1", ref filehash);
+                    hasher.GetHash(str, "SHA1", ref filehash);
 
                 }
                 catch (Exception)
@@ -1520,7 +1517,7 @@ namespace Common.EcpApi
 
                 if (filehash != "")
                 {
-                    json = ecpApi.TimeStampToken_get(app_UserLogin.session, filehash).filetsa;
+                    filetsa = ecpApi.TimeStampToken_get(app_UserLogin.session, filehash).filetsa;
                 }
 
             }
@@ -1532,7 +1529,7 @@ namespace Common.EcpApi
 
             // Returns the timestamp token text, or an empty string when hashing or the remote call
             // fails.
-            return json;
+            return filetsa;
 
         }
 
@@ -1569,8 +1566,8 @@ namespace Common.EcpApi
                     // abandon response types and field names.
                     TenderAbandon_RetStr2 retStr = serializer.Deserialize<TenderAbandon_RetStr2>(res);
                     string res_data = Common.EcpApi.SMCrypt.SM4.DecryptCBC(retStr.ecp_api_tender_abandon_response);
-                    TenderAbandon_Response done_Response = serializer.Deserialize<TenderAbandon_Response>(res_data);
-                    flag = done_Response.success;
+                    TenderAbandon_Response abandon_Response = serializer.Deserialize<TenderAbandon_Response>(res_data);
+                    flag = abandon_Response.success;
                 }
                 else if (res.Contains("_response\":{"))
                 {

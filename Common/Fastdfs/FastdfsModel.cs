@@ -10,11 +10,11 @@ namespace Common.Fastdfs
             set { ecp_session_field = value; }
         } 
         
-        private long vpcsTbidField;
+        private long tbIdField;
         public long TbId
         {
-            get { return vpcsTbidField; }
-            set { vpcsTbidField = value; }
+            get { return tbIdField; }
+            set { tbIdField = value; }
         }
        
 

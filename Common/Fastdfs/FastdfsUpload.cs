@@ -116,11 +116,6 @@ namespace Common.Fastdfs
         {
             string groupName = "";
             string filePath = "";
-            NameValuePair[] meta_list = new NameValuePair[4];
-            meta_list[0] = new NameValuePair("width", "800");
-            meta_list[1] = new NameValuePair("heigth", "600");
-            meta_list[2] = new NameValuePair("bgcolor", "#FFFFFF");
-            meta_list[3] = new NameValuePair("author", "Alex");
 
             try
             {

@@ -19,11 +19,11 @@ namespace Common.Ftp
 
         #region Constructors
 
-        public SFTPClass(string host, string user, string pwd, int cport)
+        public SFTPClass(string host, string user, string pwd, int defaultPort)
         {
             string[] infos = host.Split(new char[] { ':' });
             string ip = infos[0];
-            int port = cport;
+            int port = defaultPort;
 
             if (infos.Length > 1)
                 port = int.Parse(infos[1]);
@@ -33,7 +33,7 @@ namespace Common.Ftp
             this.m_session = jsch.getSession(user, ip, port);
 
             MyUserInfo ui = new MyUserInfo();
-            ui.setMyword(pwd);
+            ui.setPassword(pwd);
             this.m_session.setUserInfo(ui);
         }
 
@@ -129,7 +129,7 @@ namespace Common.Ftp
             foreach (ChannelSftp.LsEntry info in vector)
             {
 
-                string name = (string)info.getFilename();
+                string name = info.getFilename();
                 if (name == dirName)
                 {
                     throw new Exception("dir is exist");
@@ -184,16 +184,16 @@ namespace Common.Ftp
             try
             {
                 Vector vector = this.m_sftp.ls(remotePath);
-                ArrayList array = new ArrayList();
+                ArrayList fileNames = new ArrayList();
                 foreach (ChannelSftp.LsEntry info in vector)
                 {
-                    string name = (string)info.getFilename();
+                    string name = info.getFilename();
                     if (name.Length > fileType.Length + 1 && fileType == name.Substring(name.Length - fileType.Length))
                     {
-                        array.Add(name);
+                        fileNames.Add(name);
                     }
                 }
-                return array;
+                return fileNames;
             }
             catch (Exception ex)
             {
@@ -210,7 +210,7 @@ namespace Common.Ftp
             private string passwd;
 
             public string getPassword() { return passwd; }
-            public void setMyword(string passwd) { this.passwd = passwd; }
+            public void setPassword(string passwd) { this.passwd = passwd; }
 
             public string getPassphrase() { return null; }
             public bool promptPassphrase(string message) { return true; }

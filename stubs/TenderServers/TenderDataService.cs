@@ -184,7 +184,7 @@ namespace TenderServers
         private static string[] Types => new[] { "b", "t", "m", "m2" };
 
         /// <summary>The SM4 key inside a key envelope of the client (SzcaTools.encryptEnvelope of the key).</summary>
-        private static string Key(string enkeystr) => SzcaTools.getStringFromBase64(SzcaTools.deccryptEnvelope(enkeystr));
+        private static string Key(string enkeystr) => SzcaTools.getStringFromBase64(SzcaTools.decryptEnvelope(enkeystr));
 
         /// <summary>
         /// Opens sealed text: the envelope's key decrypts it, its SM3 digest must be mstr_source and

@@ -81,7 +81,7 @@ namespace tenderApp.Tests
             string src = SzcaTools.convertToBase64("对称密钥 0A1B2C");
             string envelope = SzcaTools.encryptEnvelope(src);
             Assert.NotEqual("", envelope);
-            Assert.Equal(src, SzcaTools.deccryptEnvelope(envelope));
+            Assert.Equal(src, SzcaTools.decryptEnvelope(envelope));
         }
 
         [Fact]
@@ -94,7 +94,7 @@ namespace tenderApp.Tests
             System.IO.File.WriteAllBytes(src, data);
 
             string envelope = SzcaTools.encryptFile(pk, src, enc);
-            string key = SzcaTools.getStringFromBase64(SzcaTools.deccryptEnvelope(envelope));
+            string key = SzcaTools.getStringFromBase64(SzcaTools.decryptEnvelope(envelope));
             var cipher = System.IO.File.ReadAllBytes(enc);
             var plain = new System.Collections.Generic.List<byte>();
             for (int at = 0; at < cipher.Length; at += 1024 * 1024 + 16)

@@ -61,8 +61,7 @@ namespace Common.EcpApi.SZCASMCrypt
         {
             byte[] arr = System.Text.Encoding.Default.GetBytes(strTemp);
 
-            strTemp = Convert.ToBase64String(arr);
-            return strTemp;
+            return Convert.ToBase64String(arr);
         }
 
         /// <summary>
@@ -74,8 +73,7 @@ namespace Common.EcpApi.SZCASMCrypt
         {
             byte[] arr = Convert.FromBase64String(strTemp);
 
-            strTemp = System.Text.Encoding.Default.GetString(arr);
-            return strTemp;
+            return System.Text.Encoding.Default.GetString(arr);
         }
 
         /// <summary>
@@ -91,9 +89,7 @@ namespace Common.EcpApi.SZCASMCrypt
 
                 string sBase64 = Convert.ToBase64String(arr);
 
-                string hashStr = pkObj.GetDigest(encryptIndex, sBase64, "");
-
-                return hashStr;
+                return pkObj.GetDigest(encryptIndex, sBase64, "");
             }
 
             catch (Exception ex)
@@ -115,9 +111,7 @@ namespace Common.EcpApi.SZCASMCrypt
 
                 string sBase64 = Convert.ToBase64String(arr);
 
-                string hashStr = pkObj.GetDigest(Convert.ToInt32(EncryptMethodEnum.SM3), sBase64, "");
-
-                return hashStr;
+                return pkObj.GetDigest(Convert.ToInt32(EncryptMethodEnum.SM3), sBase64, "");
             }
 
             catch (Exception ex)
@@ -136,9 +130,7 @@ namespace Common.EcpApi.SZCASMCrypt
             try
             {
                 //生成sm4、rc4、aes、3DES密钥
-                string symmKey = pkObj.GenerateSymmKey(keytype);
-
-                return symmKey;
+                return pkObj.GenerateSymmKey(keytype);
             }
             catch (Exception ex)
             {
@@ -155,9 +147,7 @@ namespace Common.EcpApi.SZCASMCrypt
         {
             try
             {
-                string symmKey = pkObj.GenerateSymmKey(Convert.ToInt32(KeyTypeEnum.SM4_ECB));
-
-                return symmKey;
+                return pkObj.GenerateSymmKey(Convert.ToInt32(KeyTypeEnum.SM4_ECB));
             }
             catch (Exception ex)
             {
@@ -180,9 +170,7 @@ namespace Common.EcpApi.SZCASMCrypt
                 string sBase64 = convertToBase64(sPlain);  //转换为base64
 
                 //使用生成的对称密钥对明文进行加密
-                string encryptData = pkObj.EncryptSymm(keytype, sBase64, skey);
-
-                return encryptData;
+                return pkObj.EncryptSymm(keytype, sBase64, skey);
             }
             catch (Exception ex)
             {
@@ -204,9 +192,7 @@ namespace Common.EcpApi.SZCASMCrypt
                 string sBase64 = convertToBase64(sPlain);  //转换为base64
 
                 //使用生成的对称密钥对明文进行加密
-                string encryptData = pkObj.EncryptSymm(Convert.ToInt32(KeyTypeEnum.SM4_ECB), sBase64, skey);
-
-                return encryptData;
+                return pkObj.EncryptSymm(Convert.ToInt32(KeyTypeEnum.SM4_ECB), sBase64, skey);
             }
             catch (Exception ex)
             {
@@ -220,19 +206,19 @@ namespace Common.EcpApi.SZCASMCrypt
         /// <param name="pkObj"></param>
         /// <param name="keytype"></param>
         /// <param name="skey"></param>
-        /// <param name="sPlain"></param>
+        /// <param name="sCipher"></param>
         /// <returns></returns>
-        public static string decryptSymm(PKCrypto pkObj,int keytype, string skey, string sPlain)
+        public static string decryptSymm(PKCrypto pkObj,int keytype, string skey, string sCipher)
         {
             try
             {
                 //使用对称密钥对密文进行解，密文为base64，返回格式也是base64，需要转换
-                return getStringFromBase64(pkObj.DecryptSymm(keytype, sPlain, skey));
+                return getStringFromBase64(pkObj.DecryptSymm(keytype, sCipher, skey));
 
             }
             catch (Exception ex)
             {
-                throw new Exception(" 对字符串【" + sPlain + "】进行解密异常，异常原因：" + ex.Message);
+                throw new Exception(" 对字符串【" + sCipher + "】进行解密异常，异常原因：" + ex.Message);
             }
         }
 
@@ -241,19 +227,19 @@ namespace Common.EcpApi.SZCASMCrypt
         /// </summary>
         /// <param name="pkObj"></param>
         /// <param name="skey"></param>
-        /// <param name="sPlain"></param>
+        /// <param name="sCipher"></param>
         /// <returns></returns>
-        public static string decryptSymm(PKCrypto pkObj ,string skey, string sPlain)
+        public static string decryptSymm(PKCrypto pkObj ,string skey, string sCipher)
         {
             try
             {
                 //使用对称密钥对密文进行解，密文为base64，返回格式也是base64，需要转换
-                return getStringFromBase64(pkObj.DecryptSymm(Convert.ToInt32(KeyTypeEnum.SM4_ECB), sPlain, skey));
+                return getStringFromBase64(pkObj.DecryptSymm(Convert.ToInt32(KeyTypeEnum.SM4_ECB), sCipher, skey));
 
             }
             catch (Exception ex)
             {
-                throw new Exception(" 对字符串【" + sPlain + "】进行解密异常，异常原因：" + ex.Message);
+                throw new Exception(" 对字符串【" + sCipher + "】进行解密异常，异常原因：" + ex.Message);
             }
         }
 
@@ -325,7 +311,7 @@ namespace Common.EcpApi.SZCASMCrypt
         /// </summary>
         /// <param name="strBase64Data"></param>
         /// <returns></returns>
-        public static string deccryptEnvelope(string strBase64Data)
+        public static string decryptEnvelope(string strBase64Data)
         {
             try
             {
@@ -407,14 +393,7 @@ namespace Common.EcpApi.SZCASMCrypt
                 }
 
                 errorCode = res.ErrorCode;
-                if (res.ErrorCode == 0)
-                {
-                    return res.Msg;
-                }
-                else
-                {
-                    return res.Msg;
-                }
+                return res.Msg;
             }
             catch (Exception ex)
             {
