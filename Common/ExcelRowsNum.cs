@@ -73,7 +73,6 @@ namespace Common
 			set
 			{
 				// Assigning the value already held raises no events and leaves the row unmodified.
-				// For the nullable columns, null equals null but differs from 0.
 				if ((this._id != value))
 				{
 					this.OnidChanging(value);

@@ -11,7 +11,7 @@ using System.Net;
 namespace Common
 {
     /// <summary>
-    /// Static helpers shared across the DAL; none keep state between calls.
+    /// Static helpers; none keep state between calls.
     /// </summary>
     public class Tools
     {

@@ -21,8 +21,7 @@ namespace Common.EcpApi
         public string orgName { get { return _orgName; } set { _orgName = value; } }
 
         /// <summary>
-        /// Separate from app_UserLogin.session; copy it there after login for other calls to see
-        /// it.
+        /// Copied to app_UserLogin.session by the login calls of ecpApi.
         /// </summary>
         private string _session;
         public string session { get { return _session; } set { _session = value; } }

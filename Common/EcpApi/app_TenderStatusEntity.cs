@@ -18,8 +18,7 @@ namespace Common.EcpApi
     }
 
     /// <summary>
-    /// Same reply with the body kept as a raw string, so the exact text covered by sign can still
-    /// be checked or re-parsed.
+    /// Same reply with the body as text: the SM4-CBC cipher of the inner JSON.
     /// </summary>
     public class TenderList_RetStr2
     {

@@ -435,8 +435,7 @@ namespace Common.EcpApi
             }
             else
             {
-                // The flag starts as "false" so that any path which fails to assign it reports
-                // failure. A null success field from the server throws at ToLower below.
+                // A null success field from the server throws at ToLower below.
                 string flag = "false";
                 if (res.Contains("_response\":\""))
                 {
@@ -1132,8 +1131,6 @@ namespace Common.EcpApi
         /// </summary>
         public static bool ysjm(string supplier_id, string tender_no, string biaoduan, string tech_file, string tech_file_success, string tech_file_md5, string busi_file, string busi_file_md5, string busi_file_success)
         {
-            // The flag starts empty. If success is absent, ToLower on null throws, and a missing
-            // flag never turns into true.
             string flag = "";
             Data data = new Data();
             string method = "ecp.api.tendernew.decript";
@@ -1194,8 +1191,6 @@ namespace Common.EcpApi
         {
             Data data = new Data();
             string method = "ecp.api.tendernew.done";
-            // The session is set before the method name. Parameter order in Data does not affect
-            // the sign only if MakeSign orders the keys itself, which is not visible here.
             SetSession(data, session);
             data.SetValue("method", method);
             data.SetValue("supplier_id", supplier_id);
@@ -1342,8 +1337,6 @@ namespace Common.EcpApi
             // The raw response is logged on every call, successful or not, under the tender
             // number.
             Log.Error_ext(4, "", tender_no, "", res);
-            // Success defaults to "false", so an unrecognised shape that skips both branches still
-            // returns false.
             string success = "false";
             if (res.Contains("\"error_response\""))
             {
