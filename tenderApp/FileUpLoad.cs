@@ -169,7 +169,7 @@ namespace tenderApp
             var binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport)
             {
                 MaxBufferSize = int.MaxValue,
-                MaxReceivedMessageSize = 2147483647
+                MaxReceivedMessageSize = int.MaxValue
             };
 
              // Each piece has 30 seconds to send and to receive its reply. A slow link with large
@@ -224,7 +224,7 @@ namespace tenderApp
                                                    }
                                                    try
                                                    {
-                                                       if (string.IsNullOrEmpty(e.Result as string)) { return; }
+                                                       if (string.IsNullOrEmpty(e.Result)) { return; }
                                                    }
                                                    catch (Exception ex)
                                                    {
@@ -299,7 +299,7 @@ namespace tenderApp
                 {
                     m_upLoadService.UpLoadAsync(buf, CurrentFileUpLoadItem.ID, CurrentFileUpLoadItem.UpPath);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // A piece whose call throws synchronously is sent exactly once more. If that
                     // also throws, the upload is aborted and the exception is rethrown with only
@@ -308,10 +308,10 @@ namespace tenderApp
                     {
                         m_upLoadService.UpLoadAsync(buf, CurrentFileUpLoadItem.ID, CurrentFileUpLoadItem.UpPath);
                     }
-                    catch (Exception solvedEx)
+                    catch (Exception ex)
                     {
                         Abort();
-                        throw new Exception(solvedEx.Message);
+                        throw new Exception(ex.Message);
                     }
                 }
             }

@@ -183,5 +183,85 @@ namespace tenderApp.DataService {
         public event System.EventHandler<NewftpGetFileNameCompletedEventArgs> NewftpGetFileNameCompleted;
 
         public event System.EventHandler<NewftpConnCompletedEventArgs> NewftpConnCompleted;
+
+        public event System.EventHandler<NewftpUpOverFileCompletedEventArgs> NewftpUpOverFileCompleted;
+
+        public event System.EventHandler<NewupOverRmbCompletedEventArgs> NewupOverRmbCompleted;
+
+        public event System.EventHandler<NewupOverChangbiaoCompletedEventArgs> NewupOverChangbiaoCompleted;
+
+        public event System.EventHandler<NewoverTenderCompletedEventArgs> NewoverTenderCompleted;
+
+        public event System.EventHandler<NewoverTender_zigeCompletedEventArgs> NewoverTender_zigeCompleted;
+
+        public event System.EventHandler<NewupOverDecCompletedEventArgs> NewupOverDecCompleted;
+
+        public event System.EventHandler<NewftpCheckOverCompletedEventArgs> NewftpCheckOverCompleted;
+
+        public event System.EventHandler<NewgetTenderInfoCompletedEventArgs> NewgetTenderInfoCompleted;
+
+        public event System.EventHandler<NewgetTenderStatusCompletedEventArgs> NewgetTenderStatusCompleted;
+
+        public event System.EventHandler<NewunLockCheckCompletedEventArgs> NewunLockCheckCompleted;
+
+        public event System.EventHandler<NewgetTenderEncInfoCompletedEventArgs> NewgetTenderEncInfoCompleted;
+
+        public event System.EventHandler<NewreSetUpCompletedEventArgs> NewreSetUpCompleted;
+
+        public event System.EventHandler<NewinitUpContinueCompletedEventArgs> NewinitUpContinueCompleted;
+
+        public event System.EventHandler<NewloadUpContinueCompletedEventArgs> NewloadUpContinueCompleted;
+
+        public event System.EventHandler<NewoverUpContinueCompletedEventArgs> NewoverUpContinueCompleted;
+
+        public event System.EventHandler<GetChangbiao_StatusCompletedEventArgs> GetChangbiao_StatusCompleted;
+
+        public event System.EventHandler<ReChangbiao_StatusCompletedEventArgs> ReChangbiao_StatusCompleted;
+
+        public event System.EventHandler<tenderInitCompletedEventArgs> tenderInitCompleted;
+
+        public event System.EventHandler<scheck_InitCompletedEventArgs> scheck_InitCompleted;
+
+        public event System.EventHandler<scheck_upSpInfoCompletedEventArgs> scheck_upSpInfoCompleted;
+
+        public event System.EventHandler<scheck_CheckErrCompletedEventArgs> scheck_CheckErrCompleted;
+
+        public event System.EventHandler<scheck_UpFileCompletedEventArgs> scheck_UpFileCompleted;
+
+        public event System.EventHandler<scheck_verifyFileCompletedEventArgs> scheck_verifyFileCompleted;
+
+        public event System.EventHandler<scheck_DecFileCompletedEventArgs> scheck_DecFileCompleted;
+
+        public event System.EventHandler<scheck_getTypeStateCompletedEventArgs> scheck_getTypeStateCompleted;
+
+        public event System.EventHandler<scheck_CheckOverCompletedEventArgs> scheck_CheckOverCompleted;
+
+        public event System.EventHandler<NewMakeup_CheckCompletedEventArgs> NewMakeup_CheckCompleted;
+
+        public event System.EventHandler<Makeup_InfoCompletedEventArgs> Makeup_InfoCompleted;
+
+        public event System.EventHandler<MakeUp_UpFileCompletedEventArgs> MakeUp_UpFileCompleted;
+
+        public event System.EventHandler<MakeUp_UpFile2CompletedEventArgs> MakeUp_UpFile2Completed;
+
+        public event System.EventHandler<MakeUp_Up_mStrCompletedEventArgs> MakeUp_Up_mStrCompleted;
+
+        public event System.EventHandler<MakeUp_verifyFileCompletedEventArgs> MakeUp_verifyFileCompleted;
+
+        public event System.EventHandler<MakeUp_getFileTypeStateCompletedEventArgs> MakeUp_getFileTypeStateCompleted;
+
+        public event System.EventHandler<save_enkeyCompletedEventArgs> save_enkeyCompleted;
+
+        public event System.EventHandler<checkServerBusyCompletedEventArgs> checkServerBusyCompleted;
+
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RegisterClientCompleted;
+
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveClientCompleted;
+
+        public event System.EventHandler<CheckClientCountCompletedEventArgs> CheckClientCountCompleted;
+
+        public event System.EventHandler<getSzcaDriverVersionCompletedEventArgs> getSzcaDriverVersionCompleted;
+
+        public event System.EventHandler<NewunLockCheck_zgysCompletedEventArgs> NewunLockCheck_zgysCompleted;
     }
 }

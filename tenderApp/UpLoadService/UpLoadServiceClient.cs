@@ -29,14 +29,6 @@ namespace tenderApp.UpLoadService {
         
         private System.Threading.SendOrPostCallback onSaveClientUcountCompletedDelegate;
         
-        private System.EventHandler<BeginUpLoadCompletedEventArgs> beginUpLoadCompletedHandler;
-        
-        private System.EventHandler<UpLoadCompletedEventArgs> upLoadCompletedHandler;
-        
-        private System.EventHandler<AbortCompletedEventArgs> abortCompletedHandler;
-        
-        private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> saveClientUcountCompletedHandler;
-        
         public UpLoadServiceClient() {
         }
         
@@ -56,97 +48,13 @@ namespace tenderApp.UpLoadService {
                 base(binding, remoteAddress) {
         }
         
-        public event System.EventHandler<BeginUpLoadCompletedEventArgs> BeginUpLoadCompleted {
-            add {
-                System.EventHandler<BeginUpLoadCompletedEventArgs> inHandler;
-                System.EventHandler<BeginUpLoadCompletedEventArgs> outHandler;
-                outHandler = this.beginUpLoadCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<BeginUpLoadCompletedEventArgs>>(ref this.beginUpLoadCompletedHandler, ((System.EventHandler<BeginUpLoadCompletedEventArgs>)(System.Delegate.Combine(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-            remove {
-                System.EventHandler<BeginUpLoadCompletedEventArgs> inHandler;
-                System.EventHandler<BeginUpLoadCompletedEventArgs> outHandler;
-                outHandler = this.beginUpLoadCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<BeginUpLoadCompletedEventArgs>>(ref this.beginUpLoadCompletedHandler, ((System.EventHandler<BeginUpLoadCompletedEventArgs>)(System.Delegate.Remove(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-        }
+        public event System.EventHandler<BeginUpLoadCompletedEventArgs> BeginUpLoadCompleted;
         
-        public event System.EventHandler<UpLoadCompletedEventArgs> UpLoadCompleted {
-            add {
-                System.EventHandler<UpLoadCompletedEventArgs> inHandler;
-                System.EventHandler<UpLoadCompletedEventArgs> outHandler;
-                outHandler = this.upLoadCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpLoadCompletedEventArgs>>(ref this.upLoadCompletedHandler, ((System.EventHandler<UpLoadCompletedEventArgs>)(System.Delegate.Combine(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-            remove {
-                System.EventHandler<UpLoadCompletedEventArgs> inHandler;
-                System.EventHandler<UpLoadCompletedEventArgs> outHandler;
-                outHandler = this.upLoadCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<UpLoadCompletedEventArgs>>(ref this.upLoadCompletedHandler, ((System.EventHandler<UpLoadCompletedEventArgs>)(System.Delegate.Remove(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-        }
+        public event System.EventHandler<UpLoadCompletedEventArgs> UpLoadCompleted;
         
-        public event System.EventHandler<AbortCompletedEventArgs> AbortCompleted {
-            add {
-                System.EventHandler<AbortCompletedEventArgs> inHandler;
-                System.EventHandler<AbortCompletedEventArgs> outHandler;
-                outHandler = this.abortCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<AbortCompletedEventArgs>>(ref this.abortCompletedHandler, ((System.EventHandler<AbortCompletedEventArgs>)(System.Delegate.Combine(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-            remove {
-                System.EventHandler<AbortCompletedEventArgs> inHandler;
-                System.EventHandler<AbortCompletedEventArgs> outHandler;
-                outHandler = this.abortCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<AbortCompletedEventArgs>>(ref this.abortCompletedHandler, ((System.EventHandler<AbortCompletedEventArgs>)(System.Delegate.Remove(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-        }
+        public event System.EventHandler<AbortCompletedEventArgs> AbortCompleted;
         
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveClientUcountCompleted {
-            add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inHandler;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> outHandler;
-                outHandler = this.saveClientUcountCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>>(ref this.saveClientUcountCompletedHandler, ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-            remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> inHandler;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> outHandler;
-                outHandler = this.saveClientUcountCompletedHandler;
-                do {
-                    inHandler = outHandler;
-                    outHandler = System.Threading.Interlocked.CompareExchange<System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>>(ref this.saveClientUcountCompletedHandler, ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(inHandler, value))), inHandler);
-                } 
-                    while ((object)outHandler != (object)inHandler);
-            }
-        }
+        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveClientUcountCompleted;
         
         public tenderApp.UpLoadService.UpLoadReadyInfo BeginUpLoad(string fileName, long fileLength, string guid, bool keepOn, string uppath) {
             return base.Channel.BeginUpLoad(fileName, fileLength, guid, keepOn, uppath);
@@ -178,9 +86,9 @@ namespace tenderApp.UpLoadService {
         }
         
         private void OnBeginUpLoadCompleted(object state) {
-            if ((this.beginUpLoadCompletedHandler != null)) {
+            if ((this.BeginUpLoadCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.beginUpLoadCompletedHandler(this, new BeginUpLoadCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.BeginUpLoadCompleted(this, new BeginUpLoadCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -234,9 +142,9 @@ namespace tenderApp.UpLoadService {
         }
         
         private void OnUpLoadCompleted(object state) {
-            if ((this.upLoadCompletedHandler != null)) {
+            if ((this.UpLoadCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.upLoadCompletedHandler(this, new UpLoadCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.UpLoadCompleted(this, new UpLoadCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -288,9 +196,9 @@ namespace tenderApp.UpLoadService {
         }
         
         private void OnAbortCompleted(object state) {
-            if ((this.abortCompletedHandler != null)) {
+            if ((this.AbortCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.abortCompletedHandler(this, new AbortCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.AbortCompleted(this, new AbortCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -340,9 +248,9 @@ namespace tenderApp.UpLoadService {
         }
         
         private void OnSaveClientUcountCompleted(object state) {
-            if ((this.saveClientUcountCompletedHandler != null)) {
+            if ((this.SaveClientUcountCompleted != null)) {
                 InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
-                this.saveClientUcountCompletedHandler(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
+                this.SaveClientUcountCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
             }
         }
         

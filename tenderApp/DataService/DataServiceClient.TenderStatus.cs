@@ -4,45 +4,6 @@ namespace tenderApp.DataService {
     
     /// <remarks/>
     public partial class DataServiceClient : System.ServiceModel.ClientBase<tenderApp.DataService.IDataService>, tenderApp.DataService.IDataService {
-        private object[] OnEndNewoverTender_zige(System.IAsyncResult result) {
-            string session = this.GetDefaultValueForInitialization<string>();
-            string retVal = this.EndNewoverTender_zige(ref session, result);
-            return new object[] {
-                        session,
-                        retVal};
-        }
-        
-        private void OnNewoverTender_zigeCompleted(object state) {
-            if ((this.ec != null)) {
-                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ec(this, new NewoverTender_zigeCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        public void NewoverTender_zigeAsync(string session, string pj_no, string tender_no, string biaoduan, string tender_stoptime, string receipt_no) {
-            this.NewoverTender_zigeAsync(session, pj_no, tender_no, biaoduan, tender_stoptime, receipt_no, null);
-        }
-        
-        /// <remarks/>
-        public void NewoverTender_zigeAsync(string session, string pj_no, string tender_no, string biaoduan, string tender_stoptime, string receipt_no, object userState) {
-            if ((this.onBeginNewoverTender_zigeDelegate == null)) {
-                this.onBeginNewoverTender_zigeDelegate = new BeginOperationDelegate(this.OnBeginNewoverTender_zige);
-            }
-            if ((this.onEndNewoverTender_zigeDelegate == null)) {
-                this.onEndNewoverTender_zigeDelegate = new EndOperationDelegate(this.OnEndNewoverTender_zige);
-            }
-            if ((this.onNewoverTender_zigeCompletedDelegate == null)) {
-                this.onNewoverTender_zigeCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnNewoverTender_zigeCompleted);
-            }
-            base.InvokeAsync(this.onBeginNewoverTender_zigeDelegate, new object[] {
-                        session,
-                        pj_no,
-                        tender_no,
-                        biaoduan,
-                        tender_stoptime,
-                        receipt_no}, this.onEndNewoverTender_zigeDelegate, this.onNewoverTender_zigeCompletedDelegate, userState);
-        }
         
         /// <remarks/>
         public bool NewupOverDec(string pj_no, string tender_no, string biaoduan, int step) {
@@ -76,9 +37,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewupOverDecCompleted(object state) {
-            if ((this.ed != null)) {
+            if ((this.NewupOverDecCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ed(this, new NewupOverDecCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewupOverDecCompleted(this, new NewupOverDecCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -142,9 +103,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewftpCheckOverCompleted(object state) {
-            if ((this.ee != null)) {
+            if ((this.NewftpCheckOverCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ee(this, new NewftpCheckOverCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewftpCheckOverCompleted(this, new NewftpCheckOverCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -221,9 +182,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewgetTenderInfoCompleted(object state) {
-            if ((this.ef != null)) {
+            if ((this.NewgetTenderInfoCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ef(this, new NewgetTenderInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewgetTenderInfoCompleted(this, new NewgetTenderInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -296,9 +257,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewgetTenderStatusCompleted(object state) {
-            if ((this.eg != null)) {
+            if ((this.NewgetTenderStatusCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.eg(this, new NewgetTenderStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewgetTenderStatusCompleted(this, new NewgetTenderStatusCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -360,9 +321,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewunLockCheckCompleted(object state) {
-            if ((this.eh != null)) {
+            if ((this.NewunLockCheckCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.eh(this, new NewunLockCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewunLockCheckCompleted(this, new NewunLockCheckCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -451,9 +412,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewgetTenderEncInfoCompleted(object state) {
-            if ((this.ei != null)) {
+            if ((this.NewgetTenderEncInfoCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ei(this, new NewgetTenderEncInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewgetTenderEncInfoCompleted(this, new NewgetTenderEncInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -523,9 +484,9 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewreSetUpCompleted(object state) {
-            if ((this.ej != null)) {
+            if ((this.NewreSetUpCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ej(this, new NewreSetUpCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewreSetUpCompleted(this, new NewreSetUpCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -590,15 +551,37 @@ namespace tenderApp.DataService {
         }
         
         private void OnNewinitUpContinueCompleted(object state) {
-            if ((this.ek != null)) {
+            if ((this.NewinitUpContinueCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.ek(this, new NewinitUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.NewinitUpContinueCompleted(this, new NewinitUpContinueCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
         /// <remarks/>
         public void NewinitUpContinueAsync(string pj_no, string tender_no, string biaoduan, int step, string filetype, string localPathRealName, string localPath, string fileHash, string enkeystr) {
             this.NewinitUpContinueAsync(pj_no, tender_no, biaoduan, step, filetype, localPathRealName, localPath, fileHash, enkeystr, null);
+        }
+        
+        public void NewinitUpContinueAsync(string pj_no, string tender_no, string biaoduan, int step, string filetype, string localPathRealName, string localPath, string fileHash, string enkeystr, object userState) {
+            if ((this.onBeginNewinitUpContinueDelegate == null)) {
+                this.onBeginNewinitUpContinueDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginNewinitUpContinue);
+            }
+            if ((this.onEndNewinitUpContinueDelegate == null)) {
+                this.onEndNewinitUpContinueDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndNewinitUpContinue);
+            }
+            if ((this.onNewinitUpContinueCompletedDelegate == null)) {
+                this.onNewinitUpContinueCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnNewinitUpContinueCompleted);
+            }
+            base.InvokeAsync(this.onBeginNewinitUpContinueDelegate, new object[] {
+                        pj_no,
+                        tender_no,
+                        biaoduan,
+                        step,
+                        filetype,
+                        localPathRealName,
+                        localPath,
+                        fileHash,
+                        enkeystr}, this.onEndNewinitUpContinueDelegate, this.onNewinitUpContinueCompletedDelegate, userState);
         }
     }
 }

@@ -7,40 +7,6 @@ namespace tenderApp.DataService {
     using System.Xml.Serialization;
     public partial class DataServiceClient : System.ServiceModel.ClientBase<IDataService>, IDataService {
         
-        public event System.EventHandler<scheck_DecFileCompletedEventArgs> scheck_DecFileCompleted;
-        
-        public event System.EventHandler<scheck_getTypeStateCompletedEventArgs> scheck_getTypeStateCompleted;
-        
-        public event System.EventHandler<scheck_CheckOverCompletedEventArgs> scheck_CheckOverCompleted;
-        
-        public event System.EventHandler<NewMakeup_CheckCompletedEventArgs> NewMakeup_CheckCompleted;
-        
-        public event System.EventHandler<Makeup_InfoCompletedEventArgs> Makeup_InfoCompleted;
-        
-        public event System.EventHandler<MakeUp_UpFileCompletedEventArgs> MakeUp_UpFileCompleted;
-        
-        public event System.EventHandler<MakeUp_UpFile2CompletedEventArgs> MakeUp_UpFile2Completed;
-        
-        public event System.EventHandler<MakeUp_Up_mStrCompletedEventArgs> MakeUp_Up_mStrCompleted;
-        
-        public event System.EventHandler<MakeUp_verifyFileCompletedEventArgs> MakeUp_verifyFileCompleted;
-        
-        public event System.EventHandler<MakeUp_getFileTypeStateCompletedEventArgs> MakeUp_getFileTypeStateCompleted;
-        
-        public event System.EventHandler<save_enkeyCompletedEventArgs> save_enkeyCompleted;
-        
-        public event System.EventHandler<checkServerBusyCompletedEventArgs> checkServerBusyCompleted;
-        
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RegisterClientCompleted;
-        
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveClientCompleted;
-        
-        public event System.EventHandler<CheckClientCountCompletedEventArgs> CheckClientCountCompleted;
-        
-        public event System.EventHandler<getSzcaDriverVersionCompletedEventArgs> getSzcaDriverVersionCompleted;
-        
-        public event System.EventHandler<NewunLockCheck_zgysCompletedEventArgs> NewunLockCheck_zgysCompleted;
-
         public string getEcpUrl() {
             return base.Channel.getEcpUrl();
         }
@@ -207,6 +173,38 @@ namespace tenderApp.DataService {
         
         private System.IAsyncResult OnBegingetServiceData(object[] inValues, System.AsyncCallback callback, object asyncState) {
             return this.BegingetServiceData(callback, asyncState);
+        }
+        
+        private object[] OnEndgetServiceData(System.IAsyncResult result) {
+            string retVal = this.EndgetServiceData(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OngetServiceDataCompleted(object state) {
+            if ((this.getServiceDataCompleted != null)) {
+                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
+                this.getServiceDataCompleted(this, new getServiceDataCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        public void getServiceDataAsync() {
+            this.getServiceDataAsync(null);
+        }
+        
+        /// <remarks/>
+        public void getServiceDataAsync(object userState) {
+            if ((this.onBegingetServiceDataDelegate == null)) {
+                this.onBegingetServiceDataDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBegingetServiceData);
+            }
+            if ((this.onEndgetServiceDataDelegate == null)) {
+                this.onEndgetServiceDataDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndgetServiceData);
+            }
+            if ((this.ongetServiceDataCompletedDelegate == null)) {
+                this.ongetServiceDataCompletedDelegate = new System.Threading.SendOrPostCallback(this.OngetServiceDataCompleted);
+            }
+            base.InvokeAsync(this.onBegingetServiceDataDelegate, null, this.onEndgetServiceDataDelegate, this.ongetServiceDataCompletedDelegate, userState);
         }
     }
 }

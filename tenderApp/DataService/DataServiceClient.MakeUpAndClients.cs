@@ -2,82 +2,11 @@ namespace tenderApp.DataService {
     
     
     public partial class DataServiceClient : System.ServiceModel.ClientBase<IDataService>, IDataService {
-        /// <summary>
-        /// Unpacks the argument array that scheck_verifyFileAsync built. The index must match the
-        /// order used when the array was packed. Here there is only the guid, at index 0.
-        /// </summary>
-        private System.IAsyncResult OnBeginscheck_verifyFile(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            string guid = ((string)(inValues[0]));
-            return this.Beginscheck_verifyFile(guid, callback, asyncState);
-        }
         
-        /// <summary>
-        /// Wraps the single bool result in a one-element array. The generated event args read the
-        /// value back from Results[0], so the result must stay at index 0.
-        /// </summary>
-        private object[] OnEndscheck_verifyFile(System.IAsyncResult result) {
-            bool retVal = this.Endscheck_verifyFile(result);
-            return new object[] {
-                    retVal};
-        }
-        
-        /// <summary>
-        /// Runs through the SendOrPostCallback handed to InvokeAsync. ClientBase posts it to the
-        /// synchronization context captured when the call started, which is usually the UI thread
-        /// in a desktop app. Handlers can therefore touch controls without marshalling.
-        /// </summary>
-        private void Onscheck_verifyFileCompleted(object state) {
-            // With no subscriber the result is dropped, including any fault in e.Error. A caller
-            // that needs to see failures must subscribe before starting the call.
-            if ((this.eu != null)) {
-                // The state is always the InvokeAsyncCompletedEventArgs that ClientBase creates
-                // for this operation. Results, Error, Cancelled and UserState are copied into the
-                // typed args so handlers get a strongly typed Result.
-                System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
-                this.eu(this, new scheck_verifyFileCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
-            }
-        }
-        
-        /// <summary>
-        /// Passes a null userState. Handlers of overlapping calls then cannot tell which completion
-        /// belongs to which request, so use the overload with userState when calls may run at the
-        /// same time.
-        /// </summary>
-        public void scheck_verifyFileAsync(string guid) {
-            this.scheck_verifyFileAsync(guid, null);
-        }
-        
-        public void scheck_verifyFileAsync(string guid, object userState) {
-            // The three delegates are created once on first use and cached for later calls. Two
-            // threads racing here would only build equivalent delegates, so the last assignment
-            // wins with no change in behaviour.
-            if ((this.onBeginscheck_verifyFileDelegate == null)) {
-                this.onBeginscheck_verifyFileDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginscheck_verifyFile);
-            }
-            if ((this.onEndscheck_verifyFileDelegate == null)) {
-                this.onEndscheck_verifyFileDelegate = new System.ServiceModel.ClientBase<IDataService>.EndOperationDelegate(this.OnEndscheck_verifyFile);
-            }
-            if ((this.onscheck_verifyFileCompletedDelegate == null)) {
-                this.onscheck_verifyFileCompletedDelegate = new System.Threading.SendOrPostCallback(this.Onscheck_verifyFileCompleted);
-            }
-            // The order of the array elements is the contract with OnBeginscheck_verifyFile.
-            // Adding or reordering a parameter means changing both places.
-            base.InvokeAsync(this.onBeginscheck_verifyFileDelegate, new object[] {
-                        guid}, this.onEndscheck_verifyFileDelegate, this.onscheck_verifyFileCompletedDelegate, userState);
-        }
-        
-        /// <summary>
-        /// Blocking call on the channel. Communication faults and service faults surface here as
-        /// exceptions, not as a false return.
-        /// </summary>
         public bool scheck_DecFile(string guid, string encryptMethod) {
             return base.Channel.scheck_DecFile(guid, encryptMethod);
         }
         
-        /// <summary>
-        /// Hidden from IntelliSense in ordinary views. Every Begin must be paired with one End call
-        /// on the same IAsyncResult to collect the result or the fault.
-        /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.IAsyncResult Beginscheck_DecFile(string guid, string encryptMethod, System.AsyncCallback callback, object asyncState) {
             return base.Channel.Beginscheck_DecFile(guid, encryptMethod, callback, asyncState);
@@ -88,30 +17,18 @@ namespace tenderApp.DataService {
             return base.Channel.Endscheck_DecFile(result);
         }
         
-        /// <summary>
-        /// Index 0 is guid and index 1 is encryptMethod, matching the order packed in
-        /// scheck_DecFileAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginscheck_DecFile(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             string encryptMethod = ((string)(inValues[1]));
             return this.Beginscheck_DecFile(guid, encryptMethod, callback, asyncState);
         }
         
-        /// <summary>
-        /// A fault thrown by Endscheck_DecFile is caught by ClientBase and reported through
-        /// e.Error. It does not escape from this method to the caller.
-        /// </summary>
         private object[] OnEndscheck_DecFile(System.IAsyncResult result) {
             bool retVal = this.Endscheck_DecFile(result);
             return new object[] {
                     retVal};
         }
         
-        /// <summary>
-        /// Reading Result on the typed args rethrows when Error is set or the call was cancelled.
-        /// Handlers should check e.Error first.
-        /// </summary>
         private void Onscheck_DecFileCompleted(object state) {
             if ((this.scheck_DecFileCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
@@ -123,10 +40,6 @@ namespace tenderApp.DataService {
             this.scheck_DecFileAsync(guid, encryptMethod, null);
         }
         
-        /// <summary>
-        /// guid and encryptMethod are packed in this order and unpacked by position in
-        /// OnBeginscheck_DecFile.
-        /// </summary>
         public void scheck_DecFileAsync(string guid, string encryptMethod, object userState) {
             if ((this.onBeginscheck_DecFileDelegate == null)) {
                 this.onBeginscheck_DecFileDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginscheck_DecFile);
@@ -142,10 +55,6 @@ namespace tenderApp.DataService {
                         encryptMethod}, this.onEndscheck_DecFileDelegate, this.onscheck_DecFileCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// Returns the state as a string exactly as the service sends it. The client does not parse
-        /// or validate the value.
-        /// </summary>
         public string scheck_getTypeState(string guid, string stypename) {
             return base.Channel.scheck_getTypeState(guid, stypename);
         }
@@ -160,19 +69,12 @@ namespace tenderApp.DataService {
             return base.Channel.Endscheck_getTypeState(result);
         }
         
-        /// <summary>
-        /// Index 0 is guid and index 1 is stypename, matching the order in
-        /// scheck_getTypeStateAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginscheck_getTypeState(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             string stypename = ((string)(inValues[1]));
             return this.Beginscheck_getTypeState(guid, stypename, callback, asyncState);
         }
         
-        /// <summary>
-        /// A null string from the service passes through unchanged as Results[0].
-        /// </summary>
         private object[] OnEndscheck_getTypeState(System.IAsyncResult result) {
             string retVal = this.Endscheck_getTypeState(result);
             return new object[] {
@@ -190,10 +92,6 @@ namespace tenderApp.DataService {
             this.scheck_getTypeStateAsync(guid, stypename, null);
         }
         
-        /// <summary>
-        /// guid and stypename are packed in this order and unpacked by position in
-        /// OnBeginscheck_getTypeState.
-        /// </summary>
         public void scheck_getTypeStateAsync(string guid, string stypename, object userState) {
             if ((this.onBeginscheck_getTypeStateDelegate == null)) {
                 this.onBeginscheck_getTypeStateDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginscheck_getTypeState);
@@ -209,10 +107,6 @@ namespace tenderApp.DataService {
                         stypename}, this.onEndscheck_getTypeStateDelegate, this.onscheck_getTypeStateCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// Blocking call that returns the service's bool. Transport failures are thrown, not mapped
-        /// to false.
-        /// </summary>
         public bool scheck_CheckOver(string guid) {
             return base.Channel.scheck_CheckOver(guid);
         }
@@ -227,9 +121,6 @@ namespace tenderApp.DataService {
             return base.Channel.Endscheck_CheckOver(result);
         }
         
-        /// <summary>
-        /// Index 0 is guid, matching the single-element array in scheck_CheckOverAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginscheck_CheckOver(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             return this.Beginscheck_CheckOver(guid, callback, asyncState);
@@ -252,10 +143,6 @@ namespace tenderApp.DataService {
             this.scheck_CheckOverAsync(guid, null);
         }
         
-        /// <summary>
-        /// Each call gets its own InvokeAsync operation. Repeated calls are not merged on the
-        /// client, so calling this twice sends two requests.
-        /// </summary>
         public void scheck_CheckOverAsync(string guid, object userState) {
             if ((this.onBeginscheck_CheckOverDelegate == null)) {
                 this.onBeginscheck_CheckOverDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginscheck_CheckOver);
@@ -270,10 +157,6 @@ namespace tenderApp.DataService {
                         guid}, this.onEndscheck_CheckOverDelegate, this.onscheck_CheckOverCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// The parameter order here is pjno, tenderno, biaoduan. save_enkey takes biaoduan before
-        /// tenderno, so callers passing the same values to both must not reuse one argument order.
-        /// </summary>
         public string NewMakeup_Check(string pjno, string tenderno, string biaoduan, int step) {
             return base.Channel.NewMakeup_Check(pjno, tenderno, biaoduan, step);
         }
@@ -288,16 +171,10 @@ namespace tenderApp.DataService {
             return base.Channel.EndNewMakeup_Check(result);
         }
         
-        /// <summary>
-        /// Positions 0 to 3 must match the array in NewMakeup_CheckAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginNewMakeup_Check(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string pjno = ((string)(inValues[0]));
             string tenderno = ((string)(inValues[1]));
             string biaoduan = ((string)(inValues[2]));
-            // The boxed value is unboxed straight to int. This only works because
-            // NewMakeup_CheckAsync boxes an int. Packing any other numeric type at index 3 would
-            // throw InvalidCastException when the call begins.
             int step = ((int)(inValues[3]));
             return this.BeginNewMakeup_Check(pjno, tenderno, biaoduan, step, callback, asyncState);
         }
@@ -319,10 +196,6 @@ namespace tenderApp.DataService {
             this.NewMakeup_CheckAsync(pjno, tenderno, biaoduan, step, null);
         }
         
-        /// <summary>
-        /// Packs pjno, tenderno, biaoduan and step in that order. step is boxed as an int in this
-        /// array.
-        /// </summary>
         public void NewMakeup_CheckAsync(string pjno, string tenderno, string biaoduan, int step, object userState) {
             if ((this.onBeginNewMakeup_CheckDelegate == null)) {
                 this.onBeginNewMakeup_CheckDelegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginNewMakeup_Check);
@@ -340,10 +213,6 @@ namespace tenderApp.DataService {
                         step}, this.onEndNewMakeup_CheckDelegate, this.onNewMakeup_CheckCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// Returns the data contract as deserialized from the reply. It can be null if the service
-        /// sends none.
-        /// </summary>
         public Entity_MakeUpInfo Makeup_Info(string guid) {
             return base.Channel.Makeup_Info(guid);
         }
@@ -358,17 +227,11 @@ namespace tenderApp.DataService {
             return base.Channel.EndMakeup_Info(result);
         }
         
-        /// <summary>
-        /// Index 0 is guid, matching Makeup_InfoAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginMakeup_Info(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             return this.BeginMakeup_Info(guid, callback, asyncState);
         }
         
-        /// <summary>
-        /// Results[0] holds the Entity_MakeUpInfo reference, or null. The typed args cast it back.
-        /// </summary>
         private object[] OnEndMakeup_Info(System.IAsyncResult result) {
             Entity_MakeUpInfo retVal = this.EndMakeup_Info(result);
             return new object[] {
@@ -400,10 +263,6 @@ namespace tenderApp.DataService {
                         guid}, this.onEndMakeup_InfoDelegate, this.onMakeup_InfoCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// upfilepath is sent as a plain string. Whether it names a client or a server location is
-        /// decided by the service, and no file content travels with this call.
-        /// </summary>
         public bool MakeUp_UpFile(string guid, string upfilepath, string filetype) {
             return base.Channel.MakeUp_UpFile(guid, upfilepath, filetype);
         }
@@ -418,9 +277,6 @@ namespace tenderApp.DataService {
             return base.Channel.EndMakeUp_UpFile(result);
         }
         
-        /// <summary>
-        /// Positions 0 to 2 are guid, upfilepath and filetype, matching MakeUp_UpFileAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginMakeUp_UpFile(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             string upfilepath = ((string)(inValues[1]));
@@ -461,10 +317,6 @@ namespace tenderApp.DataService {
                         filetype}, this.onEndMakeUp_UpFileDelegate, this.onMakeUp_UpFileCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// Same as MakeUp_UpFile, plus filehashsign passed through unaltered. The client computes
-        /// no hash here.
-        /// </summary>
         public bool MakeUp_UpFile2(string guid, string upfilepath, string filetype, string filehashsign) {
             return base.Channel.MakeUp_UpFile2(guid, upfilepath, filetype, filehashsign);
         }
@@ -479,10 +331,6 @@ namespace tenderApp.DataService {
             return base.Channel.EndMakeUp_UpFile2(result);
         }
         
-        /// <summary>
-        /// Positions 0 to 3 are guid, upfilepath, filetype and filehashsign, matching
-        /// MakeUp_UpFile2Async.
-        /// </summary>
         private System.IAsyncResult OnBeginMakeUp_UpFile2(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             string upfilepath = ((string)(inValues[1]));
@@ -508,9 +356,6 @@ namespace tenderApp.DataService {
             this.MakeUp_UpFile2Async(guid, upfilepath, filetype, filehashsign, null);
         }
         
-        /// <summary>
-        /// filehashsign is the fourth element, and OnBeginMakeUp_UpFile2 reads it from index 3.
-        /// </summary>
         public void MakeUp_UpFile2Async(string guid, string upfilepath, string filetype, string filehashsign, object userState) {
             if ((this.onBeginMakeUp_UpFile2Delegate == null)) {
                 this.onBeginMakeUp_UpFile2Delegate = new System.ServiceModel.ClientBase<IDataService>.BeginOperationDelegate(this.OnBeginMakeUp_UpFile2);
@@ -528,9 +373,6 @@ namespace tenderApp.DataService {
                         filehashsign}, this.onEndMakeUp_UpFile2Delegate, this.onMakeUp_UpFile2CompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// m_str is forwarded verbatim without encoding or trimming.
-        /// </summary>
         public bool MakeUp_Up_mStr(string guid, string m_str) {
             return base.Channel.MakeUp_Up_mStr(guid, m_str);
         }
@@ -545,9 +387,6 @@ namespace tenderApp.DataService {
             return base.Channel.EndMakeUp_Up_mStr(result);
         }
         
-        /// <summary>
-        /// Index 0 is guid and index 1 is m_str, matching MakeUp_Up_mStrAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginMakeUp_Up_mStr(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             string m_str = ((string)(inValues[1]));
@@ -586,10 +425,6 @@ namespace tenderApp.DataService {
                         m_str}, this.onEndMakeUp_Up_mStrDelegate, this.onMakeUp_Up_mStrCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// The result reflects only the service's verdict for this guid and filetype pair. No local
-        /// check of the file is made.
-        /// </summary>
         public bool MakeUp_verifyFile(string guid, string filetype) {
             return base.Channel.MakeUp_verifyFile(guid, filetype);
         }
@@ -604,9 +439,6 @@ namespace tenderApp.DataService {
             return base.Channel.EndMakeUp_verifyFile(result);
         }
         
-        /// <summary>
-        /// Index 0 is guid and index 1 is filetype, matching MakeUp_verifyFileAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginMakeUp_verifyFile(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             string filetype = ((string)(inValues[1]));
@@ -645,10 +477,6 @@ namespace tenderApp.DataService {
                         filetype}, this.onEndMakeUp_verifyFileDelegate, this.onMakeUp_verifyFileCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// Returns the service's state string unparsed, as scheck_getTypeState does for its own
-        /// state.
-        /// </summary>
         public string MakeUp_getFileTypeState(string guid, string filetype) {
             return base.Channel.MakeUp_getFileTypeState(guid, filetype);
         }
@@ -663,9 +491,6 @@ namespace tenderApp.DataService {
             return base.Channel.EndMakeUp_getFileTypeState(result);
         }
         
-        /// <summary>
-        /// Index 0 is guid and index 1 is filetype, matching MakeUp_getFileTypeStateAsync.
-        /// </summary>
         private System.IAsyncResult OnBeginMakeUp_getFileTypeState(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string guid = ((string)(inValues[0]));
             string filetype = ((string)(inValues[1]));
@@ -704,11 +529,6 @@ namespace tenderApp.DataService {
                         filetype}, this.onEndMakeUp_getFileTypeStateDelegate, this.onMakeUp_getFileTypeStateCompletedDelegate, userState);
         }
         
-        /// <summary>
-        /// The parameter order is pjno, biaoduan, tenderno, which differs from NewMakeup_Check.
-        /// enkeymd5 is sent as given, and the int result is the service's code, returned
-        /// uninterpreted.
-        /// </summary>
         public int save_enkey(string pjno, string biaoduan, string tenderno, string usession, string enkeymd5, string filetype) {
             return base.Channel.save_enkey(pjno, biaoduan, tenderno, usession, enkeymd5, filetype);
         }
@@ -723,10 +543,6 @@ namespace tenderApp.DataService {
             return base.Channel.Endsave_enkey(result);
         }
         
-        /// <summary>
-        /// Positions 0 to 5 follow the save_enkey signature order, with biaoduan at 1 and tenderno
-        /// at 2. Any array packed for this begin delegate must use the same order.
-        /// </summary>
         private System.IAsyncResult OnBeginsave_enkey(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string pjno = ((string)(inValues[0]));
             string biaoduan = ((string)(inValues[1]));
@@ -737,20 +553,12 @@ namespace tenderApp.DataService {
             return this.Beginsave_enkey(pjno, biaoduan, tenderno, usession, enkeymd5, filetype, callback, asyncState);
         }
         
-        /// <summary>
-        /// The int is boxed into Results[0], and save_enkeyCompletedEventArgs unboxes it back to
-        /// int.
-        /// </summary>
         private object[] OnEndsave_enkey(System.IAsyncResult result) {
             int retVal = this.Endsave_enkey(result);
             return new object[] {
                     retVal};
         }
         
-        /// <summary>
-        /// As with the other operations, the result and any fault are discarded when
-        /// save_enkeyCompleted has no subscriber.
-        /// </summary>
         private void Onsave_enkeyCompleted(object state) {
             if ((this.save_enkeyCompleted != null)) {
                 System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<IDataService>.InvokeAsyncCompletedEventArgs)(state));
