@@ -123,15 +123,15 @@ namespace tenderApp
             // type "2" means no price row; that case uses the price file row instead. encryption
             // and the required flags count as true for every value except "false" (any case). Null
             // required flags keep the values left from earlier, which start as true.
-            isTender = tmodel.type.Trim() == "2" ? false : true;
-            IsEncryption = (tmodel.encryption.ToLower().Trim() == "false" ? false : true);
+            isTender = tmodel.type.Trim() != "2";
+            IsEncryption = (tmodel.encryption.ToLower().Trim() != "false");
             if (tmodel.technology_file_required != null)
             {
-                t_isNeedUp = (tmodel.technology_file_required.ToLower().Trim() == "false" ? false : true);
+                t_isNeedUp = (tmodel.technology_file_required.ToLower().Trim() != "false");
             }
             if (tmodel.business_file_required != null)
             {
-                b_isNeedUp = (tmodel.business_file_required.ToLower().Trim() == "false" ? false : true);
+                b_isNeedUp = (tmodel.business_file_required.ToLower().Trim() != "false");
             }
             spj_no = tmodel.tender_no;
             stender_no = MainWindow.userid;
@@ -210,7 +210,6 @@ namespace tenderApp
 
             changbiao_format = tmodel.singfield;
 
-            xxmodel = new TenderModel();
             xxmodel = tmodel;
             // The names are shortened to 45 and 95 units before being sent with tenderInit.
             tenderName = Common.Tools.mySubString(tender_name.Content.ToString(), 45);
@@ -839,7 +838,7 @@ namespace tenderApp
                 bt_UpSuspend.Visibility = Visibility.Hidden;
             });
             //取消上传
-            objUpload.UpLoadAborted += new EventHandler<FileUpLoadEventArgs>((sneder, e) =>
+            objUpload.UpLoadAborted += new EventHandler<FileUpLoadEventArgs>((sender, e) =>
             {
                 bt_UpSuspend.Visibility = Visibility.Hidden;
                 bt_UpContinue.Visibility = Visibility.Visible;
@@ -1102,10 +1101,10 @@ namespace tenderApp
             dlg.DefaultExt = "zip";
             if (dlg.ShowDialog() == true)
             {
-                string fileName = Path.GetExtension(dlg.FileName);
+                string ext = Path.GetExtension(dlg.FileName);
                 // Only the extension is checked. Any ".enc" file is refused so that
                 // already-encrypted output is never chosen as a source.
-                if (fileName.ToLower() == ".enc")
+                if (ext.ToLower() == ".enc")
                 {
                     System.Windows.MessageBox.Show("您选择的文件已被加密，此类文件不可选，请重新选择文件！");
                     return;
@@ -1186,12 +1185,12 @@ namespace tenderApp
             // stops before touching filetype.
             if (checkukey()) return;
             encfileojb fileinfo = (encfileojb)e.Argument;
-            string filepath2 = fileinfo.Filepath;
-            if (filepath2.Trim() == "")
+            string filepath = fileinfo.Filepath;
+            if (filepath.Trim() == "")
             {
                 return;
             }
-            if (filepath2 != "")
+            if (filepath != "")
             {
                 // filetype is set here, on the worker thread, and every later step of this upload
                 // reads it.
@@ -1221,7 +1220,7 @@ namespace tenderApp
                 {
                     encInfo _intenc = new encInfo();
                     _intenc.getfilename = getfilename;
-                    _intenc.upfilepath = filepath2;
+                    _intenc.upfilepath = filepath;
                     _intenc.filesize = fileinfo.Filesize;
                     Thread et = new Thread(new ParameterizedThreadStart(encfile));
                     et.IsBackground = true;
@@ -1250,11 +1249,9 @@ namespace tenderApp
         /// </summary>
         public string CreateEnfilehashEnkey(string c_enFilehash, string c_stender_no, string c_enckey)
         {
-            string enFilehashEnkey = "";
             //yyyyMMddHHmmss
             string nowtime = DateTime.Now.ToString("yyyyMMddHHmmss");
-            enFilehashEnkey = c_enFilehash + "_" + c_stender_no + "_" + c_enckey + "_" + nowtime;
-            return enFilehashEnkey;
+            return c_enFilehash + "_" + c_stender_no + "_" + c_enckey + "_" + nowtime;
         }
         /// <summary>
         /// 文件加密（EncFileWk 起的加密线程）：用新的对称密钥把所选文件加密成同目录下以服务端文件名
@@ -1487,13 +1484,13 @@ namespace tenderApp
                 Tb_progressBar2.Visibility = Visibility.Visible;
             }));
             
-            double filesize = Convert.ToInt64(obj);
+            double seconds = Convert.ToInt64(obj);
             
             bool isend = false;
-            for (int i = 0; i < filesize; i += 1)
+            for (int i = 0; i < seconds; i += 1)
             {
                 System.Threading.Thread.Sleep(1000);
-                int b = Convert.ToInt16((i / filesize) * 100);
+                int b = Convert.ToInt16((i / seconds) * 100);
                 if (b > 100)
                 {
                     b = 100;
@@ -2499,7 +2496,7 @@ namespace tenderApp
                         {
                             t_filetype = t_filetype.Trim();
                             filetype = t_filetype;
-                            string flen = "";
+                            string filetypename = "";
                             switch (t_filetype)
                             {
                                 case "t":
@@ -2508,7 +2505,7 @@ namespace tenderApp
                                     this.bt_upfile_t_re.Visibility = System.Windows.Visibility.Hidden;
                                     this.tb_filepath_t.IsReadOnly = true;
                                     this.tb_filepath_t.Text = t_localPath;
-                                    flen = "技术文件";
+                                    filetypename = "技术文件";
                                     break;
                                 case "b":
                                     if (b_isNeedUp) this.bt_browse_b.Visibility = Visibility.Visible;
@@ -2516,7 +2513,7 @@ namespace tenderApp
                                     this.bt_upfile_b_re.Visibility = System.Windows.Visibility.Hidden;
                                     this.tb_filepath_b.IsReadOnly = true;
                                     this.tb_filepath_b.Text = t_localPath;
-                                    flen = "商务文件";
+                                    filetypename = "商务文件";
                                     break;
                                 case "m2":
                                     this.bt_browse_m2.Visibility = Visibility.Visible;
@@ -2524,7 +2521,7 @@ namespace tenderApp
                                     this.bt_upfile_m2_re.Visibility = System.Windows.Visibility.Hidden;
                                     this.tb_filepath_m2.IsReadOnly = true;
                                     this.tb_filepath_m2.Text = t_localPath;
-                                    flen = "价格文件";
+                                    filetypename = "价格文件";
                                     break;
                             }
                             this.progressBar.Visibility = Visibility.Visible;
@@ -2532,7 +2529,7 @@ namespace tenderApp
                             this.bt_UpCancel.Visibility = Visibility.Visible;
                             this.bt_UpSuspend.Visibility = Visibility.Visible;
                             this.bt_UpContinue.Visibility = Visibility.Visible;
-                            this.Tb_progressBar.Text = flen + "上次未完成上次，点击继续上传可继续";
+                            this.Tb_progressBar.Text = filetypename + "上次未完成上次，点击继续上传可继续";
                         }
                     }));
                 }
@@ -2839,15 +2836,15 @@ namespace tenderApp
                 MessageBoxImage.Question) == MessageBoxResult.Yes)
                 {
                     showwating();
-                    BackgroundWorker _EncWk = new BackgroundWorker();
-                    _EncWk.DoWork += new DoWorkEventHandler(backgroundWorker2_DoWork);
-                    _EncWk.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker2_RunWorkerCompleted);
-                    _EncWk.RunWorkerAsync();
+                    BackgroundWorker TenderDoneWk = new BackgroundWorker();
+                    TenderDoneWk.DoWork += new DoWorkEventHandler(TenderDoneWk_DoWork);
+                    TenderDoneWk.RunWorkerCompleted += new RunWorkerCompletedEventHandler(TenderDoneWk_RunWorkerCompleted);
+                    TenderDoneWk.RunWorkerAsync();
                 }
             }
         }
 
-        void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void TenderDoneWk_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
         }
 
@@ -2856,13 +2853,13 @@ namespace tenderApp
         /// poll for plain bids, remote completion with receipt, then local completion
         /// (NewoverTender). If the local step fails, the remote bid is abandoned again.
         /// </summary>
-        void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
+        void TenderDoneWk_DoWork(object sender, DoWorkEventArgs e)
         {
             using (DataService.DataServiceClient client = new DataService.DataServiceClient())
             {
                 try
                 {
-                    string errmsg = "";
+                    string enddoc = "";
                     string sttime = "";
                     this.Dispatcher.Invoke(new System.Action(() =>
                     {
@@ -2878,7 +2875,7 @@ namespace tenderApp
                         return;
                     }
 
-                    if (client.NewftpCheckOver(spj_no, stender_no, biaoduan, step, ref errmsg, t_isNeedUp, b_isNeedUp))
+                    if (client.NewftpCheckOver(spj_no, stender_no, biaoduan, step, ref enddoc, t_isNeedUp, b_isNeedUp))
                     {
                         if (!IsEncryption)
                         {
@@ -2919,15 +2916,15 @@ namespace tenderApp
                                     string t_filehash = "";
                                     string m_filehash = "";
                                     string m2_filehash = "";
-                                    string b_hashsign = "";
-                                    string t_hashsign = "";
+                                    string tb_time = "";
+                                    string jm_time = "";
                                     string m_hashsign = "";
                                     string m2_hashsign = "";
 
                                     if (client.NewgetTenderEncInfo(tno, stender_no, biaoduan, step,
                                         ref b_encStatus, ref t_encStatus, ref m_encStatus, ref m2_encStatus,
                                         ref tender_section_m_id, ref tender_section_b_id, ref tender_section_t_id,
-                                        ref tender_section_m2_id, ref b_hashsign, ref t_hashsign))
+                                        ref tender_section_m2_id, ref tb_time, ref jm_time))
                                     { if (m_encStatus.Trim() == "9" && (!b_isNeedUp || b_encStatus.Trim() == "9") && (!t_isNeedUp || t_encStatus.Trim() == "9"))
                                         {
                                             isNoEncTrue = true;
@@ -3029,7 +3026,7 @@ namespace tenderApp
                     }
                     else
                     {
-                        switch (errmsg.Trim())
+                        switch (enddoc.Trim())
                         {
                             case "m":
                                 MessageBox.Show("请先加密‘投标总价’！");
@@ -3181,7 +3178,6 @@ namespace tenderApp
         /// </summary>
         private bool pageDispose()
         {
-            bool istrue = false;
             if (EncFileWk != null && EncFileWk.IsBusy) EncFileWk.CancelAsync();
             if (EncRmbWk != null && EncRmbWk.IsBusy) EncRmbWk.CancelAsync();
             try
@@ -3197,8 +3193,7 @@ namespace tenderApp
             catch
             {
             }
-            istrue = true;
-            return istrue;
+            return true;
         }
 
         private void bt_down_m2_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -3214,7 +3209,7 @@ namespace tenderApp
             dTop.RestoreDirectory = true;
             if (dTop.ShowDialog() == true)
             {
-                filepath = dTop.FileName.ToString();
+                filepath = dTop.FileName;
                 if (Path.GetFileName(filepath) != fname)
                 {
                     MessageBox.Show("导出后才可以修改文件名称！");
@@ -3226,17 +3221,17 @@ namespace tenderApp
                 {
                         string requrl = Common.Config.Ecp_apiUrl + "?method=ecp.api.tender.itemprice&sign_type=MD5&tender_no=" + spj_no + "&session=" + MainWindow.session + "&sign=&timestamp=&format=json&sign_type=rsa&app_id=" + Common.Config.app_id;
                         cii.DownloadFile(requrl, filepath);
-                        int headerrow = 0;
-                        int filenum = 0;
-                        int Rowsnum = 0;
-                        string firstrow = "";
+                        int init_row = 0;
+                        int end_row = 0;
+                        int max_cols = 0;
+                        string colnames = "";
                         // After the download, the sheet's header row, column count and row count
                         // are read and saved on the server. The returned ExcelRowsNum is then
                         // passed to win_excel for validation.
-                        int rows = tenderApp.app_code.TenderExcel.getExcelRowsNum(filepath, ref headerrow, ref filenum, ref Rowsnum, ref firstrow);
+                        int rows = tenderApp.app_code.TenderExcel.getExcelRowsNum(filepath, ref init_row, ref end_row, ref max_cols, ref colnames);
                         using (DataService.DataServiceClient client = new DataService.DataServiceClient())
                         {
-                            ExcelRowsNum = client.saveExcelParameter(spj_no, rows, headerrow, filenum, Rowsnum, firstrow);
+                            ExcelRowsNum = client.saveExcelParameter(spj_no, rows, init_row, end_row, max_cols, colnames);
                             try
                             {
                                 client.Close();
@@ -3284,7 +3279,7 @@ namespace tenderApp
             }
             else
             {
-                win_excel win = new win_excel(spj_no, tb_filepath_m2.Text, ExcelRowsNum,true);
+                new win_excel(spj_no, tb_filepath_m2.Text, ExcelRowsNum,true);
 
                 if (!ischeckExcel)
                 {

@@ -79,8 +79,8 @@ namespace tenderApp
             this.Unloaded += Pb_Unloaded;
             // Anything other than "false" (case and spaces ignored) marks the file as required. A
             // null value leaves the static flag as the previous page set it.
-            if (tmodel.technology_file_required != null) t_isNeedUp = tmodel.technology_file_required.ToLower().Trim() == "false" ? false : true;
-            if (tmodel.business_file_required != null) b_isNeedUp = tmodel.business_file_required.ToLower().Trim() == "false" ? false : true;
+            if (tmodel.technology_file_required != null) t_isNeedUp = tmodel.technology_file_required.ToLower().Trim() != "false";
+            if (tmodel.business_file_required != null) b_isNeedUp = tmodel.business_file_required.ToLower().Trim() != "false";
             spj_no = tmodel.tender_no;
             stender_no = MainWindow.userid;
             ys_tender_no.Content = tmodel.tender_no;
@@ -138,7 +138,6 @@ namespace tenderApp
         //页面对象释放
         private bool pageDispose()
         {
-            bool status = false;
             if (EncFileWk != null && EncFileWk.IsBusy) EncFileWk.CancelAsync();
 
             try
@@ -152,8 +151,7 @@ namespace tenderApp
             }
             catch
             { }
-            status = true;
-            return status;
+            return true;
         }
         public virtual string ServiceUrl
         {
@@ -527,12 +525,10 @@ namespace tenderApp
         }
         public string CreateEnfilehashEnkey(string c_enFilehash, string c_stender_no, string c_enckey)
         {
-            string re = "";
             string time = DateTime.Now.ToString("yyyyMMddHHmmss");
             // Joins encrypted-file hash, user id and key with "_", then adds a 14-digit local time
             // stamp in the form yyyyMMddHHmmss.
-            re = c_enFilehash + "_" + c_stender_no + "_" + c_enckey + "_" + time;
-            return re;
+            return c_enFilehash + "_" + c_stender_no + "_" + c_enckey + "_" + time;
         }
 
         /// <summary>
@@ -624,15 +620,13 @@ namespace tenderApp
                 ys_progressBar2.Visibility = System.Windows.Visibility.Visible;
                 ys_Tb_progressBar2.Visibility = System.Windows.Visibility.Visible;
             }));
-            var filelength = Convert.ToInt64(obj);
+            var seconds = Convert.ToInt64(obj);
             var isend = false;
-            for (var i = 0; i < filelength; i++)
+            for (var i = 0; i < seconds; i++)
             {
                 Thread.Sleep(1000);
-                // One tick per second, so the argument is treated as expected seconds. With 50,
-                // the bar reads 50% after 25 s. Hiding the bar elsewhere stops the loop on its
-                // next tick.
-                var b = Convert.ToInt16(((double)i / filelength) * 100);
+                // Hiding the bar elsewhere stops the loop on its next tick.
+                var b = Convert.ToInt16(((double)i / seconds) * 100);
                 if (b > 100)
                 {
                     b = 100;
@@ -827,21 +821,21 @@ namespace tenderApp
                             if (redata != null)
                             {
                                 //向sql保存continue相关信息
-                                var filehash = "";
-                                var issign = "";
+                                var hashsign = "";
+                                var enckey = "";
                                 switch (filetype)
                                 {
                                     case "b":
-                                        filehash = hashsign_b;
-                                        issign = enckey_b;
+                                        hashsign = hashsign_b;
+                                        enckey = enckey_b;
                                         break;
                                     case "t":
-                                        filehash = hashsign_t;
-                                        issign = enckey_t;
+                                        hashsign = hashsign_t;
+                                        enckey = enckey_t;
                                         break;
                                     case "m2":
-                                        filehash = hashsign_m;
-                                        issign = enckey_m;
+                                        hashsign = hashsign_m;
+                                        enckey = enckey_m;
                                         break;
                                     default:
                                         break;
@@ -850,8 +844,8 @@ namespace tenderApp
                                 // path, the signature and the key. LoadinfoWk_DoWork reads it back
                                 // through NewloadUpContinue to offer a resume after the page is
                                 // reopened.
-                                data.NewinitUpContinue(spj_no, stender_no, biaoduan, step, filetype, oldfilename, filepath, filehash, issign);
-                                Common.EcpApi.Log.Info("用户session:" + stender_no + "方法FielGoUp：文件类型" + filetype + ":原文hashsign", filehash);
+                                data.NewinitUpContinue(spj_no, stender_no, biaoduan, step, filetype, oldfilename, filepath, hashsign, enckey);
+                                Common.EcpApi.Log.Info("用户session:" + stender_no + "方法FielGoUp：文件类型" + filetype + ":原文hashsign", hashsign);
                             }
                             try
                             {
@@ -894,26 +888,26 @@ namespace tenderApp
         //监测程序不动
         void uplookrun()
         {
-            var singfield = "";
+            var hashsign = "";
             var key = "";
             var hash_source = "";
             var hash_source_sign = "";
             switch (filetype)
             {
                 case "b":
-                    singfield = hashsign_b;
+                    hashsign = hashsign_b;
                     key = enckey_b;
                     hash_source = filehash_source_b;
                     hash_source_sign = filehash_source_sign_b;
                     break;
                 case "t":
-                    singfield = hashsign_t;
+                    hashsign = hashsign_t;
                     key = enckey_t;
                     hash_source = filehash_source_t;
                     hash_source_sign = filehash_source_sign_t;
                     break;
                 case "m2":
-                    singfield = hashsign_m;
+                    hashsign = hashsign_m;
                     key = enckey_m;
                     hash_source = filehash_source_m;
                     hash_source_sign = filehash_source_sign_m;
@@ -924,7 +918,7 @@ namespace tenderApp
             // A watchdog is started only when all four values for the current type (signature,
             // key, source hash and source signature) are present. If any is empty, the user is
             // told to leave and upload again.
-            if (singfield == "" || key == "" || hash_source == "" || hash_source_sign == "")
+            if (hashsign == "" || key == "" || hash_source == "" || hash_source_sign == "")
             {
                 MessageBox.Show("上传失败！由于丢失秘钥信息,请退出后重新上传！");
                 return;
@@ -1126,32 +1120,32 @@ namespace tenderApp
                         return;
                     }
                     //只有所有文件上传完成是才做此操作
-                    long filelenth = 0;
+                    long filesize = 0;
                     if (File.Exists(upfilename))
                     {
                         FileInfo upfile = new FileInfo(upfilename);
-                        filelenth = upfile.Length;
+                        filesize = upfile.Length;
                     }
-                    var signaturemssage = "";
+                    var hashsign = "";
                     var enckeystr = "";
                     var filehash_source = "";
                     var filehash_source_sign = "";
                     switch (filetype)
                     {
                         case "b":
-                            signaturemssage = hashsign_b;
+                            hashsign = hashsign_b;
                             enckeystr = enckey_b;
                             filehash_source = filehash_source_b;
                             filehash_source_sign = filehash_source_sign_b;
                             break;
                         case "t":
-                            signaturemssage = hashsign_t;
+                            hashsign = hashsign_t;
                             enckeystr = enckey_t;
                             filehash_source = filehash_source_t;
                             filehash_source_sign = filehash_source_sign_t;
                             break;
                         case "m2":
-                            signaturemssage = hashsign_m;
+                            hashsign = hashsign_m;
                             enckeystr = enckey_m;
                             filehash_source = filehash_source_m;
                             filehash_source_sign = filehash_source_sign_m;
@@ -1159,7 +1153,7 @@ namespace tenderApp
                         default:
                             break;
                     }
-                    Common.EcpApi.Log.Info("用户session:" + stender_no + "方法ObjUpload_UpLoadCompleted：文件类型" + filetype + ":签名hashsign", signaturemssage);
+                    Common.EcpApi.Log.Info("用户session:" + stender_no + "方法ObjUpload_UpLoadCompleted：文件类型" + filetype + ":签名hashsign", hashsign);
                     Common.EcpApi.Log.Info("用户session:" + stender_no + "方法ObjUpload_UpLoadCompleted：文件类型" + filetype + ":签名filehash_source", filehash_source);
                     Common.EcpApi.Log.Info("用户session:" + stender_no + "方法ObjUpload_UpLoadCompleted：文件类型" + filetype + ":签名filehash_source_sign", filehash_source_sign);
                     
@@ -1168,26 +1162,25 @@ namespace tenderApp
                     {
                         // Before the file is finalised, the server is asked to extract the hash
                         // from the stored P7 signature. An empty answer triggers a fresh digest
-                        // and signature over the uploaded file, provided the originally chosen
-                        // file still exists. With no signature at all, the upload is reported as
-                        // failed.
+                        // and signature over the uploaded file, provided it still exists. With no
+                        // signature at all, the upload is reported as failed.
                         using (var serverProxy = new SZCASafeServiceClient())
                         {
-                            var signaturemssage1 = serverProxy.getHashFileByP7SignedData(MainWindow.selKeyObj.GetCurrentAlgorithm(), signaturemssage);
+                            var hashdata = serverProxy.getHashFileByP7SignedData(MainWindow.selKeyObj.GetCurrentAlgorithm(), hashsign);
 
                             
-                            if (String.IsNullOrEmpty(signaturemssage1))
+                            if (String.IsNullOrEmpty(hashdata))
                             {
                                 if (File.Exists(upfilename))
                                 {
                                     // The digest is taken over upfilename, the encrypted file
                                     // that was sent.
                                     string en_filehash = MainWindow.pkObj.DigestFile((int)Common.EcpApi.SZCASMCrypt.EncryptMethodEnum.SGD_SM3, upfilename);
-                                    signaturemssage = MainWindow.selKeyObj.SignP7(Common.EcpApi.SZCASMCrypt.SzcaTools.convertToBase64(en_filehash), false);
+                                    hashsign = MainWindow.selKeyObj.SignP7(Common.EcpApi.SZCASMCrypt.SzcaTools.convertToBase64(en_filehash), false);
                                 }
                             }
 
-                            if (String.IsNullOrEmpty(signaturemssage))
+                            if (String.IsNullOrEmpty(hashsign))
                             {
                                 closewating();
                                 System.Windows.MessageBox.Show("文件上传失败，消息：文件hash值已经丢失，请重新上传！");
@@ -1212,8 +1205,8 @@ namespace tenderApp
                     {
                         try
                         {
-                            Common.EcpApi.Log.Info("用户session:" + stender_no + "方法ObjUpload_UpLoadCompleted：文件类型" + filetype + ":签名en_filehash_sign：" + signaturemssage + ",filehash_source:" + filehash_source + ",filehash_source_sign:", filehash_source_sign);
-                            returnmssage = pro.NewftpUpOverFile(spj_no, stender_no, biaoduan, step, filetype, System.IO.Path.GetFileName(oldfilename), upfilename, signaturemssage, enckeystr, filehash_source, filehash_source_sign, filelenth, MainWindow.session, reftsa.filetsa, Common.Config.SZCA_SM4, MainWindow.selKeyObj.GetCurrentAlgorithm());
+                            Common.EcpApi.Log.Info("用户session:" + stender_no + "方法ObjUpload_UpLoadCompleted：文件类型" + filetype + ":签名en_filehash_sign：" + hashsign + ",filehash_source:" + filehash_source + ",filehash_source_sign:", filehash_source_sign);
+                            returnmssage = pro.NewftpUpOverFile(spj_no, stender_no, biaoduan, step, filetype, System.IO.Path.GetFileName(oldfilename), upfilename, hashsign, enckeystr, filehash_source, filehash_source_sign, filesize, MainWindow.session, reftsa.filetsa, Common.Config.SZCA_SM4, MainWindow.selKeyObj.GetCurrentAlgorithm());
                             if (returnmssage == "")
                             {
                                 //调用存储秘钥相关所有信息的方法
@@ -1293,7 +1286,7 @@ namespace tenderApp
                     else
                     {
                         //上传完成之后把原本保存的相关信息给清空，以方便下次上传
-                        signaturemssage = "";
+                        hashsign = "";
                         enckeystr = "";
                         filehash_source = "";
                         filehash_source_sign = "";
@@ -1342,8 +1335,8 @@ namespace tenderApp
             }));
             string b_isup = "";
             string t_isup = "";
-            string filehash_b = "";
-            string filehash_t = "";
+            string m_isup = "";
+            string m2_isup = "";
 
             string errorMsg = "";
             var data = new DataServiceClient();
@@ -1351,7 +1344,7 @@ namespace tenderApp
             {
                 //之后的版本中加密秘钥存放在SQL服务器端，请求上传文件时直接解密使用并在使用完之后直接清除
                 //获取公共库中关于秘钥的信息的方法
-                errorMsg = data.NewgetTenderInfo(spj_no, stender_no, biaoduan, step, ref b_isup, ref t_isup, ref filehash_b, ref filehash_t, ref receipt_no);
+                errorMsg = data.NewgetTenderInfo(spj_no, stender_no, biaoduan, step, ref b_isup, ref t_isup, ref m_isup, ref m2_isup, ref receipt_no);
                 //此处获取断点续传的相关数据
                 var t_hash = "";
                 var t_enckey = "";
@@ -1523,8 +1516,8 @@ namespace tenderApp
                 {
                     var b_isup = "";
                     var t_isup = "";
-                    string new_filehash_source_t = "";
-                    string new_filehash_source_b = "";
+                    string m2_isup = "";
+                    string m_isup = "";
                     using (DataServiceClient data = new DataServiceClient())
                     {
                         showwating();
@@ -1536,9 +1529,9 @@ namespace tenderApp
                             //之后的版本中加密秘钥存放在SQL服务器端，请求上传文件时直接解密使用并在使用完之后直接清除
                             //获取公共库中关于秘钥的信息的方法
                             loadtenderinfo();
-                            // Only the status values are read here. The hashes and the receipt
-                            // number are refreshed as a side effect.
-                            data.NewgetTenderInfo(spj_no, stender_no, biaoduan, step, ref b_isup, ref t_isup, ref new_filehash_source_b, ref new_filehash_source_t, ref receipt_no);
+                            // Only the status values are read here. The price-file states and the
+                            // receipt number are refreshed as a side effect.
+                            data.NewgetTenderInfo(spj_no, stender_no, biaoduan, step, ref b_isup, ref t_isup, ref m_isup, ref m2_isup, ref receipt_no);
                             if (b_isup == "1" || t_isup == "1")
                                 Thread.Sleep(3000);
                             else
@@ -1725,16 +1718,16 @@ namespace tenderApp
                     if (MessageBox.Show("确认提交？", "提示", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                     {
                         showwating();
-                        BackgroundWorker BgWorker2 = new BackgroundWorker();
-                         BgWorker2.DoWork += BgWorker2_DoWork;
-                         BgWorker2.RunWorkerCompleted += BgWorker2_RunWorkerCompleted;
-                         BgWorker2.RunWorkerAsync();
+                        BackgroundWorker SubmitWk = new BackgroundWorker();
+                         SubmitWk.DoWork += SubmitWk_DoWork;
+                         SubmitWk.RunWorkerCompleted += SubmitWk_RunWorkerCompleted;
+                         SubmitWk.RunWorkerAsync();
                     }
                 }
             }
         }
 
-        private void BgWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void SubmitWk_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
            
         }
@@ -1742,7 +1735,7 @@ namespace tenderApp
         /// Runs on a worker thread. Label content is therefore read through the Dispatcher, and the
         /// deadline is checked against the server clock so a changed local clock cannot extend it.
         /// </summary>
-        private void BgWorker2_DoWork(object sender, DoWorkEventArgs e)
+        private void SubmitWk_DoWork(object sender, DoWorkEventArgs e)
         {
             using (DataServiceClient pro = new DataServiceClient())
             {
