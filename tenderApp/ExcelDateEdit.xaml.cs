@@ -50,11 +50,11 @@ namespace tenderApp
 
         /// <summary>
         /// Raises the event without a null check, so a handler must be attached before Save. The
-        /// args carry this same row, which checkbox has already edited in place.
+        /// args carry this same row, which checkInput has already edited in place.
         /// </summary>
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            if (checkbox())
+            if (checkInput())
             {
                 PassDataWinFormEventArgs args = new PassDataWinFormEventArgs(this._dr);
                 this.PassDataBetweenForm(this, args);
@@ -66,7 +66,7 @@ namespace tenderApp
         /// 非空检验
         /// </summary>
         /// <returns></returns>
-        private bool checkbox()
+        private bool checkInput()
         {
             // Blank-field check covers nine fields. The remark field is optional and is left out.
             bool r = true;
@@ -75,8 +75,7 @@ namespace tenderApp
                 || string.IsNullOrEmpty(this.tb_crjhrq.Text.Trim()) || string.IsNullOrEmpty(this.tb_jspl.Text.Trim()) || string.IsNullOrEmpty(this.tb_swpl.Text.Trim()))
             {
                 MessageBox.Show("请将所有内容数据填写完整,再进行保存");
-                r = false;
-                return r;
+                return false;
             }
             else
             {

@@ -39,7 +39,7 @@ namespace tenderApp
         Task KeyTask = null;
         public bool pageisacv = true;//定时器状态标识
         public BackgroundWorker bgLogin = null;
-        public int i = 0;//ukey读取状态判断次数
+        public int offlinePolls = 0;//ukey读取状态判断次数
         public bool BoxResult = false;
         public string un = "";//用户名
         public bool ischeck = true;//是否允许监听ukey插入状态
@@ -240,10 +240,9 @@ namespace tenderApp
             try
             {
                 ShowMessageInvoke("数据初始化...");
-                Log.path = Environment.CurrentDirectory.ToString() + "\\logs";
+                Log.path = Environment.CurrentDirectory + "\\logs";
                 Thread.Sleep(500);
-                string str = "ver:" + AutoUpdater.Updater.getAppVersion();
-                ShowMessageInvoke(str);
+                ShowMessageInvoke("ver:" + AutoUpdater.Updater.getAppVersion());
                 // isConnected is set only after the update, network and data steps have all been
                 // passed. ev_Login and plogin both refuse to run without it.
                 isConnected = true;
@@ -403,8 +402,8 @@ namespace tenderApp
 
             try
             {
-                UserModel UserId = ecpApi.userlogin_get(spn, code, username, pw);
-                if (UserId == null)
+                UserModel user = ecpApi.userlogin_get(spn, code, username, pw);
+                if (user == null)
                 {
                     if (ecpApi.Error_show() != "")
                         MessageBox.Show(ecpApi.Error_show());
@@ -414,9 +413,9 @@ namespace tenderApp
                 {
                     // In certificate mode the supplier number from the certificate must equal the
                     // registered org code exactly.
-                    if (spn != UserId.orgcode)
+                    if (spn != user.orgcode)
                     {
-                        MessageBox.Show("ukey绑定供应商编号" + spn + "和注册的供应商编号" + UserId.orgcode + "不一致！");
+                        MessageBox.Show("ukey绑定供应商编号" + spn + "和注册的供应商编号" + user.orgcode + "不一致！");
                         return;
                     }
                     //供应商名称校验
@@ -426,12 +425,12 @@ namespace tenderApp
                     // then passes if either one contains the registered supplier name.
                     if (string.IsNullOrEmpty(ukorgName) || string.IsNullOrEmpty(ukorgName1))
                     {
-                        MessageBox.Show("ukey绑定供应商名称为空，和注册的供应商名称" + UserId.orgName + "不一致！");
+                        MessageBox.Show("ukey绑定供应商名称为空，和注册的供应商名称" + user.orgName + "不一致！");
                         return;
                     }
-                    if (!ukorgName.Contains(UserId.orgName) && !ukorgName1.Contains(UserId.orgName))
+                    if (!ukorgName.Contains(user.orgName) && !ukorgName1.Contains(user.orgName))
                     {
-                        MessageBox.Show("ukey绑定供应商名称" + ukorgName + "和注册的供应商名称" + UserId.orgName + "不一致！");
+                        MessageBox.Show("ukey绑定供应商名称" + ukorgName + "和注册的供应商名称" + user.orgName + "不一致！");
                         return;
                     }
                 }
@@ -447,7 +446,7 @@ namespace tenderApp
                             return;
                         }
                         string ip = Tools.GetIpAddress();
-                        client.RegisterClient(UserId.usr_id, UserId.orgName, ip);
+                        client.RegisterClient(user.usr_id, user.orgName, ip);
                         client.Close();
                     }
                     catch
@@ -457,14 +456,14 @@ namespace tenderApp
                 }
                 // These statics are what RunWorkerCompleted checks. Session and userid must both
                 // be non-empty to open the main window.
-                MainWindow.clientUserId = UserId.usr_id;
-                MainWindow.session = UserId.session;
-                MainWindow.userid = UserId.usr_id;
-                MainWindow.supplier_id = UserId.supplier_id;
+                MainWindow.clientUserId = user.usr_id;
+                MainWindow.session = user.session;
+                MainWindow.userid = user.usr_id;
+                MainWindow.supplier_id = user.supplier_id;
                 MainWindow.loginType = loginType;
                 //赋值供应商号、组织机构代码
-                if (UserId.orgcode != null) MainWindow.orgcode = UserId.orgcode;
-                if (UserId.cercode != null) MainWindow.cercode = UserId.cercode;
+                if (user.orgcode != null) MainWindow.orgcode = user.orgcode;
+                if (user.cercode != null) MainWindow.cercode = user.cercode;
             }
             catch (Exception ex)
             {
@@ -539,12 +538,12 @@ namespace tenderApp
         }
 
         //启动自检程序Scheck.exe
-        private void start_scehck()
+        private void start_scheck()
         {
             try
             {
                 string sprogID = "Scheck";
-                string apppath = Environment.CurrentDirectory.ToString() + "\\" + sprogID + ".exe"; //当前目录+程序名称
+                string apppath = Environment.CurrentDirectory + "\\" + sprogID + ".exe"; //当前目录+程序名称
                 if (System.IO.File.Exists(apppath))
                 {
                     try
@@ -584,7 +583,6 @@ namespace tenderApp
         //关闭循环线程
         private Boolean pageDispose()
         {
-            Boolean bl = false;
             // Clearing pageisacv ends the polling loop after its current iteration. The wait below
             // blocks the UI thread until it does, which can take up to about one 900 ms sleep plus
             // a 1 s invoke timeout.
@@ -597,8 +595,7 @@ namespace tenderApp
                 }
                 KeyTask.Dispose();
             }
-            bl = true;
-            return bl;
+            return true;
         }
 
         private void keyshow()
@@ -658,11 +655,11 @@ namespace tenderApp
             if (!BoxResult)
             {
 
-                // i counts offline polls and is not reset when a key appears. After more than 5 of
-                // them (about 5 s) the user is offered account login once, and BoxResult blocks
-                // repeat prompts while the dialog is open.
-                i++;
-                if (i > 5)
+                // offlinePolls is not reset when a key appears. After more than 5 (about 5 s) the user
+                // is offered account login once, and BoxResult blocks repeat prompts while the dialog
+                // is open.
+                offlinePolls++;
+                if (offlinePolls > 5)
                 {
                     BoxResult = true;
 
@@ -680,7 +677,7 @@ namespace tenderApp
                         // Declining restarts the count, so the prompt comes back after another six
                         // offline polls.
                         ischeck = true;
-                        i = 0;
+                        offlinePolls = 0;
                         BoxResult = false;
                     }
                 }
@@ -781,12 +778,12 @@ namespace tenderApp
             {               
                 for (int i = 0; i < len; i++)
                 {
-                    KeyObject Key = keyEng.GetUKey(i);
-                    if (Key == null)
+                    KeyObject key = keyEng.GetUKey(i);
+                    if (key == null)
                         continue;
-                    if (!cbUserName.Items.Contains(getUkeyInfo(Key, 0)))
-                        cbUserName.Items.Insert(i, getUkeyInfo(Key, 0));
-                    keyList.Insert(i, Key);
+                    if (!cbUserName.Items.Contains(getUkeyInfo(key, 0)))
+                        cbUserName.Items.Insert(i, getUkeyInfo(key, 0));
+                    keyList.Insert(i, key);
                 }
                 // Entries are dropped only when the combo has more items than there are keys: a
                 // name no present key carries goes.
@@ -835,7 +832,7 @@ namespace tenderApp
 
         private void lb_schkec_MouseDown(object sender, MouseButtonEventArgs e)
         {
-            start_scehck();
+            start_scheck();
         }
 
         private void cbUserName_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -875,8 +872,7 @@ namespace tenderApp
             // before.
             string certdata = keyObj.GetCurrentCertificateData(true);//加载证书
             x509Obj.Decode(certdata);
-            string orgname = x509Obj.GetSubject(code);
-            return orgname;
+            return x509Obj.GetSubject(code);
         }
 
         private void TabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -46,13 +46,13 @@ namespace tenderApp
             _loading.Visibility = Visibility.Collapsed;
         }
         DispatcherTimer timer = new DispatcherTimer();
-        public MainWindow(KeyObject selfUkeyObj)
+        public MainWindow(KeyObject selectedKeyObj)
         {
             InitializeComponent();
             // Only loginType 1 uses a UKey; other login types keep selKeyObj unchanged.
             if (loginType == 1)
             {
-                selKeyObj = selfUkeyObj;
+                selKeyObj = selectedKeyObj;
             }
             Gridsub.Visibility = Visibility.Hidden;
             isLoginOut = false;
@@ -150,7 +150,7 @@ namespace tenderApp
                 // modal and independent of this window.
                 MessageBox.Show("登录已失效！");
             }
-            // isExit is set elsewhere when the same account signs in on another computer; loginOut
+            // isExit asks for a kick-out (the same account signed in on another computer); loginOut
             // clears it so the kick-out runs once.
             if (MainWindow.isExit)
             {

@@ -116,13 +116,13 @@ namespace tenderApp
         string getTextStatus(string pjno, string tenderno, string stoptime, string biaoduan, int step)
         {
             string textstatus = "";
-            string HasSize = "";
+            string makeupGuid = "";
             try
             {
                 using (var service = new tenderApp.DataService.DataServiceClient())
                 {
                     //文件上传状态--补救上传
-                    HasSize = service.NewMakeup_Check(pjno, tenderno, biaoduan, step);
+                    makeupGuid = service.NewMakeup_Check(pjno, tenderno, biaoduan, step);
                     try
                     {
                         service.Close();
@@ -138,9 +138,9 @@ namespace tenderApp
 
             }
             // A non-empty make-up check result takes priority: the row offers remedial upload even
-            // when a stop time exists. A failed service call leaves HasSize empty and falls
+            // when a stop time exists. A failed service call leaves makeupGuid empty and falls
             // through to the stop-time test.
-            if (HasSize != "")
+            if (makeupGuid != "")
             {
                 textstatus = "补救上传";
             }//补救上传判断
@@ -166,13 +166,13 @@ namespace tenderApp
         {
             try
             {
-                int ssecords = 0;
+                int total = 0;
                 historyKeywords = keywords;
-                var lst1 = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", keywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
-                hitstoryEcpTotalResults = ssecords;//记录数
+                var lst1 = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", keywords, hitstoryCurrPage, hitstoryPageSize, ref total); //查询解密历史记录
+                hitstoryEcpTotalResults = total;//记录数
                 // Rounds up so a partial last page counts: 31 records at 15 per page gives 2 full
-                // pages plus 1, so 3 pages. Zero records gives 0 pages; "last page" and page jumps
-                // then stay on page 1.
+                // pages plus 1, so 3 pages. Zero records gives 0 pages; "last page" then stays on
+                // page 1.
                 hitstoryPageCount = (hitstoryEcpTotalResults % hitstoryPageSize == 0) ? (hitstoryEcpTotalResults / hitstoryPageSize) : ((hitstoryEcpTotalResults / hitstoryPageSize) + 1);//计算总页数
                 // On a null result the previous rows stay in the list, but the counts above are
                 // already updated, so the page label can describe data the grid no longer shows.
@@ -320,12 +320,12 @@ namespace tenderApp
             String[] no_code = spj_no.Split(',');
             if (btn.Content.ToString() == "解密状态")
             {
-                int ssecords = 0;
+                int total = 0;
                 Common.EcpApi.TenderDecriptModel ss3 = null;
                 try
                 {
                     // The list is fetched again with the keyword and page it was loaded with.
-                    var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
+                    var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref total); //查询解密历史记录
                     ss3 = (from p in ss where (p.tender_no == no_code[0] && p.section_code == no_code[1]) select p).First();
                 }
                 catch
@@ -340,15 +340,15 @@ namespace tenderApp
             {
                 try
                 {
-                    int ssecords = 0;
-                    var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref ssecords); //查询解密历史记录
+                    int total = 0;
+                    var ss = Common.EcpApi.ecpApi.TenderDecriptHistoryList_get("", historyKeywords, hitstoryCurrPage, hitstoryPageSize, ref total); //查询解密历史记录
                     Common.EcpApi.TenderDecriptModel ss3 = (from p in ss where (p.tender_no == no_code[0] && p.section_code == no_code[1]) select p).First();
-                    string HasSize = "";
+                    string makeupGuid = "";
                     using (var service = new tenderApp.DataService.DataServiceClient())
                     {
                         //文件上传状态--补救上传
-                        HasSize = service.NewMakeup_Check(ss3.tender_no, MainWindow.userid, ss3.section_code, ss3.tender_status);
-                        page_tender_makeup ptm = new page_tender_makeup(ss3, HasSize);
+                        makeupGuid = service.NewMakeup_Check(ss3.tender_no, MainWindow.userid, ss3.section_code, ss3.tender_status);
+                        page_tender_makeup ptm = new page_tender_makeup(ss3, makeupGuid);
                         // Replacing this control's Content swaps in the make-up page in place; the
                         // grid and paging bar are gone until a new page_decrypt is created.
                         this.Content = ptm;

@@ -615,9 +615,9 @@ namespace tenderApp
         /// register the stored path with its signed hash, ask the server to verify, then poll the
         /// result. upfilepath is not read; the path comes from the text box inside FielGoUp.
         /// </summary>
-        private void upfile_task(string filetypes, string upfilepath)
+        private void upfile_task(string filetype, string upfilepath)
         {
-            string _filetype = filetypes;
+            string _filetype = filetype;
             FielGoUp(_filetype);
             bool _fgo = false;
             string filehash_source_sign = "";
@@ -647,9 +647,9 @@ namespace tenderApp
                      bool _fileverify = false;
                      // Recomputed from the clock, so it matches the folder used in GetUpLoadClient
                      // only while both run on the same date.
-                     string refilepath = System.DateTime.Now.ToString("yyyyMMdd");
-                     string _SeriveRelativePath = @"/" + refilepath + "/makeup";
-                     bool ctype = false;
+                     string dateFolder = System.DateTime.Now.ToString("yyyyMMdd");
+                     string _SeriveRelativePath = @"/" + dateFolder + "/makeup";
+                     bool uploaded = false;
                      bool _gone = false;
                      // Checks once a second until the upload-completed event clears the error
                      // flag. The loop keeps waiting across stall retries, and gives up once the
@@ -659,20 +659,20 @@ namespace tenderApp
                          switch (_filetype)
                          {
                              case "t":
-                                 ctype = !uplock_t_err;
+                                 uploaded = !uplock_t_err;
                                  _gone = bw_uplook_t == null;
                                  break;
                              case "b":
-                                 ctype = !uplock_b_err;
+                                 uploaded = !uplock_b_err;
                                  _gone = bw_uplook_b == null;
                                  break;
                              case "m2":
-                                 ctype = !uplock_m2_err;
+                                 uploaded = !uplock_m2_err;
                                  _gone = bw_uplook_m2 == null;
                                  break;
                          }
-                         if (!ctype && _gone) { break; }
-                         if (ctype)
+                         if (!uploaded && _gone) { break; }
+                         if (uploaded)
                          {
                              using (DataServiceClient client = new DataServiceClient())
                              {
@@ -719,7 +719,7 @@ namespace tenderApp
                      // (accepted) or -1 (failed).
                      if (_verify)
                      {
-                         int I = 0;
+                         int polls = 0;
                          while (true)
                          {
                              showwating();
@@ -737,7 +737,7 @@ namespace tenderApp
                                      client.Abort();
                                  }
                              }
-                             I++;
+                             polls++;
                              // A failed poll leaves Tstate empty and the stored state as it was.
                              if (Tstate != "")
                              switch (_filetype)
@@ -756,7 +756,7 @@ namespace tenderApp
                              }
                              if (Tstate == "2") { break; }
                              if (Tstate == "-1") { break; }
-                             if (I >= 20) { break; }
+                             if (polls >= 20) { break; }
                              Thread.Sleep(1000);
                          }
                      }
@@ -1083,7 +1083,7 @@ namespace tenderApp
                 {
                     // Polls every 6 seconds for at most 20 calls, about two minutes, and stops on
                     // state 2 or -1.
-                    int I = 0;
+                    int polls = 0;
                     while (true)
                     {
                         using (DataServiceClient client = new DataServiceClient())
@@ -1098,11 +1098,11 @@ namespace tenderApp
                             {
                                 client.Abort();
                             }
-                            I++; if (_state != "") pagemodel.m_up_state = int.Parse(_state);
-                            ShowprogressBar("m", I, 20);
+                            polls++; if (_state != "") pagemodel.m_up_state = int.Parse(_state);
+                            ShowprogressBar("m", polls, 20);
                             if (_state == "2") { break; }
                             if (_state == "-1") { break; }
-                            if (I >= 20) { break; }
+                            if (polls >= 20) { break; }
                             Thread.Sleep(6000);
                         }
                     }
@@ -1173,7 +1173,6 @@ namespace tenderApp
         /// </summary>
         private bool pageDispose()
         {
-            bool _success = false;
             try
             {
                 if (objUpload != null)
@@ -1202,8 +1201,7 @@ namespace tenderApp
                 }
             }
             catch { }
-            _success = true;
-            return _success;
+            return true;
         }
         /// <summary>
         /// Runs on Unloaded and replaces this control's content with the decrypt page.
@@ -1326,8 +1324,7 @@ namespace tenderApp
         /// Always returns true, and nothing in this class calls it.
         /// </summary>
         private bool checkCurrentUkey() {
-            bool _success = true;
-            return _success;
+            return true;
         }
 
     } //END CLASS

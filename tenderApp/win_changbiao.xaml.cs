@@ -23,7 +23,6 @@ namespace tenderApp
         public win_changbiao(TenderModel xmodel, int tenderid)
         {
             InitializeComponent();
-            tmodel = new TenderModel();
             tmodel = xmodel;
             string tipstring = tmodel.tendertipes == null ? "" : tmodel.tendertipes;
             this.input_tb_tishi.Text = tipstring;
@@ -50,11 +49,11 @@ namespace tenderApp
                 // "Manager-bidbond" gives two fields with seq 1 and 3. Unknown keys are skipped,
                 // and a repeated key adds a second entry with the same seq.
                 string backstr = tmodel.singfield;
-                string[] ArrayList = null;
+                string[] keys = null;
                 if (!string.IsNullOrEmpty(backstr))
                 {
-                    ArrayList = backstr.Split(new char[] { '-' });
-                    foreach (string item in ArrayList)
+                    keys = backstr.Split(new char[] { '-' });
+                    foreach (string item in keys)
                     {
                         switch (item.ToLower())
                         {
@@ -134,11 +133,10 @@ namespace tenderApp
         {
             using (DataServiceClient bizproxy = new DataServiceClient())
             {
-                bool c = false;
-                // b reports that entries already exist on the server, and c whether they are
-                // locked. tender_status must parse as an int or this throws.
-                bool b = bizproxy.GetChangbiao_Status(tmodel.tender_no, MainWindow.userid, tmodel.section_code, int.Parse(tmodel.tender_status), ref c);
-                if (b)
+                bool isLocked = false;
+                // tender_status must parse as an int or this throws.
+                bool uploaded = bizproxy.GetChangbiao_Status(tmodel.tender_no, MainWindow.userid, tmodel.section_code, int.Parse(tmodel.tender_status), ref isLocked);
+                if (uploaded)
                 {
                     foreach (var t in this.grid1.Children)
                     {
@@ -147,7 +145,7 @@ namespace tenderApp
                             TextBox tb = (TextBox)t;
                             // Locked leaves the save button visible but disabled. Uploaded but not
                             // locked hides save and offers the reset button.
-                            if (c == true)
+                            if (isLocked == true)
                             {
                                 tb.Text = "已锁定";
                                 tb.IsReadOnly = true;
@@ -188,7 +186,7 @@ namespace tenderApp
         private void bt_save_Click(object sender, RoutedEventArgs e)
         {
             encrmbeojb item_encrmb = new encrmbeojb();
-            Dictionary<string, string> aa = new Dictionary<string, string>();
+            Dictionary<string, string> fieldValues = new Dictionary<string, string>();
             foreach (var t in grid1.Children)
             {
                 if (t is TextBox)
@@ -294,10 +292,10 @@ namespace tenderApp
                     }
                 }
                 // A key that singfield lists twice keeps its last value.
-                aa[item.key] = item.values;
+                fieldValues[item.key] = item.values;
             }
             // The payload is a JSON object from key to value, e.g. {"manager":"X","bidbond":"Y"}.
-            item_encrmb.Rmbvalue = js.Serialize(aa);
+            item_encrmb.Rmbvalue = js.Serialize(fieldValues);
             // A non-null worker means an upload is already running, so a second click starts
             // nothing.
             if (EncRmbWk == null)
@@ -327,7 +325,7 @@ namespace tenderApp
         /// </summary>
         private void EncRmbWk_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Dispatcher.Invoke(new Action(gh));
+            this.Dispatcher.Invoke(new Action(showLoading));
             encrmbeojb item_encrmb = (encrmbeojb)e.Argument;
             try
             {
@@ -357,7 +355,7 @@ namespace tenderApp
             }
         }
 
-        private void gh()
+        private void showLoading()
         {
             this._loading.Visibility = Visibility.Visible;
         }

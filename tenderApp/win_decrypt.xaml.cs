@@ -48,14 +48,14 @@ namespace tenderApp
         /// </summary>
         public bool isclose = false;
 
-        public win_decrypt(Common.EcpApi.TenderDecriptModel tmodel, page_decrypt list, String xtype)
+        public win_decrypt(Common.EcpApi.TenderDecriptModel tmodel, page_decrypt ownerPage, String xtype)
         {
             InitializeComponent();
             isclose = false;//刷新状态
             model = tmodel;
             biaoduan = tmodel.section_code;
             step = tmodel.tender_status;
-            li = list;
+            this.ownerPage = ownerPage;
             this.Closing += new System.ComponentModel.CancelEventHandler(myclose);
             type = xtype;
 
@@ -68,7 +68,7 @@ namespace tenderApp
 
             // Runs before the window is shown, so the first remote call blocks the UI thread.
             load();
-            this.Loaded += new RoutedEventHandler(ok);
+            this.Loaded += new RoutedEventHandler(Window_Loaded);
 
             if ("no" == type)
             {
@@ -88,7 +88,7 @@ namespace tenderApp
 
         public static String biaoduan = "";
         public static int step = 0;
-        private void ok(object sender, EventArgs e)
+        private void Window_Loaded(object sender, EventArgs e)
         {
 
             bgWorker.WorkerSupportsCancellation = true;
@@ -264,7 +264,7 @@ namespace tenderApp
 
             }
         }
-        page_decrypt li = null;
+        page_decrypt ownerPage = null;
         private void myclose(Object o, System.ComponentModel.CancelEventArgs e)
         {
             isclose = true;
@@ -276,7 +276,7 @@ namespace tenderApp
             page_decrypt mypage = new page_decrypt();
             // Swaps the owner page for a new instance so the list reloads after this window
             // closes.
-            li.Content = mypage;
+            ownerPage.Content = mypage;
 
         }
 

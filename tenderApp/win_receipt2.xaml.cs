@@ -47,7 +47,7 @@ namespace tenderApp
                 double mb = 1024.0;
                 // Treats the input as bytes and divides by 1024 twice, so "1572864" gives
                 // "1.50MB". If parsing fails, the raw text is returned unchanged.
-                outstr = Convert.ToDouble(Convert.ToDouble(instr) / mb / mb).ToString("0.00") + "MB";
+                outstr = (Convert.ToDouble(instr) / mb / mb).ToString("0.00") + "MB";
             }
             catch
             {
