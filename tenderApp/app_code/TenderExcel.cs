@@ -15,8 +15,8 @@ namespace tenderApp.app_code
         public static int getExcelRowsNum(string Path, ref int init_row, ref int end_row, ref int max_cols, ref string colnames)
         {
             int rowCount = 0;
-            string sss = "币种（必填项：eg：RMB）";
-            string zzsbz = "是否开具增值税专用发票（必填项：只能填“是”或“否”）";
+            string colname_bz = "币种（必填项：eg：RMB）";
+            string colname_zzs = "是否开具增值税专用发票（必填项：只能填“是”或“否”）";
 
             DataSet ds_all = new DataSet();
             try
@@ -32,7 +32,7 @@ namespace tenderApp.app_code
                     for (var j = 0; j < cells.MaxDataColumn+1; j++)
                     {
                         str = cells[i, j].StringValue.Trim();
-                        if (str.Contains(sss) || str.ToString().Contains(zzsbz))
+                        if (str.Contains(colname_bz) || str.Contains(colname_zzs))
                         {
                             // i is the 0-based header index, so init_row is the 0-based index of
                             // the first data row.
